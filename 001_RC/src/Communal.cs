@@ -131,7 +131,7 @@ namespace RC
                 table3.AddCell(temp_cell);
 
                 int alarmCount = 0;
-                Image jpeg0 = Image.GetInstance(Application.StartupPath + "\\alarm.png");
+                Image jpeg0 = Image.GetInstance(Path.Combine(Application.StartupPath, "alarm.png"));
                 // Icon choice: in multiple-alarm mode, up to 3 upper and 2 lower levels are
                 // checked. In single-alarm mode only level 1 of each is checked. A level counts
                 // only if its limit is not the unset value (300 up, -300 down) and its status
@@ -157,11 +157,11 @@ namespace RC
                     }
                     if (alarmCount > 0)
                     {
-                        jpeg0 = iTextSharp.text.Image.GetInstance(Application.StartupPath + "\\alarm.png");
+                        jpeg0 = iTextSharp.text.Image.GetInstance(Path.Combine(Application.StartupPath, "alarm.png"));
                     }
                     else
                     {
-                        jpeg0 = iTextSharp.text.Image.GetInstance(Application.StartupPath + "\\ok.png");
+                        jpeg0 = iTextSharp.text.Image.GetInstance(Path.Combine(Application.StartupPath, "ok.png"));
                     }
                 }
                 else if (RcPar.AlarmModeTText.Trim() == Language.LNG_SingleAlarm)
@@ -176,16 +176,16 @@ namespace RC
                     }
                     if (alarmCount > 0)
                     {
-                        jpeg0 = iTextSharp.text.Image.GetInstance(Application.StartupPath + "\\alarm.png");
+                        jpeg0 = iTextSharp.text.Image.GetInstance(Path.Combine(Application.StartupPath, "alarm.png"));
                     }
                     else
                     {
-                        jpeg0 = iTextSharp.text.Image.GetInstance(Application.StartupPath + "\\ok.png");
+                        jpeg0 = iTextSharp.text.Image.GetInstance(Path.Combine(Application.StartupPath, "ok.png"));
                     }
                 }
                 else
                 {
-                    jpeg0 = iTextSharp.text.Image.GetInstance(Application.StartupPath + "\\noAlarm.png");
+                    jpeg0 = iTextSharp.text.Image.GetInstance(Path.Combine(Application.StartupPath, "noAlarm.png"));
                 }
                 // The icon is scaled to 40 x 40 pt whichever file was loaded.
                 jpeg0.ScaleAbsolute(40, 40);
@@ -834,7 +834,7 @@ namespace RC
                                     // is plain. Otherwise a reading above the first upper limit is
                                     // red and one below the first lower limit is blue. Only level
                                     // 1 limits are compared here, even in multiple-alarm mode.
-                                    if (((float)(RcPar.RecordDT.Rows[j + ii + RowCount * (i - 1)]["Temp"]) == RC.Properties.Settings.Default.ErrorTemp) | ((float)(RcPar.RecordDT.Rows[j + ii + RowCount * (i - 1)]["Temp"]) == RC.Properties.Settings.Default.USBTemp))
+                                    if (((float)(RcPar.RecordDT.Rows[j + ii + RowCount * (i - 1)]["Temp"]) == TORBENIA.Properties.Settings.Default.ErrorTemp) | ((float)(RcPar.RecordDT.Rows[j + ii + RowCount * (i - 1)]["Temp"]) == TORBENIA.Properties.Settings.Default.USBTemp))
                                     {
                                         cellFont = FontNormalGray;
                                     }
@@ -905,11 +905,11 @@ namespace RC
                                     {
                                         temp_cell = new PdfPCell(new Paragraph(" " + Language.LNG_Pause, cellFont));
                                     }
-                                    else if ((float)(RcPar.RecordDT.Rows[j + ii + RowCount * (i - 1)]["Temp"]) == RC.Properties.Settings.Default.USBTemp)
+                                    else if ((float)(RcPar.RecordDT.Rows[j + ii + RowCount * (i - 1)]["Temp"]) == TORBENIA.Properties.Settings.Default.USBTemp)
                                     {
                                         temp_cell = new PdfPCell(new Paragraph(" " + Language.LNG_USB, cellFont));
                                     }
-                                    else if ((float)(RcPar.RecordDT.Rows[j + ii + RowCount * (i - 1)]["Temp"]) == RC.Properties.Settings.Default.ErrorTemp)
+                                    else if ((float)(RcPar.RecordDT.Rows[j + ii + RowCount * (i - 1)]["Temp"]) == TORBENIA.Properties.Settings.Default.ErrorTemp)
                                     {
                                         temp_cell = new PdfPCell(new Paragraph(" " + Language.LNG_NC, cellFont));
                                     }
@@ -1023,7 +1023,7 @@ namespace RC
                 // this.
                 pdfDoc.Close();
 
-                string xx = Language.LNG_SaveSucess1 + " " + savePath + " " + Language.LNG_Success;
+                string xx = Language.LNG_SaveSucess1 + " " + pdfFile + " " + Language.LNG_Success;
                 MessageBox.Show(xx);
                 return true;
             }

@@ -31,7 +31,6 @@ namespace RC
         
         private List<report> RC12UpData = new List<report>();
         private byte[] UpLoadCommand = new byte[64];
-        private List<int> receivedNumber = new List<int>();
         #endregion
 
         #region Color相关变量
@@ -66,17 +65,10 @@ namespace RC
         #endregion
 
         #region 分页显示相关常量
-        // 分页显示数据详情
-        int pageSize = 100;
         /// <summary>
         /// Pages are counted from 1.
         /// </summary>
         int currentPage = 1;
-        /// <summary>
-        /// totalColumn × totalRow = 4 × 25 = pageSize 100, so these three values have to change
-        /// together.
-        /// </summary>
-        int totalColumn = 4;
         int totalRow = 25;
         Font font1 = new Font("Arial", 9);
         Font font2 = new Font("Arial", 9, FontStyle.Bold);
@@ -90,8 +82,6 @@ namespace RC
         List<byte[]> readParResult = new List<byte[]>(10);
         #endregion
 
-        // 数据数据解析
-        int packetLen = 6;
         #endregion
 
         #region 标签相关变量
@@ -112,8 +102,6 @@ namespace RC
         #endregion
 
         #region 委托
-
-        public delegate void delProcess(int k, int total);
 
         public event delProcess processEvent;
 
@@ -200,7 +188,7 @@ namespace RC
         {
             try
             {
-                this.Icon = global::RC.Properties.Resources.DataRecord;
+                this.Icon = TORBENIA.Properties.Resources.DataRecord;
 
                 Environment.GetLogicalDrives();
 
@@ -208,7 +196,7 @@ namespace RC
                 // through it is lost when picCurve repaints, and the Graphics stays tied to the
                 // control's handle as it is now.
                 graph_pic = picCurve.CreateGraphics();
-                BackgroundImage = global::RC.Properties.Resources.MainFrm;
+                this.BackgroundImage = TORBENIA.Properties.Resources.MainFrm;
                 BackgroundImageLayout = ImageLayout.Stretch;
 
                 #region 窗体组件父子关系处理并设置相关属性
@@ -220,7 +208,7 @@ namespace RC
                 sc_DetailedData.SplitterDistance = pnl_DataDetail.Height - pbFirst.Height;//让容器sc_DetailedData中的内容占pnl_DataDetail整个面板的 total - alam  
                 dgvPaging.Parent = sc_DetailedData.Panel1; //dgvPaging为sc_DetailedData的子控件
                 dgvPaging.Dock = DockStyle.Fill;  //填充整个父容器
-                pnl_End.BackColor = blackRed;
+                pnl_End.BackColor = Color.White;
 
                 pnl_Parameter.Dock = DockStyle.Fill;    //填充整个父容器
                 pnl_Parameter.Parent = pnl_Form;        //设置父容器
@@ -274,12 +262,13 @@ namespace RC
                 picSet.Image = picSetSource1;
                 picAbout.Image = picAboutSource;
                 picHelp.Image = picHelpSource;
+                pboxSendToCloud.Image = pboxSendToCloud1;
 
-                pic_XStretch.Image = global::RC.Properties.Resources.Stretch1;
-                pic_XCompress.Image = global::RC.Properties.Resources.Compress1;
-                pic_Largen.Image = global::RC.Properties.Resources.Largen1;
-                pic_Diminish.Image = global::RC.Properties.Resources.Diminish1;
-                pic_Restore.Image = global::RC.Properties.Resources.PRestore1;
+                pic_XStretch.Image = TORBENIA.Properties.Resources.Stretch1;
+                pic_XCompress.Image = TORBENIA.Properties.Resources.Compress1;
+                pic_Largen.Image = TORBENIA.Properties.Resources.Largen1;
+                pic_Diminish.Image = TORBENIA.Properties.Resources.Diminish1;
+                pic_Restore.Image = TORBENIA.Properties.Resources.PRestore1;
 
 
                 // 下部按钮初始化
@@ -318,6 +307,8 @@ namespace RC
                 tim_UsbComm.Enabled = true;
                 rbtnTime.Text = Language.LNG_Time;
                 rbtnID.Text = Language.LNG_HeaderTextID;
+
+                InitChart();
             }
             catch (Exception)
             {
@@ -327,319 +318,7 @@ namespace RC
             }
         }
 
-        /// <summary>
-        /// 初始化分页列表
-        /// </summary>
-        private void DGVInitialize()
-        {
-            dgvPaging.RowHeadersVisible = false;//取消显示原始表头
-            dgvPaging.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.EnableResizing;
-            dgvPaging.ColumnHeadersHeight = 30;
-            dgvPaging.Font = font1;
-            dgvPaging.BackgroundColor = Color.Black;
-            dgvPaging.DefaultCellStyle.BackColor = Color.FromArgb(0, 0, 0);
-            dgvPaging.GridColor = Color.Gray;
-            dgvPaging.ColumnHeadersDefaultCellStyle.WrapMode = DataGridViewTriState.True;
 
-            // 设置列宽
-            dgvPaging.Columns["colID1"].Width = Convert.ToInt32(dgvPaging.Width * 0.05);
-            dgvPaging.Columns["colTime1"].Width = Convert.ToInt32(dgvPaging.Width * 0.146);
-            dgvPaging.Columns["colTem1"].Width = Convert.ToInt32(dgvPaging.Width * 0.05);
-
-            dgvPaging.Columns["colID2"].Width = Convert.ToInt32(dgvPaging.Width * 0.05);
-            dgvPaging.Columns["colTime2"].Width = Convert.ToInt32(dgvPaging.Width * 0.146);
-            dgvPaging.Columns["colTem2"].Width = Convert.ToInt32(dgvPaging.Width * 0.05);
-
-            dgvPaging.Columns["colID3"].Width = Convert.ToInt32(dgvPaging.Width * 0.05);
-            dgvPaging.Columns["colTime3"].Width = Convert.ToInt32(dgvPaging.Width * 0.146);
-            dgvPaging.Columns["colTem3"].Width = Convert.ToInt32(dgvPaging.Width * 0.05);
-
-            dgvPaging.Columns["colID4"].Width = Convert.ToInt32(dgvPaging.Width * 0.05);
-            dgvPaging.Columns["colTime4"].Width = Convert.ToInt32(dgvPaging.Width * 0.146);
-            dgvPaging.Columns["colTem4"].Width = Convert.ToInt32(dgvPaging.Width * 0.06);
-
-
-            // 设置格式
-            dgvPaging.Columns["colID1"].HeaderText = Language.LNG_HeaderTextID;
-            dgvPaging.Columns["colID2"].HeaderText = Language.LNG_HeaderTextID;
-            dgvPaging.Columns["colID3"].HeaderText = Language.LNG_HeaderTextID;
-            dgvPaging.Columns["colID4"].HeaderText = Language.LNG_HeaderTextID;
-
-            dgvPaging.Columns["colTime1"].HeaderText = Language.LNG_Time;
-            dgvPaging.Columns["colTime2"].HeaderText = Language.LNG_Time;
-            dgvPaging.Columns["colTime3"].HeaderText = Language.LNG_Time;
-            dgvPaging.Columns["colTime4"].HeaderText = Language.LNG_Time;
-
-            // The format only applies when the cell holds a DateTime. A value stored as text is
-            // shown unchanged.
-            dgvPaging.Columns["colTime1"].DefaultCellStyle.Format = Communal.datetype + " " + Communal.timetype;
-            dgvPaging.Columns["colTime2"].DefaultCellStyle.Format = Communal.datetype + " " + Communal.timetype;
-            dgvPaging.Columns["colTime3"].DefaultCellStyle.Format = Communal.datetype + " " + Communal.timetype;
-            dgvPaging.Columns["colTime4"].DefaultCellStyle.Format = Communal.datetype + " " + Communal.timetype;
-
-
-            // The unit is read once here. The headers do not follow a later change of
-            // Communal.TemUnit unless this method runs again.
-            dgvPaging.Columns["colTem1"].HeaderText = "T" + Communal.TemUnit;
-            dgvPaging.Columns["colTem2"].HeaderText = "T" + Communal.TemUnit;
-            dgvPaging.Columns["colTem3"].HeaderText = "T" + Communal.TemUnit;
-            dgvPaging.Columns["colTem4"].HeaderText = "T" + Communal.TemUnit;
-            // Replaces the 30 set earlier. The row-height formula below relies on this value.
-            dgvPaging.ColumnHeadersHeight = 35;
-
-            // Without this, the header colours and fonts set on the header cells are ignored under
-            // Windows visual styles.
-            dgvPaging.EnableHeadersVisualStyles = false;
-            // pageSize / totalColumn = 100 / 4 = 25 rows. Each row holds four readings side by
-            // side, one per column group, so a page shows 100 readings.
-            dgvPaging.Rows.Add(pageSize / totalColumn);
-
-            foreach (DataGridViewRow row in dgvPaging.Rows)
-            {
-                // The 35-pixel header is subtracted and the rest is split over 25 rows. For
-                // example, a 535-pixel grid gives 500 / 25 = 20 pixels per row. The 35 must match
-                // the ColumnHeadersHeight set above, and the 25 must match the row count.
-                row.Height = (dgvPaging.Height - 35) / 25;
-            }
-
-            for (int i = 0; i < dgvPaging.Columns.Count; i++)
-            {
-                // Sorting stays off because a row holds four separate readings. Sorting on one
-                // column would move the other three groups with it.
-                dgvPaging.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;  //暂时禁用自动排序功能
-                dgvPaging.Columns[i].HeaderCell.Style.Alignment = DataGridViewContentAlignment.BottomCenter;
-                dgvPaging.Columns[i].HeaderCell.Style.ForeColor = Color.White;
-                dgvPaging.Columns[i].HeaderCell.Style.Font = fontTitle;
-            }
-        }
-
-
-        /// <summary>
-        /// 初始化窗口大小及语言模块
-        /// </summary> 
-        private void InitializeFrm()
-        {
-            #region 语言
-            // The catch below swallows every error. A failure partway through leaves the later
-            // labels, the grid rows and all images unset.
-            try
-            {
-                // With FormBorderStyle.None there is no title bar, so the window can only be moved
-                // or closed through the form's own controls.
-                WindowState = FormWindowState.Normal;
-                FormBorderStyle = FormBorderStyle.None;
-                Lb_Serial.Text = Language.LNG_Number;
-                lb_TravelIDT.Text = Language.LNG_TravelID;
-                lb_TravelDSCT.Text = Language.LNG_TravelDSC;
-                Lb_StartDelay.Text = Language.LNG_DelayTime;
-                Lb_Interval.Text = Language.LNG_Interval;
-                Lb_DataSum.Text = Language.LNG_DataPoint;
-                Lb_AverageT.Text = Language.LNG_Average;
-                Lb_MaxT.Text = Language.LNG_HighestTem;
-                Lb_MinT.Text = Language.LNG_LowTemp;
-                Lb_Begin.Text = Language.LNG_BeginTime;
-                Lb_End.Text = Language.LNG_EndTime;
-                Lb_AlarmDelay.Text = Language.LNG_AlarmDelay;
-                Lb_ElapsedTime.Text = Language.LNG_ElapsedTime;
-                lb_StopModeActual.Text = Language.LNG_StopModeActual;
-                lb_StopModeSet.Text = Language.LNG_StopModeSet;
-                lb_MTK.Text =  Language.LNG_MKT;
-                lb_Title1.Text = Language.LNG_DeviceInfo;
-                lb_Title2.Text = Language.LNG_LogSummary;
-                lb_Title3.Text = Language.LNG_AlarmSetting ;
-                lb_Title4.Text = Language.LNG_AlarmEvents ;
-                lb_Title5.Text = Language.LNG_TotalTime ;
-                lb_Title6.Text = Language.LNG_FirstTiggered ;
-                lb_Title7.Text = Language.LNG_AlarmStatus ;
-
-                Lb_LimtUpT1.Text = Language.LNG_Up1 + Language.LNG_HOver;
-                Lb_LimtUpT2.Text = Language.LNG_Up2 + Language.LNG_HOver;
-                Lb_LimtUpT3.Text = Language.LNG_Up3 + Language.LNG_HOver;
-
-                Lb_LimtDownT1.Text = Language.LNG_Below1 + Language.LNG_LBelow;
-                Lb_LimtDownT2.Text = Language.LNG_Below2 + Language.LNG_LBelow;
-
-                lb_SZ.Text = Language.LNG_SZ;
-                lb_FirstAlarmTimeT.Text = Language.LNG_FirstTiggered;
-                lb_StartMode.Text = Language.LNG_StartMode;
-
-                Lb_TimeZone.Text = Language.LNG_TimeZone;
-                lb_TemporaryPDF.Text = Language.LNG_TemporaryPdf;
-                Lb_ContinuousWork.Text = Language.LNG_MultipleSS;
-                Lb_ProbeModeT.Text = Language.LNG_ProbeMode;
-
-
-                // 初始化参数界面显示的数据
-                dgv_ComplexPar.Rows.Add(48);
-
-                // The row labels live in the row headers, so this width has to fit the longest
-                // translated label.
-                dgv_ComplexPar.RowHeadersWidth = 160;
-
-                dgv_ComplexPar.Rows[0].HeaderCell.Value = Language.LNG_DeviceInfo;
-                dgv_ComplexPar.Rows[0].HeaderCell.Style.Font = new Font("Arial", 9, FontStyle.Bold);
-                dgv_ComplexPar.Rows[0].HeaderCell.Style.BackColor = Color.DarkGreen;
-
-                dgv_ComplexPar.Rows[1].HeaderCell.Value = Language.LNG_Number;
-                dgv_ComplexPar.Rows[2].HeaderCell.Value = Language.LNG_MultipleSS;
-                dgv_ComplexPar.Rows[3].HeaderCell.Value = Language.LNG_Interval;
-                dgv_ComplexPar.Rows[4].HeaderCell.Value = Language.LNG_StartMode;
-                dgv_ComplexPar.Rows[5].HeaderCell.Value = Language.LNG_DelayStart;
-                dgv_ComplexPar.Rows[6].HeaderCell.Value = Language.LNG_StopModeSet;
-                dgv_ComplexPar.Rows[7].HeaderCell.Value = Language.LNG_TimeZone;
-                dgv_ComplexPar.Rows[8].HeaderCell.Value = Language.LNG_TemUnit;
-
-                dgv_ComplexPar.Rows[9].HeaderCell.Value = Language.LNG_TravelInformation;
-                dgv_ComplexPar.Rows[9].HeaderCell.Style.Font = new Font("Arial", 9, FontStyle.Bold);
-                dgv_ComplexPar.Rows[9].HeaderCell.Style.BackColor = Color.DarkGreen;
-
-                dgv_ComplexPar.Rows[10].HeaderCell.Value = Language.LNG_TravelID;
-                dgv_ComplexPar.Rows[11].HeaderCell.Value = Language.LNG_TravelDSC;
-
-                dgv_ComplexPar.Rows[12].HeaderCell.Value = Language.LNG_LogSummary;
-                dgv_ComplexPar.Rows[12].HeaderCell.Style.Font = new Font("Arial", 9, FontStyle.Bold);
-                dgv_ComplexPar.Rows[12].HeaderCell.Style.BackColor = Color.DarkGreen;
-
-                dgv_ComplexPar.Rows[13].HeaderCell.Value = Language.LNG_Max;
-                dgv_ComplexPar.Rows[14].HeaderCell.Value = Language.LNG_Min;
-                dgv_ComplexPar.Rows[15].HeaderCell.Value = Language.LNG_Average;
-                dgv_ComplexPar.Rows[16].HeaderCell.Value = Language.LNG_MKT;
-                dgv_ComplexPar.Rows[17].HeaderCell.Value = Language.LNG_StartTime;
-                dgv_ComplexPar.Rows[18].HeaderCell.Value = Language.LNG_EndTime;
-                dgv_ComplexPar.Rows[19].HeaderCell.Value = Language.LNG_DataPoint;
-                dgv_ComplexPar.Rows[20].HeaderCell.Value = Language.LNG_ElapsedTime;
-                dgv_ComplexPar.Rows[21].HeaderCell.Value = Language.LNG_FirstTiggered;
-
-                dgv_ComplexPar.Rows[22].HeaderCell.Value = Language.LNG_AlarmSetting;
-                dgv_ComplexPar.Rows[22].HeaderCell.Style.Font = new Font("Arial", 9, FontStyle.Bold);
-                dgv_ComplexPar.Rows[22].HeaderCell.Style.BackColor = Color.DarkGreen;
-
-
-                dgv_ComplexPar.Rows[23].HeaderCell.Value = Language.LNG_Up3 + Language.LNG_HOver;
-                dgv_ComplexPar.Rows[24].HeaderCell.Value = Language.LNG_Up3 + Language.LNG_AlarmDelay;
-                dgv_ComplexPar.Rows[25].HeaderCell.Value = Language.LNG_Up3 + Language.LNG_TotalTime;
-                dgv_ComplexPar.Rows[26].HeaderCell.Value = Language.LNG_Up3 + Language.LNG_AlarmEvents;
-                dgv_ComplexPar.Rows[27].HeaderCell.Value = Language.LNG_Up3 + Language.LNG_AlarmStatus;
-
-                dgv_ComplexPar.Rows[28].HeaderCell.Value = Language.LNG_Up2 + Language.LNG_HOver;
-                dgv_ComplexPar.Rows[29].HeaderCell.Value = Language.LNG_Up2 + Language.LNG_AlarmDelay;
-                dgv_ComplexPar.Rows[30].HeaderCell.Value = Language.LNG_Up2 + Language.LNG_TotalTime;
-                dgv_ComplexPar.Rows[31].HeaderCell.Value = Language.LNG_Up2 + Language.LNG_AlarmEvents;
-                dgv_ComplexPar.Rows[32].HeaderCell.Value = Language.LNG_Up2 + Language.LNG_AlarmStatus;
-
-                dgv_ComplexPar.Rows[33].HeaderCell.Value = Language.LNG_Up1 + Language.LNG_HOver;
-                dgv_ComplexPar.Rows[34].HeaderCell.Value = Language.LNG_Up1 + Language.LNG_AlarmDelay;
-                dgv_ComplexPar.Rows[35].HeaderCell.Value = Language.LNG_Up1 + Language.LNG_TotalTime;
-                dgv_ComplexPar.Rows[36].HeaderCell.Value = Language.LNG_Up1 + Language.LNG_AlarmEvents;
-                dgv_ComplexPar.Rows[37].HeaderCell.Value = Language.LNG_Up1 + Language.LNG_AlarmStatus;
-
-                dgv_ComplexPar.Rows[38].HeaderCell.Value = Language.LNG_Below1 + Language.LNG_below;
-                dgv_ComplexPar.Rows[39].HeaderCell.Value = Language.LNG_Below1 + Language.LNG_AlarmDelay;
-                dgv_ComplexPar.Rows[40].HeaderCell.Value = Language.LNG_Below1 + Language.LNG_TotalTime;
-                dgv_ComplexPar.Rows[41].HeaderCell.Value = Language.LNG_Below1 + Language.LNG_AlarmEvents;
-                dgv_ComplexPar.Rows[42].HeaderCell.Value = Language.LNG_Below1 + Language.LNG_AlarmStatus;
-
-                dgv_ComplexPar.Rows[43].HeaderCell.Value = Language.LNG_Below2 + Language.LNG_below;
-                dgv_ComplexPar.Rows[44].HeaderCell.Value = Language.LNG_Below2 + Language.LNG_AlarmDelay;
-                dgv_ComplexPar.Rows[45].HeaderCell.Value = Language.LNG_Below2 + Language.LNG_TotalTime;
-                dgv_ComplexPar.Rows[46].HeaderCell.Value = Language.LNG_Below2 + Language.LNG_AlarmEvents;
-                dgv_ComplexPar.Rows[47].HeaderCell.Value = Language.LNG_Below2 + Language.LNG_AlarmStatus;
-
-                // As with the paging grid, this is needed for the row header colours below to
-                // show.
-                dgv_ComplexPar.EnableHeadersVisualStyles = false;
-                dgv_ComplexPar.RowHeadersDefaultCellStyle.ForeColor = Color.White;
-                dgv_ComplexPar.BackgroundColor = Color.Black;
-                dgv_ComplexPar.DefaultCellStyle.BackColor = Color.FromArgb(0, 0, 0);
-                dgv_ComplexPar.DefaultCellStyle.ForeColor = Color.White;
-                #endregion 语言
-
-                #region 图片
-                // Only "EN" and "CN" are handled. For any other value, neither branch assigns the
-                // image fields.
-                if (Language.LNG_Language == "EN")
-                {
-                    picSummarySource1 = RC.Properties.Resources.EN_Summary1;
-                    picSummarySource2 = RC.Properties.Resources.EN_Summary2;
-                    picGraphSource1 = RC.Properties.Resources.EN_Graph1;
-                    picGraphSource2 = RC.Properties.Resources.EN_Graph2;
-                    picTableSource1 = RC.Properties.Resources.EN_Table1;
-                    picTableSource2 = RC.Properties.Resources.EN_Table2;
-                    picAboutSource = RC.Properties.Resources.EN_About;
-                    // picUpLoad
-                    picUpLoadSource1 = RC.Properties.Resources.EN_Upload1;
-                    picUpLoadSource2 = RC.Properties.Resources.EN_Upload2;
-                    picSaveDataSource1 = RC.Properties.Resources.EN_DataSave1;
-                    picSaveDataSource2 = RC.Properties.Resources.EN_DataSave2;
-                    picInquerySource1 = RC.Properties.Resources.EN_DataBase1;
-                    picInquerySource2 = RC.Properties.Resources.EN_DataBase2;
-                    picExportSource1 = RC.Properties.Resources.EN_Export1;
-                    picExportSource2 = RC.Properties.Resources.EN_Export2;
-                    picSetSource1 = RC.Properties.Resources.EN_LoggerSetup1;
-                    picSetSource2 = RC.Properties.Resources.EN_LoggerSetup2;
-                    picStopSource1 = RC.Properties.Resources.EN_StopRecording1;
-                    picStopSource2 = RC.Properties.Resources.EN_StopRecording2;
-                    picMarkSource1 = RC.Properties.Resources.EN_Mark1;
-                    picMarkSource2 = RC.Properties.Resources.EN_Mark2;
-                    picSaveMarkSource1 = RC.Properties.Resources.EN_SaveSmall1;
-                    picSaveMarkSource2 = RC.Properties.Resources.EN_SaveSmall2;
-                    picFirstSource1 = RC.Properties.Resources.EN_First1;
-                    picFirstSource2 = RC.Properties.Resources.EN_First2;
-                    picPrevSource1 = RC.Properties.Resources.EN_Back1;
-                    picPrevSource2 = RC.Properties.Resources.EN_Back2;
-                    picNextSource1 = RC.Properties.Resources.EN_Next1;
-                    picNextSource2 = RC.Properties.Resources.EN_Next1;
-                    picEndSource1 = RC.Properties.Resources.EN_End1;
-                    picEndSource2 = RC.Properties.Resources.EN_End2;
-                    picGoSource1 = RC.Properties.Resources.EN_Go1;
-                    picGoSource2 = RC.Properties.Resources.EN_Go2;
-                    picHelpSource = RC.Properties.Resources.EN_Help;
-                }
-                else if (Language.LNG_Language == "CN")
-                {
-                    picSummarySource1 = RC.Properties.Resources.CN_Summary1;
-                    picSummarySource2 = RC.Properties.Resources.CN_Summary2;
-                    picGraphSource1 = RC.Properties.Resources.CN_Graph1;
-                    picGraphSource2 = RC.Properties.Resources.CN_Graph2;
-                    picTableSource1 = RC.Properties.Resources.CN_Table1;
-                    picTableSource2 = RC.Properties.Resources.CN_Table2;
-                    picAboutSource = RC.Properties.Resources.CN_About;
-                    // picUpLoad
-                    picUpLoadSource1 = RC.Properties.Resources.CN_Upload1;
-                    picUpLoadSource2 = RC.Properties.Resources.CN_Upload2;
-                    picSaveDataSource1 = RC.Properties.Resources.CN_DataSave1;
-                    picSaveDataSource2 = RC.Properties.Resources.CN_DataSave2;
-                    picInquerySource1 = RC.Properties.Resources.CN_DataBase1;
-                    picInquerySource2 = RC.Properties.Resources.CN_DataBase2;
-                    picExportSource1 = RC.Properties.Resources.CN_Export1;
-                    picExportSource2 = RC.Properties.Resources.CN_Export2;
-                    picSetSource1 = RC.Properties.Resources.CN_LoggerSetup1;
-                    picSetSource2 = RC.Properties.Resources.CN_LoggerSetup2;
-                    picStopSource1 = RC.Properties.Resources.CN_StopRecording1;
-                    picStopSource2 = RC.Properties.Resources.CN_StopRecording2;
-                    picMarkSource1 = RC.Properties.Resources.CN_Mark1;
-                    picMarkSource2 = RC.Properties.Resources.CN_Mark2;
-                    picSaveMarkSource1 = RC.Properties.Resources.CN_SaveSmall1;
-                    picSaveMarkSource2 = RC.Properties.Resources.CN_SaveSmall2;
-                    picFirstSource1 = RC.Properties.Resources.CN_First1;
-                    picFirstSource2 = RC.Properties.Resources.CN_First2;
-                    picPrevSource1 = RC.Properties.Resources.CN_Back1;
-                    picPrevSource2 = RC.Properties.Resources.CN_Back2;
-                    picNextSource1 = RC.Properties.Resources.CN_Next1;
-                    picNextSource2 = RC.Properties.Resources.CN_Next1;
-                    picEndSource1 = RC.Properties.Resources.CN_End1;
-                    picEndSource2 = RC.Properties.Resources.CN_End2;
-                    picGoSource1 = RC.Properties.Resources.CN_Go1;
-                    picGoSource2 = RC.Properties.Resources.CN_Go2;
-                    picHelpSource = RC.Properties.Resources.CN_Help;
-                }
-                #endregion
-            }
-            catch (Exception)
-            {
-            }
-
-        }
         #endregion;
     }
 }

@@ -11,267 +11,10 @@ namespace RC
     public partial class FrmMain1 : System.Windows.Forms.Form
     {
         #region 画曲线
-        /// <summary>
-        ///  画曲线
-        /// </summary>
-        private void drawMultiplexCurves()
-        {
-            Bitmap picture = new Bitmap(bmp_Frame.Width, bmp_Frame.Height);
-            Graphics gr = Graphics.FromImage(picture);
-            Pen p = new Pen(Color.Black, 5.0F);
-            Point point = new Point(0, 0);
-
-            gr.DrawImage(bmp_Frame, point);
-            // Only the first six entries get a label. The labels sit 140 pixels apart along the
-            // top, starting 10 pixels in.
-            for (int i = 0; i < Communal.DicInformation.Count; ++i)
-            {
-                switch (i)
-                {
-                    case 0:
-                        gr.DrawString(Communal.DicInformation[i].SerialNum + "_" + Communal.DicInformation[i].TravelNum, new Font("Arial", 7), new Pen(Communal.Curve1_color, 1).Brush, (int)(picCurve.Width * 0.01) + 10, (int)(picCurve.Height * 0.1) - 30);
-                        break;
-                    case 1:
-                        gr.DrawString(Communal.DicInformation[i].SerialNum + "_" + Communal.DicInformation[i].TravelNum, new Font("Arial", 7), new Pen(Communal.Curve2_color, 1).Brush, (int)(picCurve.Width * 0.01) + 150, (int)(picCurve.Height * 0.1) - 30);
-                        break;
-                    case 2:
-                        gr.DrawString(Communal.DicInformation[i].SerialNum + "_" + Communal.DicInformation[i].TravelNum, new Font("Arial", 7), new Pen(Communal.Curve3_color, 1).Brush, (int)(picCurve.Width * 0.01) + 290, (int)(picCurve.Height * 0.1) - 30);
-                        break;
-                    case 3:
-                        gr.DrawString(Communal.DicInformation[i].SerialNum + "_" + Communal.DicInformation[i].TravelNum, new Font("Arial", 7), new Pen(Communal.Curve4_color, 1).Brush, (int)(picCurve.Width * 0.01) + 430, (int)(picCurve.Height * 0.1) - 30);
-                        break;
-                    case 4:
-                        gr.DrawString(Communal.DicInformation[i].SerialNum + "_" + Communal.DicInformation[i].TravelNum, new Font("Arial", 7), new Pen(Communal.Curve5_color, 1).Brush, (int)(picCurve.Width * 0.01) + 570, (int)(picCurve.Height * 0.1) - 30);
-                        break;
-                    case 5:
-                        gr.DrawString(Communal.DicInformation[i].SerialNum + "_" + Communal.DicInformation[i].TravelNum, new Font("Arial", 7), new Pen(Communal.Curve6_color, 1).Brush, (int)(picCurve.Width * 0.01) + 710, (int)(picCurve.Height * 0.1) - 30);
-                        break;
-                }
-            }
-
-            // The old file is removed before saving so the new image replaces it. File.Delete does
-            // not throw when the file is absent.
-            File.Delete(Application.StartupPath + "\\tmp.bmp");
-            picture.Save(Application.StartupPath + "\\tmp.bmp", System.Drawing.Imaging.ImageFormat.Bmp);
-            picture.Dispose();
-            gr.Dispose();
-            p.Dispose();
-        }
 
         #endregion
 
         #region 菜单按键事件
-
-        /// <summary>
-        /// Each button toggles its curve. drawLogN, allowDrawCurve and Communal.curveState for the
-        /// same index must change together. Setting dgvfresh lets the curve timer redraw on its
-        /// next tick.
-        /// </summary>
-        private void chk_CheckedChanged(object sender, EventArgs e)
-        {
-            Button chk = sender as Button;
-            switch (chk.Name)
-            {
-                case "btn_Log1":
-                    if (drawLog1)
-                    {
-                        drawLog1 = false;
-                        allowDrawCurve[0] = false;
-                        btn_Log1.ForeColor = Color.Snow;
-                        btn_Log1.BackColor = Color.DimGray;
-                        Communal.curveState[0] = 0;
-                    }
-                    else
-                    {
-                        drawLog1 = true;
-                        allowDrawCurve[0] = true;
-                        btn_Log1.ForeColor = Color.Black;
-                        btn_Log1.BackColor = Communal.Curve1_color;
-                        Communal.curveState[0] = 1;
-                    }
-                    break;
-                case "btn_Log2":
-                    if (drawLog2)
-                    {
-                        drawLog2 = false;
-                        allowDrawCurve[1] = false;
-                        btn_Log2.ForeColor = Color.Snow;
-                        btn_Log2.BackColor = Color.DimGray;
-                        Communal.curveState[1] = 0;
-                    }
-                    else
-                    {
-                        drawLog2 = true;
-                        allowDrawCurve[1] = true;
-                        btn_Log2.ForeColor = Color.Black;
-                        btn_Log2.BackColor = Communal.Curve2_color;
-                        Communal.curveState[1] = 1;
-                    }
-                    break;
-                case "btn_Log3":
-                    if (drawLog3)
-                    {
-                        drawLog3 = false;
-                        allowDrawCurve[2] = false;
-                        btn_Log3.ForeColor = Color.Snow;
-                        btn_Log3.BackColor = Color.DimGray;
-                        Communal.curveState[2] = 0;
-                    }
-                    else
-                    {
-                        drawLog3 = true;
-                        allowDrawCurve[2] = true;
-                        btn_Log3.ForeColor = Color.Black;
-                        btn_Log3.BackColor = Communal.Curve3_color;
-                        Communal.curveState[2] = 1;
-                    }
-                    break;
-                case "btn_Log4":
-                    if (drawLog4)
-                    {
-                        drawLog4 = false;
-                        allowDrawCurve[3] = false;
-                        btn_Log4.ForeColor = Color.Snow;
-                        btn_Log4.BackColor = Color.DimGray;
-                        Communal.curveState[3] = 0;
-                    }
-                    else
-                    {
-                        drawLog4 = true;
-                        allowDrawCurve[3] = true;
-                        btn_Log4.ForeColor = Color.Black;
-                        btn_Log4.BackColor = Communal.Curve4_color;
-                        Communal.curveState[3] = 1;
-                    }
-                    break;
-                case "btn_Log5":
-                    if (drawLog5)
-                    {
-                        drawLog5 = false;
-                        allowDrawCurve[4] = false;
-                        btn_Log5.ForeColor = Color.Snow;
-                        btn_Log5.BackColor = Color.DimGray;
-                        Communal.curveState[4] = 0;
-                    }
-                    else
-                    {
-                        drawLog5 = true;
-                        allowDrawCurve[4] = true;
-                        btn_Log5.ForeColor = Color.Black;
-                        btn_Log5.BackColor = Communal.Curve5_color;
-                        Communal.curveState[4] = 1;
-                    }
-                    break;
-                case "btn_Log6":
-                    if (drawLog6)
-                    {
-                        drawLog6 = false;
-                        allowDrawCurve[5] = false;
-                        btn_Log6.ForeColor = Color.Snow;
-                        btn_Log6.BackColor = Color.DimGray;
-                        Communal.curveState[5] = 0;
-                    }
-                    else
-                    {
-                        drawLog6 = true;
-                        allowDrawCurve[5] = true;
-                        btn_Log6.ForeColor = Color.Black;
-                        btn_Log6.BackColor = Communal.Curve6_color;
-                        Communal.curveState[5] = 1;
-                    }
-                    break;
-                case "btn_Log7":
-                    if (drawLog7)
-                    {
-                        drawLog7 = false;
-                        allowDrawCurve[6] = false;
-                        btn_Log7.ForeColor = Color.Snow;
-                        btn_Log7.BackColor = Color.DimGray;
-                        Communal.curveState[6] = 0;
-                    }
-                    else
-                    {
-                        drawLog7 = true;
-                        allowDrawCurve[6] = true;
-                        btn_Log7.ForeColor = Color.Black;
-                        btn_Log7.BackColor = Communal.Curve6_color;
-                        Communal.curveState[6] = 1;
-                    }
-                    break;
-                case "btn_Log8":
-                    if (drawLog8)
-                    {
-                        drawLog8 = false;
-                        allowDrawCurve[7] = false;
-                        btn_Log8.ForeColor = Color.Snow;
-                        btn_Log8.BackColor = Color.DimGray;
-                        Communal.curveState[7] = 0;
-                    }
-                    else
-                    {
-                        drawLog8 = true;
-                        allowDrawCurve[7] = true;
-                        btn_Log8.ForeColor = Color.Black;
-                        btn_Log8.BackColor = Communal.Curve6_color;
-                        Communal.curveState[7] = 1;
-                    }
-                    break;
-                case "btn_Log9":
-                    if (drawLog9)
-                    {
-                        drawLog9 = false;
-                        allowDrawCurve[8] = false;
-                        btn_Log9.ForeColor = Color.Snow;
-                        btn_Log9.BackColor = Color.DimGray;
-                        Communal.curveState[8] = 0;
-                    }
-                    else
-                    {
-                        drawLog9 = true;
-                        allowDrawCurve[8] = true;
-                        btn_Log9.ForeColor = Color.Black;
-                        btn_Log9.BackColor = Communal.Curve6_color;
-                        Communal.curveState[8] = 1;
-                    }
-                    break;
-                case "btn_Log10":
-                    if (drawLog10)
-                    {
-                        drawLog10 = false;
-                        allowDrawCurve[9] = false;
-                        btn_Log10.ForeColor = Color.Snow;
-                        btn_Log10.BackColor = Color.DimGray;
-                        Communal.curveState[9] = 0;
-                    }
-                    else
-                    {
-                        drawLog10 = true;
-                        allowDrawCurve[9] = true;
-                        btn_Log10.ForeColor = Color.Black;
-                        btn_Log10.BackColor = Communal.Curve6_color;
-                        Communal.curveState[9] = 1;
-                    }
-                    break;
-                // The special event toggle changes only the flag passed to getGraph, not
-                // allowDrawCurve or curveState.
-                case "btn_SpecialEvent":
-                    if (drawSpecialEvent)
-                    {
-                        drawSpecialEvent = false;
-                        btn_SpecialEvent.ForeColor = SystemColors.ControlText;
-                        btn_SpecialEvent.BackColor = Color.DarkGray;
-                    }
-                    else
-                    {
-                        drawSpecialEvent = true;
-                        btn_SpecialEvent.ForeColor = SystemColors.ControlLight;
-                        btn_SpecialEvent.BackColor = Communal.SpecialEvent_color;
-                    }
-                    break;
-            }
-            dgvfresh = true;
-
-        }
 
 
         #endregion
@@ -288,7 +31,7 @@ namespace RC
             {
                 // A single entry without a record table means only parameters were read, so the
                 // area is cleared with a blank bitmap instead of a graph.
-                if (Communal.DicInformation.Count == 1 & Communal.DicInformation[0].RecordDT == null)
+                if (Communal.CurrDicInformation.Count == 1 & Communal.CurrDicInformation[0].RecordDT == null)
                 {
                     bmp_Frame = new Bitmap(picCurve.Width, picCurve.Height);
                     graph_pic = picCurve.CreateGraphics();
@@ -362,6 +105,7 @@ namespace RC
                 // straight away, so the read happens once per request.
                 if (i == 1 | Communal.Up_Timer_Enable == true)
                 {
+                    AutoSyncFlag = false;
                     Communal.Up_Timer_Enable = false;
                     if (Comm.usbHid.CheckDevicePresent() == 1)
                     {
@@ -409,6 +153,10 @@ namespace RC
                     {
                         Comm.usbHid.Dispose();
                         Comm.usbHid = null;
+                        if (!AutoSyncFlag)
+                        {
+                            RefreshForm();
+                        }
                         return;
                     }
                     if (i == 0)
@@ -425,56 +173,6 @@ namespace RC
             #endregion
         }
 
-        //开始上传数据
-        private void picUpLoad_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                isMark = true;
-                markButtonClick();
-                //查找设备，查找结果
-                if (Comm.usbHid.CheckDevicePresent() == 1 || Comm.usbHid.CheckDevicePresent() == 0)
-                {
-                    #region 读参数
-                    pnl_LeftTool.Enabled = false;
-                    RC12Parameter.commandType = Language.LNG_ReadParameter;
-                    readParResult.Clear();
-                    Comm.dataSum = 0;
-                    Comm.upPacketNow = 0;
-                    Comm.dataPacketSum = 0;
-                    readParNow = 0;
-                    ReasParState.Clear();
-                    Communal.nowWork = Language.LNG_UploadData;
-                    report reportSum = new report(0, ReadParCommandList[readParNow]);
-                    Communal.Dic_GetPar.Clear();
-                    RC12Parameter.commandType = Language.LNG_ReadParameter;
-                    Comm.usbHid.Write(reportSum, Language.LNG_ReadParameter);
-                    picSet.Enabled = true;
-                    pic_ParFrm.Image = picSummarySource1;
-                    pic_CurveFrm.Image = picGraphSource2;
-                    pic_DataFrm.Image = picTableSource2;
-                    pnl_Parameter.Visible = true;
-                    pnl_Curve.Visible = false;
-                    pnl_DataDetail.Visible = false;
-                    #endregion
-                }
-                else
-                {
-                    MessageBox.Show(Language.LNG_NoFind);
-                }
-                // This runs right after the first command is written, so the panel is usable while
-                // replies are still arriving. usb_DataReceived disables it again on each reply.
-                pnl_LeftTool.Enabled = true;
-            }
-            catch (System.Exception)
-            {
-                pnl_LeftTool.Enabled = true;
-            }
-
-
-
-        }
-
         #endregion
 
         #region 函数部分
@@ -486,6 +184,7 @@ namespace RC
                 if (hid.deviceOpened)
                 {
                     report rpt = (report)e;
+                    report variable;
 
                     // HID replies can arrive off the UI thread. The call is re-posted with Invoke
                     // so that every control access below runs on the form's thread.
@@ -649,8 +348,32 @@ namespace RC
                                     {
                                         Communal.DicInformation.Clear();
                                         Communal.DicInformation.Add(0, Communal.RCParUpLoad);
-                                        DrawCurve = new Curve(this.picCurve, Communal.DicInformation, 1, Communal.datetype, Communal.timetype,curveXAsixStyle);
+                                        Communal.CurrDicInformation.Clear();
+                                        Communal.CurrDicInformation.Add(0, Communal.RCParUpLoad);
+                                        // With no readings, only the parameter set is shown, using a
+                                        // single-logger curve with an empty record table.
+                                        DrawCurve = new Curve(this.picCurve, Communal.CurrDicInformation, 1, Communal.datetype, Communal.timetype, curveXAsixStyle);
                                         controlAssignment(0);
+
+                                        //判断如果没有采样信息且勾选了自动同步且是在待机状态向主机设置
+                                        if (chkAutoSync.Checked && Communal.RCParUpLoad.StateText == Language.LNG_WaitManualStart)
+                                        {
+                                            // The sync is two writes, time zone then time; the counter
+                                            // decides, in the SetParameter branch, which one has been
+                                            // answered.
+                                            _setParamCount = 0;
+
+                                            RC12Parameter.commandType = Language.LNG_SetParameter;
+                                            //计算时区
+                                            int timeZoneTmp = GetTimeZone();
+                                            //判断时区和时间是否需要设置
+                                            if ((int.Parse(Communal.CurrDicInformation[0].TimeZone.Substring(4, 3)) != timeZoneTmp) || !SpanTime(Communal.CurrDicInformation[0].LoggerTime))
+                                            {
+                                                variable = new report(0, TimeZoneCommandByte(timeZoneTmp));
+                                                Comm.usbHid.Write(variable, Language.LNG_SetParameter);
+                                            }
+                                        }
+
                                         pnlSingle.Visible = true;
                                         pnlComplex.Visible = false;
                                         rbtnTime.Visible = false;
@@ -710,10 +433,39 @@ namespace RC
                                     Communal.nowWork = Language.LNG_UploadData;
                                     Communal.DicInformation.Clear();
                                     Communal.DicInformation.Add(0, Communal.RCParUpLoad);
+                                    Communal.CurrDicInformation.Clear();
+                                    // The displayed set is a clone, so filtering CurrDicInformation leaves
+                                    // the full upload in DicInformation untouched.
+                                    Communal.CurrDicInformation[0] = Communal.DicInformation[0].Clone() as RC12Parameter;
+                                    // Passing ZeroDateTime for both bounds is used here as the value for
+                                    // the initial filter after an upload.
+                                    Communal.FilterRecords(Communal.ZeroDateTime, Communal.ZeroDateTime);
                                     loadData();
                                     this.Cursor = Cursors.Default;
                                 }
                                 #endregion
+                            }
+                            else if (RC12Parameter.commandType == Language.LNG_SetParameter)
+                            {
+                                _setParamCount += 1;
+                                // The first reply answers the time-zone write, so the time command
+                                // follows; the second reply ends the sync.
+                                if (_setParamCount < 2)
+                                {
+                                    int timeTmp = GetTimeZone();
+                                    variable = new report(0, TimeCommandByte(timeTmp));
+                                    Comm.usbHid.Write(variable, Language.LNG_SetParameter);
+                                }
+                                else
+                                {
+                                    // AutoSyncFlag stops the USB timer from refreshing the form when the
+                                    // device drops off after syncing.
+                                    AutoSyncFlag = true;
+                                    formatCommand();
+                                    lblAutoSyncMessage.Text = Language.LNG_AutoSyncMessage;
+                                    pnl_LeftTool.Enabled = true;
+                                    this.Cursor = Cursors.Default;
+                                }
                             }
                             else if (RC12Parameter.commandType == Language.LNG_StopRecording)
                             {

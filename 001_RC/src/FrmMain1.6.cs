@@ -10,6 +10,7 @@ using System.Diagnostics;
 using System.Net.Sockets;
 using System.Xml.Serialization;
 using System.Web;
+using Properties = TORBENIA.Properties;
 
 namespace RC
 {
@@ -19,7 +20,7 @@ namespace RC
 
         
         /// <summary>
-        /// Rebuilds the form for the current Communal.nowWork mode: upload, history or edit. The
+        /// Rebuilds the form for the current Communal.nowWork mode: upload, filter, history or edit. The
         /// statistics and the ten curve states are reset first, so nothing from an earlier load
         /// carries over when this runs again from the query dialog.
         /// </summary>
@@ -123,6 +124,32 @@ namespace RC
                     Communal.savedatabase();
                 }
 
+                else if(Communal.nowWork == Language.LNG_FILTER)
+                {
+                    if(frmquery != null) { frmquery.Close(); Show(); }
+                    pnlSingle.Visible = true;
+                    pnlComplex.Visible = false;
+                    btn_Log1.Visible = false;
+                    btn_Log2.Visible = false;
+                    btn_Log3.Visible = false;
+                    btn_Log4.Visible = false;
+                    btn_Log5.Visible = false;
+                    btn_Log6.Visible = false;
+                    btn_Log7.Visible = false;
+                    btn_Log8.Visible = false;
+                    btn_Log9.Visible = false;
+                    btn_Log10.Visible = false;
+                    Communal.curveState[0] = 1;
+                    btn_SpecialEvent.Visible = false;
+                    drawSpecialEvent = true;
+                    btn_SpecialEvent.ForeColor = SystemColors.ControlLight;
+                    btn_SpecialEvent.BackColor = Communal.SpecialEvent_color;
+                    drawLog1 = true;
+                    allowDrawCurve[0] = true;
+                    Comm.upstop = true;
+                    rbtnID.Visible = false;
+                    rbtnTime.Visible = false;
+                }
                 else if (Communal.nowWork == Language.LNG_HistoricalRecord)//历史记录
                 {
 
@@ -188,9 +215,9 @@ namespace RC
                     pnl_Curve.Visible = false;
                     pnl_DataDetail.Visible = false;
                
-                    // One entry in DicInformation is drawn as a single logger with special events.
+                    // One entry in CurrDicInformation is drawn as a single logger with special events.
                     // Two or more use the compare panel with one button per logger.
-                    if (Communal.DicInformation.Count == 1)//主机
+                    if (Communal.CurrDicInformation.Count == 1)//主机
                     {
                         pnlComplex.Visible = false;
                         pnlSingle.Visible = true;
@@ -226,112 +253,112 @@ namespace RC
                         // Logger i (1-based) maps to btn_Logi, curve colour i and curveState[i -
                         // 1]. The default case ignores any logger past the tenth, so that logger
                         // gets no button and no curve.
-                        for (int i = 1; i <= Communal.DicInformation.Count; i++)
+                        for(int i = 1; i <= Communal.CurrDicInformation.Count; i++)
                         {
                             switch (i)
                             {
                                 case 1:
                                     drawLog1 = true;
                                     btn_Log1.Visible = true;
-                                    btn_Log1.Text = Communal.DicInformation[i - 1].SerialNum + "...";
+                                    btn_Log1.Text = Communal.CurrDicInformation[i - 1].SerialNum + "...";
                                     btn_Log1.BackColor = Communal.Curve1_color;
                                     btn_Log1.ForeColor = Color.Black;
                                     allowDrawCurve[i - 1] = true;
                                     Communal.curveState[0] = 1;
                                     // The tooltip shows the full serial and travel number, while
                                     // the button text shows only the serial followed by "...".
-                                    toolTip1.SetToolTip(btn_Log1, Communal.DicInformation[i - 1].SerialNum + "_" + Communal.DicInformation[i - 1].TravelNum);
+                                    toolTip1.SetToolTip(btn_Log1, Communal.CurrDicInformation[i - 1].SerialNum + "_" + Communal.CurrDicInformation[i - 1].TravelNum);
 
                                     break;
                                 case 2:
                                     drawLog2 = true;
                                     btn_Log2.Visible = true;
-                                    btn_Log2.Text = Communal.DicInformation[i - 1].SerialNum + "...";
+                                    btn_Log2.Text = Communal.CurrDicInformation[i - 1].SerialNum + "...";
                                     btn_Log2.BackColor = Communal.Curve2_color;
                                     btn_Log2.ForeColor = Color.Black;
                                     allowDrawCurve[i - 1] = true;
                                     Communal.curveState[1] = 1;
-                                    toolTip1.SetToolTip(btn_Log2, Communal.DicInformation[i - 1].SerialNum + "_" + Communal.DicInformation[i - 1].TravelNum);
+                                    toolTip1.SetToolTip(btn_Log2, Communal.CurrDicInformation[i - 1].SerialNum + "_" + Communal.CurrDicInformation[i - 1].TravelNum);
                                     break;
                                 case 3:
                                     drawLog3 = true;
                                     btn_Log3.Visible = true;
-                                    btn_Log3.Text = Communal.DicInformation[i - 1].SerialNum + "...";
+                                    btn_Log3.Text = Communal.CurrDicInformation[i - 1].SerialNum + "...";
                                     btn_Log3.BackColor = Communal.Curve3_color;
                                     btn_Log3.ForeColor = Color.Black;
                                     allowDrawCurve[i - 1] = true;
                                     Communal.curveState[2] = 1;
-                                    toolTip1.SetToolTip(btn_Log3, Communal.DicInformation[i - 1].SerialNum + "_" + Communal.DicInformation[i - 1].TravelNum);
+                                    toolTip1.SetToolTip(btn_Log3, Communal.CurrDicInformation[i - 1].SerialNum + "_" + Communal.CurrDicInformation[i - 1].TravelNum);
                                     break;
                                 case 4:
                                     drawLog4 = true;
                                     btn_Log4.Visible = true;
-                                    btn_Log4.Text = Communal.DicInformation[i - 1].SerialNum + "...";
+                                    btn_Log4.Text = Communal.CurrDicInformation[i - 1].SerialNum + "...";
                                     btn_Log4.BackColor = Communal.Curve4_color;
                                     btn_Log4.ForeColor = Color.Black;
                                     allowDrawCurve[i - 1] = true;
                                     Communal.curveState[3] = 1;
-                                    toolTip1.SetToolTip(btn_Log4, Communal.DicInformation[i - 1].SerialNum + "_" + Communal.DicInformation[i - 1].TravelNum);
+                                    toolTip1.SetToolTip(btn_Log4, Communal.CurrDicInformation[i - 1].SerialNum + "_" + Communal.CurrDicInformation[i - 1].TravelNum);
                                     break;
                                 case 5:
                                     drawLog5 = true;
                                     btn_Log5.Visible = true;
-                                    btn_Log5.Text = Communal.DicInformation[i - 1].SerialNum + "...";
+                                    btn_Log5.Text = Communal.CurrDicInformation[i - 1].SerialNum + "...";
                                     btn_Log5.BackColor = Communal.Curve5_color;
                                     btn_Log5.ForeColor = Color.Black;
                                     allowDrawCurve[i - 1] = true;
                                     Communal.curveState[4] = 1;
-                                    toolTip1.SetToolTip(btn_Log5, Communal.DicInformation[i - 1].SerialNum + "_" + Communal.DicInformation[i - 1].TravelNum);
+                                    toolTip1.SetToolTip(btn_Log5, Communal.CurrDicInformation[i - 1].SerialNum + "_" + Communal.CurrDicInformation[i - 1].TravelNum);
                                     break;
                                 case 6:
                                     drawLog6 = true;
                                     btn_Log6.Visible = true;
-                                    btn_Log6.Text = Communal.DicInformation[i - 1].SerialNum + "...";
+                                    btn_Log6.Text = Communal.CurrDicInformation[i - 1].SerialNum + "...";
                                     btn_Log6.BackColor = Communal.Curve6_color;
                                     btn_Log6.ForeColor = Color.Black;
                                     allowDrawCurve[i - 1] = true;
                                     Communal.curveState[5] = 1;
-                                    toolTip1.SetToolTip(btn_Log6, Communal.DicInformation[i - 1].SerialNum + "_" + Communal.DicInformation[i - 1].TravelNum);
+                                    toolTip1.SetToolTip(btn_Log6, Communal.CurrDicInformation[i - 1].SerialNum + "_" + Communal.CurrDicInformation[i - 1].TravelNum);
                                     break;
                                 case 7:
                                     drawLog7 = true;
                                     btn_Log7.Visible = true;
-                                    btn_Log7.Text = Communal.DicInformation[i - 1].SerialNum + "...";
+                                    btn_Log7.Text = Communal.CurrDicInformation[i - 1].SerialNum + "...";
                                     btn_Log7.BackColor = Communal.Curve7_color;
                                     btn_Log7.ForeColor = Color.Black;
                                     allowDrawCurve[i - 1] = true;
                                     Communal.curveState[6] = 1;
-                                    toolTip1.SetToolTip(btn_Log7, Communal.DicInformation[i - 1].SerialNum + "_" + Communal.DicInformation[i - 1].TravelNum);
+                                    toolTip1.SetToolTip(btn_Log7, Communal.CurrDicInformation[i - 1].SerialNum + "_" + Communal.CurrDicInformation[i - 1].TravelNum);
                                     break;
                                 case 8:
                                     drawLog8 = true;
                                     btn_Log8.Visible = true;
-                                    btn_Log8.Text = Communal.DicInformation[i - 1].SerialNum + "...";
+                                    btn_Log8.Text = Communal.CurrDicInformation[i - 1].SerialNum + "...";
                                     btn_Log8.BackColor = Communal.Curve8_color;
                                     btn_Log8.ForeColor = Color.Black;
                                     allowDrawCurve[i - 1] = true;
                                     Communal.curveState[7] = 1;
-                                    toolTip1.SetToolTip(btn_Log8, Communal.DicInformation[i - 1].SerialNum + "_" + Communal.DicInformation[i - 1].TravelNum);
+                                    toolTip1.SetToolTip(btn_Log8, Communal.CurrDicInformation[i - 1].SerialNum + "_" + Communal.CurrDicInformation[i - 1].TravelNum);
                                     break;
                                 case 9:
                                     drawLog9 = true;
                                     btn_Log9.Visible = true;
-                                    btn_Log9.Text = Communal.DicInformation[i - 1].SerialNum + "...";
+                                    btn_Log9.Text = Communal.CurrDicInformation[i - 1].SerialNum + "...";
                                     btn_Log9.BackColor = Communal.Curve9_color;
                                     btn_Log9.ForeColor = Color.Black;
                                     allowDrawCurve[i - 1] = true;
                                     Communal.curveState[8] = 1;
-                                    toolTip1.SetToolTip(btn_Log9, Communal.DicInformation[i - 1].SerialNum + "_" + Communal.DicInformation[i - 1].TravelNum);
+                                    toolTip1.SetToolTip(btn_Log9, Communal.CurrDicInformation[i - 1].SerialNum + "_" + Communal.CurrDicInformation[i - 1].TravelNum);
                                     break;
                                 case 10:
                                     drawLog10 = true;
                                     btn_Log10.Visible = true;
-                                    btn_Log10.Text = Communal.DicInformation[i - 1].SerialNum + "...";
+                                    btn_Log10.Text = Communal.CurrDicInformation[i - 1].SerialNum + "...";
                                     btn_Log10.BackColor = Communal.Curve10_color;
                                     btn_Log10.ForeColor = Color.Black;
                                     allowDrawCurve[i - 1] = true;
                                     Communal.curveState[9] = 1;
-                                    toolTip1.SetToolTip(btn_Log10, Communal.DicInformation[i - 1].SerialNum + "_" + Communal.DicInformation[i - 1].TravelNum);
+                                    toolTip1.SetToolTip(btn_Log10, Communal.CurrDicInformation[i - 1].SerialNum + "_" + Communal.CurrDicInformation[i - 1].TravelNum);
                                     break;
                                 default:
                                     break;
@@ -392,9 +419,9 @@ namespace RC
                     #endregion
                 }
 
-                // Runs for every logger in DicInformation in all three modes. When that list is
+                // Runs for every logger in CurrDicInformation in all four modes. When that list is
                 // empty, the loop does nothing.
-                for (int i = 0; i < Communal.DicInformation.Count; i++)
+                for (int i = 0; i < Communal.CurrDicInformation.Count; i++)
                 {
                     controlAssignment(i);
                 }
@@ -405,8 +432,8 @@ namespace RC
                 rbtnTime.Checked = true;
 
                 // The Curve is built after all flags and controls are set, from the current
-                // DicInformation and axis settings.
-                DrawCurve = new Curve(picCurve, Communal.DicInformation, 1,
+                // CurrDicInformation and axis settings.
+                DrawCurve = new Curve(picCurve, Communal.CurrDicInformation, 1,
                     Communal.datetype, Communal.timetype, curveXAsixStyle);
 
                 // The curve timer and the refresh timer are started 50 ms apart.
@@ -428,23 +455,6 @@ namespace RC
         }
         #endregion
 
-
-        /// <summary>
-        /// Sends the packet counters to the progress form through q, but only while that form
-        /// exists and is not disposed. Any exception here is ignored.
-        /// </summary>
-        public void refreshFrmProControl()
-        {
-            try
-            {
-                if (frmPro != null && !frmPro.IsDisposed)
-                {
-                    q.Invoke(Comm.upPacketNow, Comm.dataPacketSum,Comm.dataSum);
-                }
-            }
-            catch (Exception)
-            { }
-        }
 
         /// <summary>
         /// When called from another thread, this marshals itself onto frmPro's UI thread. Close is
@@ -501,41 +511,6 @@ namespace RC
             {}
         }
 
-        /// <summary>
-        /// The toolbar stays disabled while the modal query is open. loadData runs when a selection
-        /// is confirmed, and DataSelectReturn shows the form again when the query is cancelled.
-        /// </summary>
-        private void picInquery_Click(object sender, EventArgs e)
-        {
-            isMark = true;
-            markButtonClick();
-            pnl_LeftTool.Enabled = false;
-            // Lets the disabled toolbar and the button state repaint before this form is hidden.
-            System.Windows.Forms.Application.DoEvents();
-            frmquery = new FrmQuery();
-            frmquery.eventSelectOK += new DelSelectOK(loadData);
-            frmquery.eventReturn += new DelDSReturn(DataSelectReturn);
-            frmquery.StartPosition = FormStartPosition.CenterScreen;
-            this.Hide();
-            frmquery.ShowDialog();
-            pnl_LeftTool.Enabled = true;
-        }
-
-        private void picClose_Click(object sender, EventArgs e)
-        {
-
-
-            // Writes "0" through Communal.writeTxt before the process is killed. Kill ends the
-            // process at once, so no closing handlers of any form run.
-            if (MessageBox.Show(Language.LNG_ExitSaveWarm, Language.LNG_Prompts, MessageBoxButtons.OKCancel, MessageBoxIcon.Stop) == DialogResult.OK)
-            {
-
-                Communal.writeTxt("0");
-                Process.GetCurrentProcess().Kill();
-            }
-
-        }
-
         private void picMinimize_Click(object sender, EventArgs e)
         {
             WindowState = FormWindowState.Minimized;
@@ -543,27 +518,6 @@ namespace RC
         private void DataSelectReturn()
         {
             this.Show();
-        }
-        private void panel2_MouseDown(object sender, MouseEventArgs e)
-        {
-            downPoint = new Point(e.X, e.Y);
-        }
-
-        /// <summary>
-        /// Moves the window by how far the mouse has moved from the point where the button went
-        /// down. That point is stored in local coordinates by the MouseDown handlers.
-        /// </summary>
-        private void pnl_Title_MouseMove(object sender, MouseEventArgs e)
-        {
-            if (e.Button == MouseButtons.Left)
-            {
-                Location = new Point(this.Location.X + e.X - downPoint.X, this.Location.Y + e.Y - downPoint.Y);
-            }
-        }
-
-        private void pnl_Title_MouseDown(object sender, MouseEventArgs e)
-        {
-            downPoint = new Point(e.X, e.Y);
         }
 
         /// <summary>
@@ -577,13 +531,13 @@ namespace RC
             {
                 // Drawing is skipped while the curve shows the SizeAll cursor, and until loading
                 // is done and at least one logger exists.
-                if ((frmdataload) && (Pic_Load) && (Communal.DicInformation.Count > 0) && (picCurve.Cursor != Cursors.SizeAll))
+                if ((frmdataload) && (Pic_Load) && (Communal.CurrDicInformation.Count > 0) && (picCurve.Cursor != Cursors.SizeAll))
                 {
                 
                     graph_pic = picCurve.CreateGraphics();
                     graph_pic.DrawImage(bmp_Frame, 0, 0);
 
-                    if ((pic_line) && (Communal.DicInformation[0].RecordDT != null))
+                    if ((pic_line) && (Communal.CurrDicInformation[0].RecordDT != null))
                     {
                         // The vertical line runs from 10% to 90% of the picture height, with 5 px
                         // extra at each end. For a height of 400 it runs from 35 to 365.
@@ -609,14 +563,14 @@ namespace RC
                 #region 数据浏览数据总数
 
                 //检测曲线绘制控件、检测数据选择列表
-                if (Communal.DicInformation.Count == 0)
+                if (Communal.CurrDicInformation.Count == 0)
                     Communal.int_recordnumber = 0;
-                else if (Communal.DicInformation.Count == 1)
+                else if (Communal.CurrDicInformation.Count == 1)
                 {
                     Communal.frmDataSelectdDgv = 0;
-                    Communal.int_recordnumber = Communal.DicInformation[0].DT_DataCount;
+                    Communal.int_recordnumber = Communal.CurrDicInformation[0].DT_DataCount;
                 }
-                else if (Communal.DicInformation.Count > 1)
+                else if (Communal.CurrDicInformation.Count > 1)
                 {
                     int chkDisplayIndex = 0;
                     // Counts the selected curves. Each curveState slot holds 0 or 1.
@@ -635,20 +589,13 @@ namespace RC
                     }
 
                     Communal.frmDataSelectdDgv = chkDisplayIndex;
-                    Communal.int_recordnumber = Communal.DicInformation[chkDisplayIndex].DT_DataCount;
+                    Communal.int_recordnumber = Communal.CurrDicInformation[chkDisplayIndex].DT_DataCount;
                 }
                 #endregion
 
             }
             catch (Exception)
             { }
-        }
-
-        private void pic_ParFrm1_Click(object sender, EventArgs e)
-        {
-            pnl_Parameter.Visible = true;
-            pnl_Curve.Visible = false;
-            pnl_DataDetail.Visible = false;            
         }
 
         private void pic_ParFrm3_Click(object sender, EventArgs e)
@@ -668,33 +615,11 @@ namespace RC
         
         }
 
-        private void pic_CurveFrm1_Click(object sender, EventArgs e)
-        {
-
-            pnl_Parameter.Visible = false;
-            pnl_Curve.Visible = true;
-            pnl_DataDetail.Visible = false;
-        }
-
         private void pic_DataFrm1_Click(object sender, EventArgs e)
         {
             pnl_Parameter.Visible = false;
             pnl_Curve.Visible = false;
             pnl_DataDetail.Visible = true;            
-        }
-
-        private void pic_CuFrm2_Click(object sender, EventArgs e)
-        {
-            pnl_Parameter.Visible = false;
-            pnl_Curve.Visible = true;
-            pnl_DataDetail.Visible = false;
-        }
-
-        private void pic_DataFrm2_Click(object sender, EventArgs e)
-        {
-            pnl_Parameter.Visible = false;
-            pnl_Curve.Visible = false;
-            pnl_DataDetail.Visible = true;
         }
 
         private void pic_ParFrm2_Click(object sender, EventArgs e)
@@ -704,263 +629,6 @@ namespace RC
             pnl_DataDetail.Visible = false;
         }
 
-        private void pic_DataFrm3_Click(object sender, EventArgs e)
-        {
-            pnl_Parameter.Visible = false;
-            pnl_Curve.Visible = false;
-            pnl_DataDetail.Visible = true;
-        }
 
-
-        /// <summary>
-        /// Fills the first page of the table for one logger. With several loggers, exactly one
-        /// curve must be selected, otherwise the table stays empty and paging is disabled.
-        /// </summary>
-        private void showDetailData()
-        {
-            //数据明细
-            foreach (DataGridViewRow dgvr in dgvPaging.Rows)
-            {
-                for (int i = 0; i < dgvPaging.ColumnCount; i++)
-                    dgvr.Cells[i].Value = string.Empty;
-            }
-            lblTotalCount.Text = "0";
-            lblPageCount.Text = "0";
-            lblCurrentPage.Text = "0";
-            
-
-            if (Communal.DicInformation.Count == 0)
-            {
-                MessageBox.Show(Language.LNG_OnlyOne);
-                pbFirst.Enabled = false;
-                pbPrev.Enabled = false;
-                pbNext.Enabled = false;
-                pbEnd.Enabled = false;
-                pbGo.Enabled = false;
-                return;
-            }
-
-            if (Communal.DicInformation.Count == 1)
-            {
-                chkDisplayIndex = 0;
-            }
-            else if (Communal.DicInformation.Count > 1)
-            {
-                int isAllow = Communal.curveState[0] + Communal.curveState[1] + Communal.curveState[2] + Communal.curveState[3] + Communal.curveState[4] + Communal.curveState[5] + Communal.curveState[6] + Communal.curveState[7] + Communal.curveState[8] + Communal.curveState[9];
-                if ((isAllow == 0) || (isAllow > 1))
-                {
-                    lb_showDeviceID.Text = string.Empty;
-                    MessageBox.Show(Language.LNG_OnlyOne);
-                    pbFirst.Enabled = false;
-                    pbPrev.Enabled = false;
-                    pbNext.Enabled = false;
-                    pbEnd.Enabled = false;
-                    pbGo.Enabled = false;                    
-                    return;
-                }
-                // Same weighted sum as in tim_CurveRefresh_Tick. Here exactly one slot is set,
-                // because of the check above.
-                chkDisplayIndex = Communal.curveState[0] + Communal.curveState[1] * 2 + Communal.curveState[2] * 3 + Communal.curveState[3] * 4 + Communal.curveState[4] * 5
-                + Communal.curveState[5] * 6 + Communal.curveState[6] * 7 + Communal.curveState[7] * 8 + Communal.curveState[8] * 9 + Communal.curveState[9] * 10;
-                chkDisplayIndex--;
-            }
-
-            currentPage = 1;
-
-            if (Communal.DicInformation.Count == 0)
-                return;
-            //主机无数据
-            if (Communal.DicInformation[chkDisplayIndex].RecordDT == null)
-            { }
-            else
-            {
-                dispalyRow = selectData(Communal.DicInformation[chkDisplayIndex].RecordDT, pageSize, currentPage);
-                refreshDGV(dispalyRow, pageSize, totalColumn, Communal.DicInformation[chkDisplayIndex].UpLimitT[0], Communal.DicInformation[chkDisplayIndex].DownLimitT[0]
-                      , totalRow, Communal.DicInformation[chkDisplayIndex].AlarmModeTText);
-                lb_showDeviceID.Text = Communal.DicInformation[chkDisplayIndex].SerialNum + "_" + Communal.DicInformation[chkDisplayIndex].TravelNum;
-
-
-                lblTotalCount.Text = Communal.DicInformation[chkDisplayIndex].ActualNumber.ToString();//记录仪记录数据数目
-
-
-                // Rounds the page count up. 250 records at 100 per page give 3 pages, and 200 give
-                // 2.
-                if (Communal.DicInformation[chkDisplayIndex].ActualNumber % pageSize > 0)//记录仪记录数据数目能所加的余数
-                    countPage = (Communal.DicInformation[chkDisplayIndex].ActualNumber / pageSize) + 1;
-                else
-                    countPage = (Communal.DicInformation[chkDisplayIndex].ActualNumber / pageSize);
-
-
-                lblPageCount.Text = countPage.ToString();
-                lblCurrentPage.Text = currentPage.ToString();
-                pbPrev.Enabled = false;
-                pbNext.Enabled = true;
-                // Clears the default selection of the first row after filling.
-                dgvPaging.Rows[0].Selected = false;//数据明细初始化后，选择集合中没有值
-            }
-        }
-        //读取DataTable中指定页的数据
-        private DataRow[] selectData(DataTable DT, int pagesize, int currentpage)
-        {
-            DataRow[] drs;
-
-            StringBuilder strselect = new StringBuilder();
-            StringBuilder strsort = new StringBuilder();
-            strselect.Append("id>=" + ((currentpage - 1) * pagesize + 1) + " and id<=" + (currentpage * pagesize));
-            strsort.Append("id asc");
-            drs = DT.Select(strselect.ToString(), strsort.ToString());
-            return drs;
-        }
-        //刷新数据明细表格内容
-        private void refreshDGV(DataRow[] arrayRows, int pagesize, int dgvColumnCount, float upAlarm, float downAlarm, int dgvRowCount, string alarmType)
-        {
-            try
-            {
-                for (int i = 0; i < dgvPaging.RowCount; i++)
-                {
-                    for (int j = 0; j < dgvPaging.ColumnCount; j++)
-                    {
-                        dgvPaging.Rows[i].Cells[j].Value = null;
-                    }
-                }
-
-                // All four temperature headers follow the current unit.
-                dgvPaging.Columns["colTem1"].HeaderText = "T" + Communal.TemUnit;
-                dgvPaging.Columns["colTem2"].HeaderText = "T" + Communal.TemUnit;
-                dgvPaging.Columns["colTem3"].HeaderText = "T" + Communal.TemUnit;
-                dgvPaging.Columns["colTem4"].HeaderText = "T" + Communal.TemUnit;
-
-                for (int i = 0; i < arrayRows.Length; i++)
-                {
-                    //行数
-                    int _row = i % dgvRowCount;
-                    //列数
-                    int _column = i / dgvRowCount;
-                    //行的实体
-                    DataRow dr = arrayRows[i];
-                    dgvPaging.Rows[_row].Cells[_column * 3].Value = dr["Id"];
-                    dgvPaging.Rows[_row].Cells[_column * 3 + 1].Value = dr["Time"];
- 
-
-                    // Pause is checked before the two sentinel temperatures, so a paused reading
-                    // shows as paused even when its value equals a sentinel.
-                    if ((bool)dr["Pause"])
-                        dgvPaging.Rows[_row].Cells[_column * 3 + 2].Value = Language.LNG_Pause;
-
-                    else if ((float)dr["Temp"] == Properties.Settings.Default.USBTemp)
-                        dgvPaging.Rows[_row].Cells[_column * 3 + 2].Value = Language.LNG_USB;
-                    else if ((float)dr["Temp"] == Properties.Settings.Default.ErrorTemp)
-                        dgvPaging.Rows[_row].Cells[_column * 3 + 2].Value = Language.LNG_NC;
-                    else
-                        dgvPaging.Rows[_row].Cells[_column * 3 + 2].Value = dr["Temp"];
-
-
-                    // Pause and sentinel readings use the pause colour and font2, and skip the
-                    // alarm check.
-                    if (((float)dr["Temp"] == Properties.Settings.Default.ErrorTemp) || ((float)dr["Temp"] == Properties.Settings.Default.USBTemp) || ((bool)dr["Pause"]))
-                    {
-                        dgvPaging.Rows[_row].Cells[_column * 3 + 1].Style.ForeColor = Communal.pause_color;
-                        dgvPaging.Rows[_row].Cells[_column * 3 + 2].Style.ForeColor = Communal.pause_color;
-                        dgvPaging.Rows[_row].Cells[_column * 3 + 1].Style.Font = font2;
-                        dgvPaging.Rows[_row].Cells[_column * 3 + 2].Style.Font = font2;
-                    }
-                    else
-                    {
-                        dgvPaging.Rows[_row].Cells[_column * 3 + 1].Style.Font = font1;
-                        dgvPaging.Rows[_row].Cells[_column * 3 + 2].Style.Font = font1;
-                        
-
-                        // The alarm branches below cast the cell back to float. That only works
-                        // because this branch is reached only when the cell holds the raw Temp
-                        // value.
-                        if (alarmType == Language.LNG_NoAlarm)
-                        {
-                            dgvPaging.Rows[_row].Cells[_column * 3 + 1].Style.ForeColor = Communal.Curve1_color;
-                            dgvPaging.Rows[_row].Cells[_column * 3 + 2].Style.ForeColor = Communal.Curve1_color;
-                        }
-                        else if ((float)dgvPaging.Rows[_row].Cells[_column * 3 + 2].Value > upAlarm)
-                        {
-                            //判断颜色  上限报警
-                            dgvPaging.Rows[_row].Cells[_column * 3 + 1].Style.ForeColor = Communal.AlarmTUp_color;
-                            dgvPaging.Rows[_row].Cells[_column * 3 + 2].Style.ForeColor = Communal.AlarmTUp_color;
-                        }
-                        else if ((float)dgvPaging.Rows[_row].Cells[_column * 3 + 2].Value < downAlarm)
-                        {
-                            //判断颜色  下限报警
-                            dgvPaging.Rows[_row].Cells[_column * 3 + 1].Style.ForeColor = Communal.AlarmTDown_color;
-                            dgvPaging.Rows[_row].Cells[_column * 3 + 2].Style.ForeColor = Communal.AlarmTDown_color;
-                        }
-                        else
-                        {
-                            //判断颜色  正常显示
-                            dgvPaging.Rows[_row].Cells[_column * 3 + 1].Style.ForeColor = Communal.Curve1_color;
-                            dgvPaging.Rows[_row].Cells[_column * 3 + 2].Style.ForeColor = Communal.Curve1_color;
-                        }
-                    }
-
-
-                    // The mark style is set last, so it overrides both the pause colour and the
-                    // alarm colour.
-                    if ((bool)dr["Mark"])
-                    {
-                        dgvPaging.Rows[_row].Cells[_column * 3 + 1].Style.ForeColor = Communal.SpecialEvent_color;
-                        dgvPaging.Rows[_row].Cells[_column * 3 + 2].Style.ForeColor = Communal.SpecialEvent_color;
-                        dgvPaging.Rows[_row].Cells[_column * 3 + 1].Style.Font = font2;
-                        dgvPaging.Rows[_row].Cells[_column * 3 + 2].Style.Font = font2;
-                    }
-                }
-                dgvPaging.Refresh();
-
-
-            }
-            catch (Exception)
-            {
-            }
-        }
-
-        /// <summary>
-        /// Each click flips readAllow.
-        /// </summary>
-        private void picLast_Click_1(object sender, EventArgs e)
-        {
-            if (readAllow)
-                readAllow = false;
-            else
-                readAllow = true;
-        }
-
-        private void picSet_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                isMark = true;
-                markButtonClick();
-                FrmParamete frmp = new FrmParamete();
-                if (Comm.usbHid == null)
-                {
-                    Comm.usbHid = new hid();
-                    Comm.usbHid.de_CloseDevice += new CloseDevice(closeDevice);
-                }
-                else
-                {
-                    // This form stops receiving device reports while FrmParamete is open. thisShow
-                    // adds the handler back.
-                    Comm.usbHid.DataReceived -= new EventHandler<report>(usb_DataReceived);
-                }
-
-
-                frmp.returnFrmData += new DelReturnP(thisShow);
-                frmp.StartPosition = FormStartPosition.CenterScreen;
-                // USB polling from this form stops while the parameter dialog is modal. thisShow
-                // restarts it.
-                tim_UsbComm.Enabled = false;
-                this.Hide();
-                frmp.ShowDialog();
-            }
-            catch (Exception)
-            {
-
-            }
-        }
     }
 }

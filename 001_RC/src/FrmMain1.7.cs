@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using NPOI.SS.UserModel;
 using System.Collections.Generic;
-using Util;
 
 using System.Diagnostics;
 
@@ -12,86 +11,15 @@ namespace RC
 {
     public partial class FrmMain1 : System.Windows.Forms.Form
     {
-        /// <summary>
-        /// Setting isMark first forces markButtonClick to leave marking mode when switching to the
-        /// summary tab.
-        /// </summary>
-        private void pic_ParFrm_Click(object sender, System.EventArgs e)
-        {
-            pnl_Parameter.Visible = true;
-            pnl_Curve.Visible = false;
-            pnl_DataDetail.Visible = false;
-            pic_ParFrm.Image = picSummarySource1;
-            pic_CurveFrm.Image = picGraphSource2;
-            pic_DataFrm.Image = picTableSource2;
-            isMark = true;
-            markButtonClick();
-        }
-
-        private void pic_CurveFrm_Click(object sender, System.EventArgs e)
-        {
-            pnl_Parameter.Visible = false;
-            pnl_Curve.Visible = true;
-            pnl_DataDetail.Visible = false;
-            pic_ParFrm.Image = picSummarySource2;
-            pic_CurveFrm.Image = picGraphSource1;
-            pic_DataFrm.Image = picTableSource2;
-        }
-
-        /// <summary>
-        /// The table tab re-enables all paging buttons and reloads the detail data. It then leaves
-        /// marking mode like the other tabs.
-        /// </summary>
-        private void pic_DataFrm_Click(object sender, System.EventArgs e)
-        {
-            pnl_Parameter.Visible = false;
-            pnl_Curve.Visible = false;
-            pnl_DataDetail.Visible = true;
-            pic_ParFrm.Image = picSummarySource2;
-            pic_CurveFrm.Image = picGraphSource2;
-            pic_DataFrm.Image = picTableSource1;
-            pbFirst.Enabled = true;
-            pbPrev.Enabled = true;
-            pbNext.Enabled = true;
-            pbEnd.Enabled = true;
-            pbGo.Enabled = true;
-            txtPageNum.Text = string.Empty;
-            showDetailData();
-
-            isMark = true;
-            markButtonClick();
-        }
 
         #region navigateBar:首页、上一页、下一页、末页
 
         /// <summary>
-        /// Each paging handler fetches one page of rows for the selected logger and redraws the
-        /// grid with that logger's first upper and lower alarm limit. When nothing is loaded,
-        /// nothing happens.
+        /// 前一页
         /// </summary>
-        private void pbFirst_Click(object sender, System.EventArgs e)
-        {
-            if (Communal.DicInformation.Count != 0)
-            {
-                currentPage = 1;
-
-                dispalyRow = selectData(Communal.DicInformation[chkDisplayIndex].RecordDT, pageSize, currentPage);
-
-                refreshDGV(dispalyRow, pageSize, totalColumn,
-                Communal.DicInformation[chkDisplayIndex].UpLimitT[0],
-                Communal.DicInformation[chkDisplayIndex].DownLimitT[0], totalRow,
-                Communal.DicInformation[chkDisplayIndex].AlarmModeTText);
-
-                this.lblCurrentPage.Text = currentPage.ToString();
-
-                pbPrev.Enabled = false;
-                pbNext.Enabled = true;
-            }
-        }
-
         private void pbPrev_Click(object sender, System.EventArgs e)
         {
-            if (Communal.DicInformation.Count != 0)
+            if (Communal.CurrDicInformation.Count != 0)
             {
                 // The Prev button is disabled lazily. It only turns off when a click would go
                 // below page 1.
@@ -103,12 +31,12 @@ namespace RC
 
                 currentPage--;
 
-                dispalyRow = selectData(Communal.DicInformation[chkDisplayIndex].RecordDT, pageSize, currentPage);
+                dispalyRow = selectData(Communal.CurrDicInformation[chkDisplayIndex].RecordDT, pageSize, currentPage);
 
                 refreshDGV(dispalyRow, pageSize, totalColumn,
-                Communal.DicInformation[chkDisplayIndex].UpLimitT[0],
-                Communal.DicInformation[chkDisplayIndex].DownLimitT[0], totalRow,
-                Communal.DicInformation[chkDisplayIndex].AlarmModeTText);
+                Communal.CurrDicInformation[chkDisplayIndex].UpLimitT[0],
+                Communal.CurrDicInformation[chkDisplayIndex].DownLimitT[0], totalRow,
+                Communal.CurrDicInformation[chkDisplayIndex].AlarmModeTText);
 
                 this.lblCurrentPage.Text = currentPage.ToString();
 
@@ -119,145 +47,11 @@ namespace RC
             }
         }
 
-        private void pbNext_Click(object sender, System.EventArgs e)
-        {
-            if (Communal.DicInformation.Count != 0)
-            {
-                // The Next button is disabled likewise, only when a click would pass countPage.
-                if ((currentPage + 1) > countPage)
-                {
-                    pbNext.Enabled = false;
-                    return;
-                }
-
-                currentPage++;
-
-                dispalyRow = selectData(Communal.DicInformation[chkDisplayIndex].RecordDT, pageSize, currentPage);
-
-                refreshDGV(dispalyRow, pageSize, totalColumn,
-                Communal.DicInformation[chkDisplayIndex].UpLimitT[0],
-                Communal.DicInformation[chkDisplayIndex].DownLimitT[0], totalRow,
-                Communal.DicInformation[chkDisplayIndex].AlarmModeTText);
-
-                this.lblCurrentPage.Text = currentPage.ToString();
-
-                if (currentPage > 1)
-                {
-                    pbPrev.Enabled = true;
-                }
-            }
-        }
-
-        private void pbEnd_Click(object sender, System.EventArgs e)
-        {
-            if (Communal.DicInformation.Count != 0)
-            {
-                currentPage = countPage;
-
-                dispalyRow = selectData(Communal.DicInformation[chkDisplayIndex].RecordDT, pageSize, currentPage);
-
-                refreshDGV(dispalyRow, pageSize, totalColumn,
-                Communal.DicInformation[chkDisplayIndex].UpLimitT[0],
-                Communal.DicInformation[chkDisplayIndex].DownLimitT[0], totalRow,
-                Communal.DicInformation[chkDisplayIndex].AlarmModeTText);
-
-                this.lblCurrentPage.Text = currentPage.ToString();
-
-                pbPrev.Enabled = true;
-                pbNext.Enabled = false;
-            }
-        }
-
-        /// <summary>
-        /// Jumps to the page typed in txtPageNum. Empty input is ignored. Non-numeric or
-        /// overflowing input makes Convert throw, and the exception text is shown.
-        /// </summary>
-        private void pbGo_Click(object sender, System.EventArgs e)
-        {
-            try
-            {
-                if (txtPageNum.Text.Trim() == string.Empty)
-                {
-                    return;
-                }
-
-                int pageNum = Convert.ToInt32(txtPageNum.Text.Trim());
-
-                // Valid pages run from 1 to countPage inclusive.
-                if (pageNum <= 0 | pageNum > countPage)
-                {
-                    MessageBox.Show(Language.LNG_SearchError);
-                    return;
-                }
-
-                currentPage = pageNum;
-
-                dispalyRow = selectData(Communal.DicInformation[chkDisplayIndex].RecordDT, pageSize, currentPage);
-
-                refreshDGV(dispalyRow, pageSize, totalColumn,
-                Communal.DicInformation[chkDisplayIndex].UpLimitT[0],
-                Communal.DicInformation[chkDisplayIndex].DownLimitT[0], totalRow,
-                Communal.DicInformation[chkDisplayIndex].AlarmModeTText);
-
-                this.lblCurrentPage.Text = currentPage.ToString();
-
-                // Both paging buttons are recomputed here, because the jump can land on either end
-                // or anywhere between.
-                if (currentPage <= 1)
-                {
-                    pbPrev.Enabled = false;
-                }
-                else
-                {
-                    pbPrev.Enabled = true;
-                }
-
-                if (currentPage >= countPage)
-                {
-                    pbNext.Enabled = false;
-                }
-                else
-                {
-                    pbNext.Enabled = true;
-                }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.ToString());
-            }
-        }
-
         #endregion
 
         /// <summary>
-        /// Marking mode is left before exporting. FrmExport gets tmp.bmp, the file drawMark writes.
+        /// 程序退出时执行
         /// </summary>
-        private void picExport_Click(object sender, EventArgs e)
-        {
-            //隐藏标注选项
-            isMark = true;
-            markButtonClick();
-
-            FrmExport frm = new FrmExport(Application.StartupPath + @"\tmp.bmp", true, false);
-
-            frm.evetLoad += new dgLoad(loadData);
-            frm.evetRefresh += new dgExport(refreshData);
-            frm.StartPosition = FormStartPosition.CenterScreen;
-            frm.ShowDialog();
-        }
-
-        private void picAbout_Click(object sender, EventArgs e)
-        {
-            //隐藏标注选项
-            isMark = true;
-            markButtonClick();
-
-            FrmAbout frm = new FrmAbout();
-
-            frm.StartPosition = FormStartPosition.CenterScreen;
-            frm.ShowDialog();
-        }
-
         private void FrmMain1_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Confirming kills the process outright. Any closing logic elsewhere and any unsaved
@@ -272,126 +66,12 @@ namespace RC
             }
         }
 
-        private void pic_Close_Click(object sender, EventArgs e)
-        {
-            this.Close();
-        }
-
+        /// <summary>
+        /// 最小化程序
+        /// </summary>
         private void pic_Min_Click(object sender, EventArgs e)
         {
             this.WindowState = FormWindowState.Minimized;
-        }
-
-        /// <summary>
-        /// Moves the borderless form by the pointer's offset from where it was pressed. The offset
-        /// is kept in downPoint by FrmMain1_MouseDown.
-        /// </summary>
-        private void FrmMain1_MouseMove(object sender, MouseEventArgs e)
-        {
-            if (e.Button == MouseButtons.Left)
-            {
-                this.Location = new Point(this.Location.X + e.X - this.downPoint.X, this.Location.Y + e.Y - this.downPoint.Y);
-            }
-        }
-
-        private void FrmMain1_MouseDown(object sender, MouseEventArgs e)
-        {
-            this.downPoint = new Point(e.X, e.Y);
-        }
-
-        private void pic_XStretch_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                // The zoom and pan buttons replace bmp_Frame and paint it directly onto picCurve.
-                // If drawing throws, the exception is swallowed and the old frame stays on screen.
-                bmp_Frame = DrawCurve.curveXStretch(1, allowDrawCurve);
-                graph_pic = picCurve.CreateGraphics();
-                graph_pic.DrawImage(bmp_Frame, 0, 0);
-            }
-            catch (Exception)
-            {
-            }
-        }
-
-        private void pic_XCompress_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                bmp_Frame = DrawCurve.curveXCompress(1, allowDrawCurve);
-                graph_pic = picCurve.CreateGraphics();
-                graph_pic.DrawImage(bmp_Frame, 0, 0);
-            }
-            catch (Exception)
-            {
-            }
-        }
-
-        private void pic_Largen_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                bmp_Frame = DrawCurve.curveLargen(1, allowDrawCurve);
-                graph_pic = picCurve.CreateGraphics();
-                graph_pic.DrawImage(bmp_Frame, 0, 0);
-            }
-            catch (Exception)
-            {
-            }
-        }
-
-        private void pic_Diminish_Click(object sender, EventArgs e)
-        {
-
-            try
-            {
-                bmp_Frame = DrawCurve.curveDiminish(1, allowDrawCurve);
-                graph_pic = picCurve.CreateGraphics();
-                graph_pic.DrawImage(bmp_Frame, 0, 0);
-            }
-            catch (Exception)
-            {
-            }
-        }
-
-        private void pic_Restore_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                // Restore rebuilds the default view from scratch, including the special-event
-                // markers, rather than undoing individual steps.
-                bmp_Frame = DrawCurve.getGraph(allowDrawCurve, drawSpecialEvent);
-                graph_pic = picCurve.CreateGraphics();
-                graph_pic.DrawImage(bmp_Frame, 0, 0);
-            }
-            catch (Exception)
-            {
-            }
-        }
-
-        //picCurve控件上的鼠标右键--显示和消失时间线
-        private void picCurve_MouseClick(object sender, MouseEventArgs e)
-        {
-            //显示时间线
-            try
-            {
-                // Right-click toggles the vertical time line. The line is drawn only on the next
-                // mouse move.
-                if (Pic_Load == true && e.Button == MouseButtons.Right)
-                {
-                    if (pic_line == true)
-                    {
-                        pic_line = false;
-                    }
-                    else
-                    {
-                        pic_line = true;
-                    }
-                }
-            }
-            catch (Exception)
-            {
-            }
         }
 
         //picCurve控件上的鼠标左键按下(图片的拖动)
@@ -472,7 +152,7 @@ namespace RC
                     // Pic_NoMoving is false only while a drag redraw runs, so no cursor line is
                     // drawn over a frame being replaced. Non-short-circuit & is used, so RecordDT
                     // is still read here.
-                    if (pic_line == true & Pic_NoMoving == true & Communal.DicInformation[0].RecordDT != null)
+                    if (pic_line == true & Pic_NoMoving == true & Communal.CurrDicInformation[0].RecordDT != null)
                     {
                         graph_pic.DrawLine(Pens.Silver, cur_x, (int)Math.Truncate(picCurve.Height * 0.1) - 5, cur_x, (int)Math.Truncate(picCurve.Height * 0.9) + 5);
                         if (DrawCurve.ImmediateTem != string.Empty && DrawTem == true)
@@ -535,24 +215,6 @@ namespace RC
         }
 
         #region 标注代码
-
-        //画标注区域
-        private void pnl_MarkFrom_MouseMove(object sender, MouseEventArgs e)
-        {
-            if (MouseIsDown)
-            {
-                this.ResizeToRectangle(e.Location);
-            }
-        }
-
-        private void pnl_MarkFrom_MouseDown(object sender, MouseEventArgs e)
-        {
-            MouseIsDown = true;
-            this.DrawStart(e.Location);
-
-            markControlStart.X = e.Location.X;
-            markControlStart.Y = e.Location.Y;
-        }
 
         /// <summary>
         /// Releasing the mouse ends the drag started in DrawStart. Mouse capture and the cursor
@@ -631,10 +293,6 @@ namespace RC
             pic_SaveMark.Focus();
         }
 
-        private void ResizeToRectangle(Point p)
-        {
-        }
-
         /// <summary>
         /// DrawReversibleFrame XORs onto the screen, so each call must be paired with a second call
         /// on the same rectangle to leave no trace.
@@ -657,184 +315,6 @@ namespace RC
 
             MouseRect = new Rectangle(StartPoint.X, StartPoint.Y, 0, 0);
 
-        }
-
-        /// <summary>
-        /// Removes each mark containing a RichTextBox that currently has focus. The check relies on
-        /// the delete request being made from inside that mark while its text box is focused.
-        /// </summary>
-        private void deleteMarkControl()
-        {
-            foreach (Control control in pnl_MarkFrom.Controls)
-            {
-                if (control is MarkControl.markControl)
-                {
-                    foreach (Control ctrl in control.Controls)
-                    {
-                        if (ctrl is RichTextBox && ctrl.Focused)
-                        {
-                            pnl_MarkFrom.Controls.Remove(control);
-                        }
-                    }
-
-                }
-            }
-        }
-
-        /// <summary>
-        /// Renders all arrow notes onto a copy of the current curve frame and writes the result to
-        /// mark.bmp in the start-up folder. The frame is first written to tmp.bmp in JPEG format
-        /// under a .bmp name, then reloaded. That same path is handed to FrmExport.
-        /// </summary>
-        private void drawMark(List<MarkControl.markControl.mrakControlCFG> markCFGCollection)
-        {
-            //定义箭头
-            System.Drawing.Drawing2D.AdjustableArrowCap MyArrowCap = new System.Drawing.Drawing2D.AdjustableArrowCap(4F, 4F, false);
-
-            //定义画笔
-            Pen myPen = new Pen(Color.Red, 2);
-
-            //画静态图片准备，保存为临时图片文件
-            myPen.CustomEndCap = MyArrowCap;
-            bmp_Frame.Save(Application.StartupPath + @"\tmp.bmp", System.Drawing.Imaging.ImageFormat.Jpeg);
-            // Image.FromFile keeps tmp.bmp locked until img is disposed, which happens only after
-            // all marks are drawn.
-            Image img = Image.FromFile(Application.StartupPath + @"\tmp.bmp");
-
-            //根据panel宽度高度，画新图片
-            Bitmap bmpNew = new Bitmap(img, pnl_MarkFrom.Width, pnl_MarkFrom.Height);
-
-            //画图对象
-            Graphics g = Graphics.FromImage(bmpNew);
-            g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-
-            Point p1 = Point.Empty, p2 = Point.Empty, p3 = Point.Empty, p4 = Point.Empty, p5 = Point.Empty, p6 = Point.Empty, p7 = Point.Empty, p8 = Point.Empty, textstart = Point.Empty;
-
-            foreach (MarkControl.markControl.mrakControlCFG markControlCfg in markCFGCollection)
-            {
-                // A null entry stops the whole loop, not just the current item. Later marks are
-                // not drawn, but mark.bmp is also never saved in that case.
-                if (markControlCfg == null)
-                {
-                    return;
-                }
-
-                // The direction code sets which quadrant the text box takes around the arrow
-                // start. p1-p2 and p3-p4 form its top and bottom edges, p5-p6 and p7-p8 its left
-                // and right edges, and textstart is its top-left corner. For example, with
-                // direction 3 and a box of 100 by 40, the box spans 100 pixels to the left of the
-                // arrow start and 40 pixels above it.
-                switch (markControlCfg.direction)
-                {
-                    case 0:
-                        p1.X = markControlCfg.parentPoint.X + markControlCfg.arrStart.X;
-                        p1.Y = markControlCfg.parentPoint.Y + markControlCfg.arrStart.Y;
-                        p2.X = markControlCfg.parentPoint.X + markControlCfg.arrStart.X + markControlCfg.txtWidth;
-                        p2.Y = markControlCfg.parentPoint.Y + markControlCfg.arrStart.Y;
-                        p3.X = markControlCfg.parentPoint.X + markControlCfg.arrStart.X;
-                        p3.Y = markControlCfg.parentPoint.Y + markControlCfg.arrStart.Y + markControlCfg.txtHeight;
-                        p4.X = markControlCfg.parentPoint.X + markControlCfg.arrStart.X + markControlCfg.txtWidth;
-                        p4.Y = markControlCfg.parentPoint.Y + markControlCfg.arrStart.Y + markControlCfg.txtHeight;
-                        p5.X = markControlCfg.parentPoint.X + markControlCfg.arrStart.X;
-                        p5.Y = markControlCfg.parentPoint.Y + markControlCfg.arrStart.Y;
-                        p6.X = markControlCfg.parentPoint.X + markControlCfg.arrStart.X;
-                        p6.Y = markControlCfg.parentPoint.Y + markControlCfg.arrStart.Y + markControlCfg.txtHeight;
-                        p7.X = markControlCfg.parentPoint.X + markControlCfg.arrStart.X + markControlCfg.txtWidth;
-                        p7.Y = markControlCfg.parentPoint.Y + markControlCfg.arrStart.Y;
-                        p8.X = markControlCfg.parentPoint.X + markControlCfg.arrStart.X + markControlCfg.txtWidth;
-                        p8.Y = markControlCfg.parentPoint.Y + markControlCfg.arrStart.Y + markControlCfg.txtHeight;
-                        textstart.X = markControlCfg.parentPoint.X + markControlCfg.arrStart.X;
-                        textstart.Y = markControlCfg.parentPoint.Y + markControlCfg.arrStart.Y;
-                        break;
-                    case 1:
-                        p1.X = markControlCfg.parentPoint.X + markControlCfg.arrStart.X - markControlCfg.txtWidth;
-                        p1.Y = markControlCfg.parentPoint.Y + markControlCfg.arrStart.Y;
-                        p2.X = markControlCfg.parentPoint.X + markControlCfg.arrStart.X;
-                        p2.Y = markControlCfg.parentPoint.Y + markControlCfg.arrStart.Y;
-                        p3.X = markControlCfg.parentPoint.X + markControlCfg.arrStart.X - markControlCfg.txtWidth;
-                        p3.Y = markControlCfg.parentPoint.Y + markControlCfg.arrStart.Y + markControlCfg.txtHeight;
-                        p4.X = markControlCfg.parentPoint.X + markControlCfg.arrStart.X;
-                        p4.Y = markControlCfg.parentPoint.Y + markControlCfg.arrStart.Y + markControlCfg.txtHeight;
-                        p5.X = markControlCfg.parentPoint.X + markControlCfg.arrStart.X - markControlCfg.txtWidth;
-                        p5.Y = markControlCfg.parentPoint.Y + markControlCfg.arrStart.Y;
-                        p6.X = markControlCfg.parentPoint.X + markControlCfg.arrStart.X - markControlCfg.txtWidth;
-                        p6.Y = markControlCfg.parentPoint.Y + markControlCfg.arrStart.Y + markControlCfg.txtHeight;
-                        p7.X = markControlCfg.parentPoint.X + markControlCfg.arrStart.X;
-                        p7.Y = markControlCfg.parentPoint.Y + markControlCfg.arrStart.Y;
-                        p8.X = markControlCfg.parentPoint.X + markControlCfg.arrStart.X;
-                        p8.Y = markControlCfg.parentPoint.Y + markControlCfg.arrStart.Y + markControlCfg.txtHeight;
-                        textstart.X = markControlCfg.parentPoint.X + markControlCfg.arrStart.X - markControlCfg.txtWidth;
-                        textstart.Y = markControlCfg.parentPoint.Y + markControlCfg.arrStart.Y;
-                        break;
-                    case 2:
-                        p1.X = markControlCfg.parentPoint.X + markControlCfg.arrStart.X;
-                        p1.Y = markControlCfg.parentPoint.Y + markControlCfg.arrStart.Y - markControlCfg.txtHeight;
-                        p2.X = markControlCfg.parentPoint.X + markControlCfg.arrStart.X + markControlCfg.txtWidth;
-                        p2.Y = markControlCfg.parentPoint.Y + markControlCfg.arrStart.Y - markControlCfg.txtHeight;
-                        p3.X = markControlCfg.parentPoint.X + markControlCfg.arrStart.X;
-                        p3.Y = markControlCfg.parentPoint.Y + markControlCfg.arrStart.Y;
-                        p4.X = markControlCfg.parentPoint.X + markControlCfg.arrStart.X + markControlCfg.txtWidth;
-                        p4.Y = markControlCfg.parentPoint.Y + markControlCfg.arrStart.Y;
-                        p5.X = markControlCfg.parentPoint.X + markControlCfg.arrStart.X;
-                        p5.Y = markControlCfg.parentPoint.Y + markControlCfg.arrStart.Y - markControlCfg.txtHeight;
-                        p6.X = markControlCfg.parentPoint.X + markControlCfg.arrStart.X;
-                        p6.Y = markControlCfg.parentPoint.Y + markControlCfg.arrStart.Y;
-                        p7.X = markControlCfg.parentPoint.X + markControlCfg.arrStart.X + markControlCfg.txtWidth;
-                        p7.Y = markControlCfg.parentPoint.Y + markControlCfg.arrStart.Y - markControlCfg.txtHeight;
-                        p8.X = markControlCfg.parentPoint.X + markControlCfg.arrStart.X + markControlCfg.txtWidth;
-                        p8.Y = markControlCfg.parentPoint.Y + markControlCfg.arrStart.Y;
-                        textstart.X = markControlCfg.parentPoint.X + markControlCfg.arrStart.X;
-                        textstart.Y = markControlCfg.parentPoint.Y + markControlCfg.arrStart.Y - markControlCfg.txtHeight;
-
-                        break;
-                    case 3:
-                        p1.X = markControlCfg.parentPoint.X + markControlCfg.arrStart.X - markControlCfg.txtWidth;
-                        p1.Y = markControlCfg.parentPoint.Y + markControlCfg.arrStart.Y - markControlCfg.txtHeight;
-                        p2.X = markControlCfg.parentPoint.X + markControlCfg.arrStart.X;
-                        p2.Y = markControlCfg.parentPoint.Y + markControlCfg.arrStart.Y - markControlCfg.txtHeight;
-                        p3.X = markControlCfg.parentPoint.X + markControlCfg.arrStart.X - markControlCfg.txtWidth;
-                        p3.Y = markControlCfg.parentPoint.Y + markControlCfg.arrStart.Y;
-                        p4.X = markControlCfg.parentPoint.X + markControlCfg.arrStart.X;
-                        p4.Y = markControlCfg.parentPoint.Y + markControlCfg.arrStart.Y;
-                        p5.X = markControlCfg.parentPoint.X + markControlCfg.arrStart.X - markControlCfg.txtWidth;
-                        p5.Y = markControlCfg.parentPoint.Y + markControlCfg.arrStart.Y - markControlCfg.txtHeight;
-                        p6.X = markControlCfg.parentPoint.X + markControlCfg.arrStart.X - markControlCfg.txtWidth;
-                        p6.Y = markControlCfg.parentPoint.Y + markControlCfg.arrStart.Y;
-                        p7.X = markControlCfg.parentPoint.X + markControlCfg.arrStart.X;
-                        p7.Y = markControlCfg.parentPoint.Y + markControlCfg.arrStart.Y - markControlCfg.txtHeight;
-                        p8.X = markControlCfg.parentPoint.X + markControlCfg.arrStart.X;
-                        p8.Y = markControlCfg.parentPoint.Y + markControlCfg.arrStart.Y;
-                        textstart.X = markControlCfg.parentPoint.X + markControlCfg.arrStart.X - markControlCfg.txtWidth;
-                        textstart.Y = markControlCfg.parentPoint.Y + markControlCfg.arrStart.Y - markControlCfg.txtHeight;
-                        break;
-                }
-
-                //绘制标注线和文本框
-                g.DrawLine(myPen, markControlCfg.parentPoint.X + markControlCfg.arrStart.X, markControlCfg.parentPoint.Y + markControlCfg.arrStart.Y, markControlCfg.parentPoint.X + markControlCfg.arrStop.X, markControlCfg.parentPoint.Y + markControlCfg.arrStop.Y);
-                g.DrawLine(new Pen(Color.Red, 2), p1.X, p1.Y, p2.X, p2.Y);
-                g.DrawLine(new Pen(Color.Red, 2), p3.X, p3.Y, p4.X, p4.Y);
-                g.DrawLine(new Pen(Color.Red, 2), p5.X, p5.Y, p6.X, p6.Y);
-                g.DrawLine(new Pen(Color.Red, 2), p7.X, p7.Y, p8.X, p8.Y);
-
-                //加入文本
-                for (int i = 0; i < markControlCfg.txtList.Count; i++)
-                {
-                    g.DrawString(markControlCfg.txtList[i].ToString(), new Font("Arial", 8), new Pen(Color.Red, 5).Brush, textstart.X, textstart.Y + i * markControlCfg.fontHeight);
-                }
-            }
-
-            img.Dispose();
-
-            bmpNew.Save(Application.StartupPath + @"\mark.bmp", System.Drawing.Imaging.ImageFormat.Bmp);
-
-            bmpNew.Dispose();
-            g.Dispose();
-        }
-
-        private void pictureBox2_Click(object sender, EventArgs e)
-        {
-            this.Cursor = Cursors.Default;
-            markButtonClick();
         }
 
         /// <summary>

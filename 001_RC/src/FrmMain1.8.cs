@@ -3,20 +3,17 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
+using System.IO;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
-using iTextSharp.text;
-using iTextSharp.text.pdf;
-using RC.Properties;
+using TORBENIA.Properties;
 using Microsoft.VisualBasic;
 using MarkControl;
 namespace RC
 {
     public partial class FrmMain1 : Form
     {
-        delegate void delClosePro();
-        public delegate void delProcess(int nowvalue, int total1, int total2);
 
         #region 控件自动变色代码
         /// <summary>
@@ -62,7 +59,7 @@ namespace RC
 
             // ShowDialog is modal, and refreshData is subscribed before it so the dialog can raise
             // evetRefresh while it is open.
-            FrmExport save = new FrmExport(Application.StartupPath + "\\mark.bmp", false, true);
+            FrmExport save = new FrmExport(Path.Combine(Application.StartupPath, "mark.bmp"), false, true);
             save.evetRefresh += new dgExport(refreshData);//加载方法
             save.StartPosition = FormStartPosition.CenterScreen;//开始位置显示在正中间
             save.ShowDialog();
@@ -83,32 +80,15 @@ namespace RC
         {
             picUpLoad.Image = picUpLoadSource1;
         }
-        //查询
-        private void picInquery_MouseDown(object sender, MouseEventArgs e)
-        {
-            picInquery.Image = picInquerySource2;
-        }
-        private void picInquery_MouseUp(object sender, MouseEventArgs e)
-        {
-            picInquery.Image = picInquerySource1;
-        }
         //导出
         private void picExport_MouseDown(object sender, MouseEventArgs e)
         {
             picExport.Image = picExportSource2;
         }
-        private void picExport_MouseUp(object sender, MouseEventArgs e)
-        {
-            picExport.Image = picExportSource1;
-        }
         //设定
         private void picSet_MouseDown(object sender, MouseEventArgs e)
         {
             picSet.Image = picSetSource2;
-        }
-        private void picSet_MouseUp(object sender, MouseEventArgs e)
-        {
-            picSet.Image = picSetSource1;
         }
         #endregion
 
@@ -118,18 +98,10 @@ namespace RC
         {
             pic_XStretch.Image = Resources.Stretch2;
         }
-        private void pic_XStretch_MouseUp(object sender, MouseEventArgs e)
-        {
-            pic_XStretch.Image = Resources.Stretch1;
-        }
         //缩
         private void pic_XCompress_MouseDown(object sender, MouseEventArgs e)
         {
             pic_XCompress.Image = Resources.Compress2;
-        }
-        private void pic_XCompress_MouseUp(object sender, MouseEventArgs e)
-        {
-            pic_XCompress.Image = Resources.Compress1;
         }
         //放
         private void pic_Largen_MouseDown(object sender, MouseEventArgs e)
@@ -145,31 +117,14 @@ namespace RC
         {
             pic_Diminish.Image = Resources.Diminish2;
         }
-        private void pic_Diminish_MouseUp(object sender, MouseEventArgs e)
-        {
-            pic_Diminish.Image = Resources.Diminish1;
-        }
         //原
         private void pic_Restore_MouseDown(object sender, MouseEventArgs e)
         {
             pic_Restore.Image = Resources.PRestore2;
         }
-        private void pic_Restore_MouseUp(object sender, MouseEventArgs e)
-        {
-            pic_Restore.Image = Resources.PRestore1;
-        }
         #endregion
         
         #region 翻页控件
-        //首页
-        private void pbFirst_MouseDown(object sender, MouseEventArgs e)
-        {
-            pbFirst.Image = picFirstSource2;
-        }
-        private void pbFirst_MouseUp(object sender, MouseEventArgs e)
-        {
-            pbFirst.Image = picFirstSource1;
-        }
         //前页
         private void pbPrev_MouseDown(object sender, MouseEventArgs e)
         {
@@ -183,15 +138,6 @@ namespace RC
         private void pbNext_MouseDown(object sender, MouseEventArgs e)
         {
             pbNext.Image = picNextSource2;
-        }
-        private void pbNext_MouseUp(object sender, MouseEventArgs e)
-        {
-            pbNext.Image = picNextSource1;
-        }
-        //未页
-        private void pbEnd_MouseDown(object sender, MouseEventArgs e)
-        {
-            pbEnd.Image = picEndSource2;
         }
         private void pbEnd_MouseUp(object sender, MouseEventArgs e)
         {
@@ -224,9 +170,6 @@ namespace RC
         private void pic_modfiy_MouseDown(object sender, MouseEventArgs e)
         {
         }
-        private void pic_modfiy_MouseUp(object sender, MouseEventArgs e)
-        {
-        }
         //保标
         private void pic_SaveMark_MouseDown(object sender, MouseEventArgs e)
         {
@@ -239,10 +182,6 @@ namespace RC
         #endregion 
 
         #region "GO"按钮
-        private void pbGo_MouseDown(object sender, MouseEventArgs e)
-        {
-            pbGo.Image = picGoSource2;
-        }
         private void pbGo_MouseUp(object sender, MouseEventArgs e)
         {
             pbGo.Image = picGoSource1;
@@ -250,59 +189,10 @@ namespace RC
         #endregion
 
         #region "保存数据"按钮
-        private void picSaveData_MouseDown(object sender, MouseEventArgs e)
-        {
-            picSaveData.Image = picSaveDataSource2;
-        }
 
-        private void picSaveData_MouseUp(object sender, MouseEventArgs e)
-        {
-            picSaveData.Image = picSaveDataSource1;
-        }
-        private void picSaveData_Click(object sender, EventArgs e)
-        {
-            // isMark is set before markButtonClick so the conversion of host data to a DataTable
-            // sees the flag.
-            isMark = true;//主机数据转化DataTable时的标记
-            markButtonClick();
-
-            // Saving is only offered after an upload or insert, and any other state shows the
-            // no-data message.
-            if (Communal.nowWork == Language.LNG_UploadData||Communal.nowWork == Language.LNG_Insert)
-            {
-                string name;
-                // Only the first entry of DicInformation names the file, so serial "SN1" with
-                // travel "T7" gives "SN1_T7", and a blank or all-space travel number gives just
-                // "SN1".
-                if (Communal.DicInformation[0].TravelNum.Trim() == "")
-                {
-                    name = Communal.DicInformation[0].SerialNum;
-                }
-                else
-                {
-                    name = Communal.DicInformation[0].SerialNum + "_" + Communal.DicInformation[0].TravelNum;//存储数据的文件名
-                }
-                Communal.ManualSave(name);
-            }
-            else
-            {
-                MessageBox.Show(Language.LNG_NoData);
-            }
-        }
         #endregion
 
         #region "帮助"按钮
-        private void picHelp_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                System.Diagnostics.Process.Start(Application.StartupPath + "\\Help.pdf");
-            }
-            catch (Exception ex)
-            {
-                throw ex;
-            }
-        }
         #endregion
 
         #region X轴样式
@@ -321,73 +211,9 @@ namespace RC
                 this.graph_pic.DrawImage(bmp_Frame, 0, 0);//绘制图片
             }
         }
-        private void rbtnID_CheckedChanged(object sender, EventArgs e)
-        {
-            if (rbtnID.Checked == true)
-            {
-                curveXAsixStyle = 1;
-                DrawCurve.XAxisStyle = 1;
-                bmp_Frame = DrawCurve.getGraph(allowDrawCurve,drawSpecialEvent);
-                graph_pic = this.picCurve.CreateGraphics();//GDI+绘图图面
-                this.graph_pic.DrawImage(bmp_Frame, 0, 0);//绘制图片       
-            }
-        }
         #endregion
 
-        private void picCurve_Click(object sender, EventArgs e)
-        {
-        }
-
         #endregion
-
-        //表头排序
-        private void CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
-        {
-            // Custom-paints only header cells, and data cells fall through to default painting
-            // because e.Handled stays false for them.
-            DataGridView dgv = sender as DataGridView;
-            StringFormat format = new StringFormat();
-            Rectangle rect;
-            LinearGradientBrush lgb;
-            //Background draw
-            Rectangle bounds = e.CellBounds;
-            // The fill rectangle is shifted one pixel left and is one pixel shorter than the cell
-            // bounds.
-            rect = new Rectangle(bounds.X - 1, e.CellBounds.Y, e.CellBounds.Width, e.CellBounds.Height - 1);
-            lgb = null;
-            try
-            {
-                #region 列头单元格，行头单元格
-                // RowIndex is tested first, so the top-left corner cell (both indexes -1) gets the
-                // column-header gradient.
-                if (e.RowIndex == -1)//列头单元格
-                    lgb = new LinearGradientBrush(
-                        rect,
-                        blackRed,
-                        Color.DimGray,
-                        LinearGradientMode.Vertical);
-                else if (e.ColumnIndex == -1)//行头单元格
-                    lgb = new LinearGradientBrush(
-                        rect,
-                        Color.DimGray,
-                        Color.DimGray,
-                        LinearGradientMode.Vertical);
-                // lgb is only null for data cells, and those never enter this block.
-                if (e.RowIndex == -1 || e.ColumnIndex == -1)
-                {
-                    e.Graphics.FillRectangle(lgb, rect);
-                    e.Graphics.DrawRectangle(new Pen(dgv.GridColor), rect);
-                    e.PaintContent(e.CellBounds);
-                    e.Handled = true;
-                }
-                #endregion
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Stop);
-            }
-
-        }
 
         #region ”停止“按钮
         /// <summary>

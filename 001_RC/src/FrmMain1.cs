@@ -11,7 +11,7 @@ using System.Security.Cryptography;
 using System.Xml.Serialization;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
-using RC.Properties;
+using TORBENIA.Properties;
 
 #endregion
 namespace RC
@@ -32,19 +32,13 @@ namespace RC
         #region 其他变量
         public float linesPerPage = 0.0F;        //每页所包含的行数
 
-        bool dgvfresh = false;                   //表格刷新标识
         private int cur_x = 0;                   //坐标轴x值
-        /// <summary>
-        /// Never given a value here, so as a field it starts false.
-        /// </summary>
-        private bool Pic_Load;                   //第一加载标志
         private bool frmdataload = false;        //刷新标志
 
 
         public string FirstDTTempUnit = "";       //首次数据温度单位
 
         Bitmap bmp_Frame;                        //绘制背景图
-        private int immediateX;                  //实时值X
         private int immediateY;                  //实时值Y
         public FrmProgress frmPro;               //进度条
         delProcess q;                            //进度操作
@@ -63,11 +57,7 @@ namespace RC
 
 
 
-        public delegate void delProcess(int i); //声明进度条的委托
-
         #region 绘制曲线通道标识
-        //不同背景图时，通道物理位置会发生变化，所以名称和标识未必一一对应
-        bool drawLog1 = false;  //通道1绘制标识
         /// <summary>
         /// The button a flag is toggled from may not match its number, so check the button layout
         /// before renaming either.
@@ -89,7 +79,6 @@ namespace RC
         int chkDisplayIndex;                 //表格头列数
         private int packetLenLast;
         private int readParNow;              // 当前读取的参数包序号
-        private bool readAllow;              // 是否允许读数据标识
         bool MouseIsDown = false;            //曲线页面鼠标按下标识
         #endregion
 
@@ -108,15 +97,10 @@ namespace RC
         #endregion
 
         #region 曲线相关变量
-        /// <summary>
-        /// Starts at zero for each new form.
-        /// </summary>
-        private int communicationErrorCount = 0;  //曲线刷新与接收数据命令时序相差以次加1为单位
         Curve DrawCurve;                          //绘制曲线类
         int curveXAsixStyle = 0;                  //横坐标样式
 
         #region PNG图片格式变量
-        private Bitmap picSummarySource1;
         private Bitmap picSummarySource2;
         private Bitmap picGraphSource1;
         private Bitmap picGraphSource2;

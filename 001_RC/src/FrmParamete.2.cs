@@ -9,6 +9,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.Versioning;
 using System.Threading;
 using System.Windows.Forms;
+using Properties = TORBENIA.Properties;
 
 namespace RC
 {

@@ -994,11 +994,11 @@ namespace RC
         #region 修正图片切换
         private void pic_Regulate_MouseDown(object sender, MouseEventArgs e)
         {
-            pic_Regulate.Image = global::RC.Properties.Resources.Regulate2;
+            pic_Regulate.Image = global::TORBENIA.Properties.Resources.Regulate2;
         }
         private void pic_Regulate_MouseUp(object sender, MouseEventArgs e)
         {
-            pic_Regulate.Image = global::RC.Properties.Resources.Regulate1;
+            pic_Regulate.Image = global::TORBENIA.Properties.Resources.Regulate1;
         }
         #endregion
         private void cbo_temType_SelectedIndexChanged(object sender, EventArgs e)

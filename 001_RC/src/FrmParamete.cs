@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Timers;
 namespace RC
 {
+    public delegate void DelReturnP();
     public partial class FrmParamete : Form
     {
         bool SID = false;

@@ -1,10 +1,11 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using RC.Properties;
+using TORBENIA.Properties;
 
 namespace RC
 {
+    public delegate void delSetValue(int nowvalue, int total1, int total2);
     public partial class FrmProgress : Form
     {
 

@@ -91,7 +91,7 @@ namespace RC
             // pic_Log2
             // 
             this.pic_Log2.BackColor = System.Drawing.Color.Transparent;
-            this.pic_Log2.Image = global::RC.Properties.Resources.Log2_S;
+            this.pic_Log2.Image = global::TORBENIA.Properties.Resources.Log2_S;
             this.pic_Log2.Location = new System.Drawing.Point(10, 40);
             this.pic_Log2.Name = "pic_Log2";
             this.pic_Log2.Size = new System.Drawing.Size(83, 12);
@@ -103,7 +103,7 @@ namespace RC
             // pic_Close
             // 
             this.pic_Close.BackColor = System.Drawing.Color.Transparent;
-            this.pic_Close.Image = global::RC.Properties.Resources.Close_S;
+            this.pic_Close.Image = global::TORBENIA.Properties.Resources.Close_S;
             this.pic_Close.Location = new System.Drawing.Point(627, 9);
             this.pic_Close.Name = "pic_Close";
             this.pic_Close.Size = new System.Drawing.Size(18, 17);
@@ -115,7 +115,7 @@ namespace RC
             // pic_Log1
             // 
             this.pic_Log1.BackColor = System.Drawing.Color.Transparent;
-            this.pic_Log1.Image = global::RC.Properties.Resources.LogoSmall;
+            this.pic_Log1.Image = global::TORBENIA.Properties.Resources.LogoSmall;
             this.pic_Log1.Location = new System.Drawing.Point(280, 7);
             this.pic_Log1.Name = "pic_Log1";
             this.pic_Log1.Size = new System.Drawing.Size(94, 20);
@@ -143,7 +143,7 @@ namespace RC
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.BackgroundImage = global::RC.Properties.Resources.SecondFrm;
+            this.BackgroundImage = global::TORBENIA.Properties.Resources.SecondFrm;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.ClientSize = new System.Drawing.Size(670, 415);
             this.Controls.Add(this.lb_TemUnit);

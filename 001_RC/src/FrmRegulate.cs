@@ -4,6 +4,7 @@ using System.Windows.Forms;
 
 namespace RC
 {
+    public delegate void regulateReturn(float value);
     public partial class FrmRegulate : Form
     {
         private regulateReturn s;
@@ -133,7 +134,7 @@ namespace RC
 
         private void FrmRegulate_Load(object sender, EventArgs e)
         {
-            this.Icon = RC.Properties.Resources.DataRecord;
+            this.Icon = TORBENIA.Properties.Resources.DataRecord;
             Comm.usbHid.DataReceived += new EventHandler<report>(USB_DataReceived);
           
             lb_Resulate.Text = Language.LNG_Regulate;

@@ -6,6 +6,8 @@ using TORBENIA.Properties;
 
 namespace RC
 {
+    public delegate void dgExport();
+    public delegate void dgLoad();
     public partial class FrmExport : Form
     {
         private Point downPoint;

@@ -4,6 +4,7 @@ using System.Drawing.Imaging;
 using System.Text;
 using System.Windows.Forms;
 using System.Data;
+using System.IO;
 using RC;
 using System.Collections;
 using System.IO.Ports;
@@ -193,17 +194,6 @@ namespace RC
 				}
 			}
 		}
-		//留时缩写16-7-27
-    private string alarmDelayString(string Str)
-		{
-			string s = string.Empty;
-			if (Str.Length > 3) {
-				s = Str.Substring(0, 3);
-			} else {
-				s = Str;
-			}
-			return s;
-		}
 		/// <summary>
 		/// With one device, the graph is saved to tmp.bmp under the startup path and the export
 		/// flag is reset. With several devices, the statistics that DrawCurve works out while
@@ -213,9 +203,9 @@ namespace RC
 		{
 			if (Communal.CurrDicInformation.Count == 1) {
 				//单仪器显示
-        File.Delete(Application.StartupPath + "\\tmp.bmp");
+        File.Delete(Path.Combine(Application.StartupPath, "tmp.bmp"));
         bmp_Frame = DrawCurve.getGraph(allowDrawCurve, drawSpecialEvent);
-        bmp_Frame.Save(Application.StartupPath + "\\tmp.bmp", ImageFormat.Bmp);
+        bmp_Frame.Save(Path.Combine(Application.StartupPath, "tmp.bmp"), ImageFormat.Bmp);
 				Communal.export = false;
 			} else {
 				//多仪器显示
@@ -233,13 +223,19 @@ namespace RC
         drawMultiplexCurves();
 			}
 		}
+		/// <summary>
+		/// Rebuilds DicInformation from the parameter table, one entry per name in list, keyed by
+		/// its position. The loop stops at the first name with no parameter row, so later names are
+		/// skipped and the dictionary holds only the entries before the gap. Any exception is shown
+		/// in a message box, which can leave the dictionary partly filled.
+		/// </summary>
 		private void inquireTable(ArrayList list)
 		{
 			try {
-				// CurrDicInformation is cleared before loading, while the loop below writes into
-				// DicInformation by position i. The two collections are kept apart here, and
+				// DicInformation is cleared before loading and the loop below writes into it by
+				// position i, so no device of an earlier, larger selection stays behind.
 				// FilterRecords runs after each device is stored.
-				Communal.CurrDicInformation.Clear();
+				Communal.DicInformation.Clear();
 				for (int i = 0; i <= list.Count - 1; i++) {
 					// Each entry of list is matched to its parameter row by DataName. The value is
 					// put into the filter quoted, so a name containing a quote changes the filter

@@ -111,33 +111,6 @@ namespace RC
         }
 
         /// <summary>
-        /// 前一页
-        /// </summary>       
-        private void pbPrev_Click(object sender, EventArgs e)
-        {
-            if (Communal.CurrDicInformation.Count == 0) return;
-            // Going back is allowed only while a page 1 or higher remains; on page 1 the click
-            // just disables the button.
-            if (currentPage - 1 >= 1)
-            {
-                currentPage = currentPage - 1;
-                dispalyRow = selectData(Communal.CurrDicInformation[chkDisplayIndex].RecordDT, pageSize, currentPage);
-                refreshDGV(dispalyRow, pageSize, totalColumn, Communal.CurrDicInformation[chkDisplayIndex].UpLimitT[0], Communal.CurrDicInformation[chkDisplayIndex].DownLimitT[0], totalRow, Communal.CurrDicInformation[chkDisplayIndex].AlarmModeTText);
-                lblCurrentPage.Text = currentPage.ToString();
-
-                // Next is re-enabled only when the new page is before the last page, countPage.
-                if (currentPage < countPage)
-                {
-                    pbNext.Enabled = true;
-                }
-            }
-            else
-            {
-                pbPrev.Enabled = false;
-            }
-        }
-
-        /// <summary>
         /// 后一页
         /// </summary>       
         private void pbNext_Click(object sender, EventArgs e)
@@ -249,7 +222,7 @@ namespace RC
             markButtonClick();
             // The export dialog is given tmp.bmp in the start-up folder; drawMark writes the
             // current curve to this same file.
-            string Path = Application.StartupPath + "\\tmp.bmp";
+            string Path = System.IO.Path.Combine(Application.StartupPath, "tmp.bmp");
             FrmExport furexport = new FrmExport(Path, true, false);
             furexport.evetLoad += new dgLoad(loadData);
             furexport.evetRefresh += new dgExport(refreshData);
@@ -275,22 +248,6 @@ namespace RC
             furAbout.ShowDialog();
         }
         #endregion
-        /// <summary>
-        /// 程序退出时执行
-        /// </summary>
-        private void FrmMain1_FormClosing(object sender, FormClosingEventArgs e)
-        {
-            // OK kills the process at once, so no later closing code runs. Cancel keeps the form
-            // open.
-            if (MessageBox.Show(Language.LNG_ExitSaveWarm, Language.LNG_Prompts, MessageBoxButtons.OKCancel, MessageBoxIcon.Hand) == DialogResult.OK)
-            {
-                System.Diagnostics.Process.GetCurrentProcess().Kill();
-            }
-            else
-            {
-                e.Cancel = true;
-            }
-        }
 
         #region 窗体移动相关
         /// <summary>
@@ -300,15 +257,6 @@ namespace RC
         {
             Close();
         }
-        /// <summary>
-        /// 最小化程序
-        /// </summary>
-
-        private void pic_Min_Click(object sender, EventArgs e)
-        {
-            this.WindowState = FormWindowState.Minimized;
-        }
-
         /// <summary>
         /// 窗体移动，按住左键拖动
         /// </summary>
@@ -444,130 +392,9 @@ namespace RC
             }
         }
 
-        private void picCurve_MouseDown(object sender, MouseEventArgs e)
-        {
-            try
-            {
-                if (e.Button == System.Windows.Forms.MouseButtons.Left)
-                {
-                    // The press point is kept so MouseUp can work out how far to pan.
-                    e_mouse_down.X = e.X;
-                    e_mouse_down.Y = e.Y;
-
-                    picCurve.Cursor = Cursors.SizeAll;//提供鼠标样式
-                }
-            }
-            catch (Exception)
-            {
-            }
-        }
-        private void picCurve_MouseMove(object sender, MouseEventArgs e)
-        {
-            try
-            {
-                if (!Pic_Load) return;
-
-                immediateX = e.X;
-                // The value text starts 20 pixels below the cursor.
-                immediateY = e.Y + 20;
-                // The guide line is held inside the plot area, which spans 5% to 95% of the width.
-                // For example, at a width of 800 it stays between x 41 and 760.
-                if (e.X > Math.Truncate(picCurve.Width * 0.05) && e.X < (int)(picCurve.Width * 0.95))
-                {
-                    cur_x = e.X;
-                }
-                else if (e.X <= Math.Truncate(picCurve.Width * 0.05))
-                {
-                    cur_x = (int)(Math.Truncate(picCurve.Width * 0.05) + 1);
-                }
-                else
-                {
-                    cur_x = (int)Math.Truncate(picCurve.Width * 0.95);
-                }
-
-                //实时数值是否需要画出来
-                if (e.X >= Math.Truncate(picCurve.Width * 0.05) && e.X <= (int)(picCurve.Width * 0.95) && e.Y >= Math.Truncate(picCurve.Height * 0.1 - 5) && e.Y <= (int)(picCurve.Height * 0.9 + 5))
-                {
-                    DrawTem = true;
-                }
-                else
-                {
-                    DrawTem = false;
-                }
-                //实时数值不超过曲线图边界
-                if (e.X > Math.Truncate(picCurve.Width * 0.95 - 80))
-                {
-                    immediateX = e.X - 80;
-                }
-                if (e.Y > Math.Truncate(picCurve.Height * 0.9 - 50))
-                {
-                    immediateY = e.Y - 50;
-                }
-                // Redrawing the stored frame first wipes the guide line and text from the last
-                // move.
-                graph_pic.DrawImage(bmp_Frame, 0, 0);
-
-                // The guide is not drawn while a pan is being redrawn, when Pic_NoMoving is false.
-                if (pic_line && Pic_NoMoving && Communal.CurrDicInformation[0].RecordDT != null)
-                {
-                    graph_pic.DrawLine(Pens.Silver, cur_x, (int)(picCurve.Height * 0.1) - 5, cur_x, (int)(picCurve.Height * 0.9) + 5);
-
-                    if (!(DrawCurve.ImmediateTem == string.Empty) && DrawTem)
-                    {
-                        PointF orgn = new PointF(immediateX, immediateY);//实时数值原点
-                        drawImmediatelyValue = DrawCurve.ImmediateNum + Environment.NewLine + DrawCurve.ImmediateTem + Environment.NewLine + DrawCurve.ImmediateTime;
-                        graph_pic.DrawString(drawImmediatelyValue, new Font("Arial", 8), new Pen(Color.Red).Brush, orgn);//在X所指位置绘制实时数值
-                    }
-                }
-                // The values for this x are worked out after drawing, so the text shown is from
-                // the previous mouse position.
-                DrawCurve.immediateData(cur_x);//计算数据
-            }
-            catch (Exception)
-            {
-            }
-        }
-
-        private void picCurve_MouseUp(object sender, MouseEventArgs e)
-        {
-            try
-            {
-                if (!Pic_Load) return;
-                if (e.Button == System.Windows.Forms.MouseButtons.Left)
-                {
-                    // The pan distance is the press point minus the release point. A click with no
-                    // movement does not redraw.
-                    Point distance = new Point(e_mouse_down.X - e.X, e_mouse_down.Y - e.Y);
-                    if (distance.X != 0 || distance.Y != 0)
-                    {
-                        // Pic_NoMoving is kept false while panning so MouseMove does not draw the
-                        // guide over a half-finished frame.
-                        Pic_NoMoving = false;
-                        bmp_Frame = DrawCurve.curveMove(1, allowDrawCurve, distance);
-
-                        graph_pic = picCurve.CreateGraphics();
-                        graph_pic.DrawImage(bmp_Frame, 0, 0);
-                        Pic_NoMoving = true;
-                    }
-
-                    picCurve.Cursor = Cursors.Default;
-                }
-            }
-            catch (Exception)
-            {
-            }
-        }
-
         #endregion
 
         #region 报警设置
-        private void btn_AlarmModify_Click(object sender, EventArgs e)
-        {
-            TORBENIA.FrmModify FrmModify = new TORBENIA.FrmModify();
-            FrmModify.eventAlarmModify += new TORBENIA.AlarmModify(loadData);
-            FrmModify.StartPosition = FormStartPosition.CenterScreen;
-            FrmModify.ShowDialog();
-        }
 
         #endregion
 
@@ -603,102 +430,10 @@ namespace RC
         }
 
         /// <summary>
-        /// 鼠标抬起时，弹出控件
-        /// </summary>
-        private void pnl_MarkFrom_MouseUp(object sender, MouseEventArgs e)
-        {
-            // The capture and the cursor clip set in DrawStart are released here.
-            pnl_MarkFrom.Capture = false;
-            Cursor.Clip = Rectangle.Empty;
-            MouseIsDown = false;
-
-            //绘制成功了，清除掉原来的着色区域
-            DrawRectangle();
-
-            //绘画从画出来的区域，进行坐标计算，确定控件显示大小
-            int w = Math.Abs(e.Location.X - markControlStart.X);//区域宽
-            // Width and height come from the absolute drag distance, so any drag direction gives a
-            // positive size.
-            int h = Math.Abs(e.Location.Y - markControlStart.Y);//区域高
-
-            //显示的控件需要宽度和高度大于20
-            if (w > 20 && h > 20)
-            {
-                //右下：箭头在区域的开始，面板在区域的结束,选择长度和高度为正值
-                if (e.Location.X - markControlStart.X > 0 & e.Location.Y - markControlStart.Y > 0)
-                {
-                    direction = 0;
-                }
-                //左下：需要将向左移动
-                if ((e.Location.X - markControlStart.X < 0 & e.Location.Y - markControlStart.Y > 0))
-                {
-                    // For example, a drag from x 100 to x 40 gives w 60, and the control is placed
-                    // at x 40.
-                    markControlStart.X = markControlStart.X - w;
-                    direction = 1;
-                }
-                //右上：需要像上移动
-                if ((e.Location.X - markControlStart.X > 0 & e.Location.Y - markControlStart.Y < 0))
-                {
-                    markControlStart.Y = markControlStart.Y - h;
-                    direction = 2;
-                }
-                //左上：将两个都移动
-                if ((e.Location.X - markControlStart.X < 0 & e.Location.Y - markControlStart.Y < 0))
-                {
-                    markControlStart.X = markControlStart.X - w;
-                    markControlStart.Y = markControlStart.Y - h;
-                    direction = 3;
-                }
-                // The note is made with the original drag end point and the panel size, so it can
-                // fit its arrow inside the panel.
-                markObject = new markControl(h, w, markControlStart, e.Location, direction, pnl_MarkFrom.Size);
-                markObject.eventDelete += new markControl.deDelete(deleteMarkControl);
-
-                //设置坐标
-                markObject.Location = new System.Drawing.Point(markControlStart.X, markControlStart.Y);
-                markObject.Width = w;
-                markObject.Height = h;
-                //添加到标注画布中
-                markObject.Parent = pnl_MarkFrom;
-
-                //改变name属性
-                markCount++;
-                markObject.Name = Language.LNG_Mark + markCount;
-
-                //需要将文本控件设置为可编辑状态
-                markObject.Focus();
-            }
-            // The drag rectangle is cleared so the next drag starts fresh.
-            MouseRect = Rectangle.Empty;
-        }
-
-        /// <summary>
         /// 根据当前给出的点，绘制区域
         /// </summary>
         private void ResizeToRectangle(Point p)
         {
-        }
-
-        /// <summary>
-        /// 绘制区域
-        /// </summary>
-        private void DrawRectangle()
-        {
-            // A reversible frame is drawn by inverting pixels, so drawing the same rectangle a
-            // second time erases it.
-            ControlPaint.DrawReversibleFrame(pnl_MarkFrom.RectangleToScreen(MouseRect), System.Drawing.Color.White, FrameStyle.Dashed);
-        }
-
-        /// <summary>
-        /// 绘制一个起始区域，开始绘画之前，Capture设置___鼠标是否只能在该区域
-        /// </summary>
-        private void DrawStart(Point StartPoint)
-        {
-            pnl_MarkFrom.Capture = true;
-            // The clip uses the form's client size, measured from the panel's own origin.
-            Cursor.Clip = pnl_MarkFrom.RectangleToScreen(new Rectangle(0, 0, this.ClientSize.Width, this.ClientSize.Height));
-            MouseRect = new Rectangle(StartPoint.X, StartPoint.Y, 0, 0);
         }
 
         /// <summary>
@@ -734,9 +469,9 @@ namespace RC
             System.Drawing.Pen markPen = new System.Drawing.Pen(System.Drawing.Color.Red, 2f);
             markPen.CustomEndCap = lineCap;//箭头的高度，宽度
             //将当前曲线图保存下来加产生一个新的图片
-            bmp_Frame.Save(Application.StartupPath + "\\tmp.bmp", ImageFormat.Jpeg);
+            bmp_Frame.Save(Path.Combine(Application.StartupPath, "tmp.bmp"), ImageFormat.Jpeg);
             // Image.FromFile keeps the file locked until imgSrc is disposed below.
-            Image imgSrc = Image.FromFile(Application.StartupPath + "\\tmp.bmp");
+            Image imgSrc = Image.FromFile(Path.Combine(Application.StartupPath, "tmp.bmp"));
             Bitmap newImage = new Bitmap(imgSrc, pnl_MarkFrom.Width, pnl_MarkFrom.Height);
             Graphics gImage = Graphics.FromImage(newImage);
             gImage.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
@@ -895,7 +630,7 @@ namespace RC
             imgSrc.Dispose();
 
             // The finished image with its notes goes to mark.bmp in the start-up folder.
-            newImage.Save(Application.StartupPath + "\\mark.bmp", ImageFormat.Bmp);
+            newImage.Save(Path.Combine(Application.StartupPath, "mark.bmp"), ImageFormat.Bmp);
 
             //释放资源
             newImage.Dispose();
@@ -911,122 +646,13 @@ namespace RC
             markButtonClick();
         }
 
-        /// <summary>
-        /// 监控标志按钮，点击是启动绘制控件，绘制画布的大小选择panel大小,并且添加到picCurve控件中
-        /// </summary>
-        private void markButtonClick()
-        {
-            try
-            {
-                // isMark works as a toggle. Callers that want marking off set it to true first.
-                if (isMark == false)
-                {
-                    isMark = true;
-                    // While marking, the zoom, pan-restore and log buttons are disabled so the
-                    // frame under the notes does not change.
-                    pic_XStretch.Enabled = false;
-                    pic_XCompress.Enabled = false;
-                    pic_Largen.Enabled = false;
-                    pic_Diminish.Enabled = false;
-                    pic_Restore.Enabled = false;
-                    btn_SpecialEvent.Enabled = false;
-
-                    btn_Log1.Enabled = false;
-                    btn_Log2.Enabled = false;
-                    btn_Log3.Enabled = false;
-                    btn_Log4.Enabled = false;
-                    btn_Log5.Enabled = false;
-                    btn_Log6.Enabled = false;
-                    btn_Log7.Enabled = false;
-                    btn_Log8.Enabled = false;
-                    btn_Log9.Enabled = false;
-                    btn_Log10.Enabled = false;
-
-                    markCount = 0;
-
-                    //获取当前标注控件的图片大小，设置Panel的大小
-                    pnl_MarkFrom = new Panel();
-
-                    pnl_MarkFrom.Location = new Point(0, 0);
-                    pnl_MarkFrom.Width = picCurve.Width;
-                    pnl_MarkFrom.Height = picCurve.Height;
-
-                    //需要添加绘制事件
-                    pnl_MarkFrom.MouseDown += new MouseEventHandler(pnl_MarkFrom_MouseDown);
-                    pnl_MarkFrom.MouseMove += new MouseEventHandler(pnl_MarkFrom_MouseMove);
-                    pnl_MarkFrom.MouseUp += new MouseEventHandler(pnl_MarkFrom_MouseUp);
-
-                    pnl_MarkFrom.Visible = true;//panel可见
-                    pnl_MarkFrom.BackColor = Color.Transparent;
-
-                    //当前曲线图，添加到pictureBox中
-                    picCurve.Image = bmp_Frame;
-
-                    //将panel添加到picture中
-                    picCurve.Controls.Add(pnl_MarkFrom);
-
-                    picCurve.ImeMode = ImeMode.NoControl;
-                }
-                else
-                {
-                    isMark = false;
-                    pic_XStretch.Enabled = true;
-                    pic_XCompress.Enabled = true;
-                    pic_Largen.Enabled = true;
-                    pic_Diminish.Enabled = true;
-                    pic_Restore.Enabled = true;
-                    btn_SpecialEvent.Enabled = false;
-
-
-                    btn_Log1.Enabled = true;
-                    btn_Log2.Enabled = true;
-                    btn_Log3.Enabled = true;
-                    btn_Log4.Enabled = true;
-                    btn_Log5.Enabled = true;
-                    btn_Log6.Enabled = true;
-                    btn_Log7.Enabled = true;
-                    btn_Log8.Enabled = true;
-                    btn_Log9.Enabled = true;
-                    btn_Log10.Enabled = true;
-
-                    //不加标注，只需要将画布设置成不能用
-                    pnl_MarkFrom.Visible = false;
-                    // Clearing the Image goes back to drawing straight onto the control surface
-                    // with CreateGraphics.
-                    this.picCurve.Image = null;
-                }
-            }
-            catch (Exception)
-            {
-            }
-        }
         #endregion
 
         #region 修改按钮
 
-        private void pic_modfiy_Click(object sender, EventArgs e)
-        {
-            TORBENIA.FrmModify FrmModify = new TORBENIA.FrmModify();
-            FrmModify.eventAlarmModify += new TORBENIA.AlarmModify(loadData);
-            FrmModify.StartPosition = FormStartPosition.CenterScreen;
-            FrmModify.ShowDialog();
-        }
-
         #endregion
 
         #region 84按钮
-
-        private void picUpLoad_MouseDown(object sender, MouseEventArgs e)
-        {
-            // The pressed-state image is shown while the button is held down, and the normal image
-            // comes back on release.
-            picUpLoad.Image = picUpLoadSource2;
-        }
-
-        private void picUpLoad_MouseUp(object sender, MouseEventArgs e)
-        {
-            picUpLoad.Image = picUpLoadSource1;
-        }
 
         private void picInquery_MouseDown(object sender, MouseEventArgs e)
         {
@@ -1038,19 +664,9 @@ namespace RC
             picInquery.Image = picInquerySource1;
         }
 
-        private void picExport_MouseDown(object sender, MouseEventArgs e)
-        {
-            picExport.Image = picExportSource2;
-        }
-
         private void picExport_MouseUp(object sender, MouseEventArgs e)
         {
             picExport.Image = picExportSource1;
-        }
-
-        private void picSet_MouseDown(object sender, MouseEventArgs e)
-        {
-            picSet.Image = picSetSource2;
         }
 
         private void picSet_MouseUp(object sender, MouseEventArgs e)
@@ -1058,10 +674,6 @@ namespace RC
             picSet.Image = picSetSource1;
         }
 
-        private void pic_XStretch_MouseDown(object sender, MouseEventArgs e)
-        {
-            pic_XStretch.Image = TORBENIA.Properties.Resources.Stretch2;
-        }
         #endregion     
     }
 }

@@ -5,9 +5,9 @@ using System.Windows.Forms;
 using HIDReport = RC.report;
 using System.Diagnostics;
 using System.Data.SqlServerCe;
-using PlayBackDemo1;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
+using System.IO;
 using System.Net.NetworkInformation;
 using NPOI.HSSF.UserModel;
 using NPOI.HSSF.Util;
@@ -29,39 +29,14 @@ namespace RC
             this.pic_XStretch.Image = global::TORBENIA.Properties.Resources.Stretch1;
         }
 
-        private void pic_XCompress_MouseDown(object sender, MouseEventArgs e)
-        {
-            this.pic_XCompress.Image = global::TORBENIA.Properties.Resources.Compress2;
-        }
-
         private void pic_XCompress_MouseUp(object sender, MouseEventArgs e)
         {
             this.pic_XCompress.Image = global::TORBENIA.Properties.Resources.Compress1;
         }
 
-        private void pic_Largen_MouseDown(object sender, MouseEventArgs e)
-        {
-            this.pic_Largen.Image = global::TORBENIA.Properties.Resources.Largen2;
-        }
-
-        private void pic_Largen_MouseUp(object sender, MouseEventArgs e)
-        {
-            this.pic_Largen.Image = global::TORBENIA.Properties.Resources.Largen1;
-        }
-
-        private void pic_Diminish_MouseDown(object sender, MouseEventArgs e)
-        {
-            this.pic_Diminish.Image = global::TORBENIA.Properties.Resources.Diminish2;
-        }
-
         private void pic_Diminish_MouseUp(object sender, MouseEventArgs e)
         {
             this.pic_Diminish.Image = global::TORBENIA.Properties.Resources.Diminish1;
-        }
-
-        private void pic_Restore_MouseDown(object sender, MouseEventArgs e)
-        {
-            this.pic_Restore.Image = global::TORBENIA.Properties.Resources.PRestore2;
         }
 
         private void pic_Restore_MouseUp(object sender, MouseEventArgs e)
@@ -78,20 +53,6 @@ namespace RC
         {
             this.pbFirst.Image = picFirstSource1;
         }
-        private void pbPrev_MouseDown(object sender, MouseEventArgs e)
-        {
-            this.pbPrev.Image = picPrevSource2;
-        }
-
-        private void pbPrev_MouseUp(object sender, MouseEventArgs e)
-        {
-            this.pbPrev.Image = picPrevSource1;
-        }
-
-        private void pbNext_MouseDown(object sender, MouseEventArgs e)
-        {
-            this.pbNext.Image = picNextSource2;
-        }
 
         private void pbNext_MouseUp(object sender, MouseEventArgs e)
         {
@@ -103,39 +64,9 @@ namespace RC
             this.pbEnd.Image = picEndSource2;
         }
 
-        private void pbEnd_MouseUp(object sender, MouseEventArgs e)
-        {
-            this.pbEnd.Image = picEndSource1;
-        }
         #region 翻页
-        private void txtPageNum_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            // Only digits and backspace (char 8) get through. Pasted text is not filtered here.
-            if ((e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == 8)
-            {
-                e.Handled = false;
-            }
-            else
-            {
-                e.Handled = true;
-            }
-        }
-        private void txtPageNum_TextChanged(object sender, EventArgs e)
-        {
-            if (this.txtPageNum.Text.Trim() != null && this.txtPageNum.Text.Trim().Length > 3)
-            {
-                // The page number is cut to three characters, so the highest page that can be
-                // typed is 999.
-                this.txtPageNum.Text = this.txtPageNum.Text.Trim().Substring(0, 3);
-            }
-        }
         #endregion
         #region 修改
-
-        private void pic_modfiy_MouseDown(object sender, MouseEventArgs e)
-        {
-
-        }
 
         private void pic_modfiy_MouseUp(object sender, MouseEventArgs e)
         {
@@ -147,10 +78,6 @@ namespace RC
             this.pbGo.Image = picGoSource2;
         }
 
-        private void pbGo_MouseUp(object sender, MouseEventArgs e)
-        {
-            this.pbGo.Image = picGoSource1;
-        }
         #endregion
         #region 手动保存
         private void picSaveData_MouseDown(object sender, MouseEventArgs e)
@@ -208,31 +135,16 @@ namespace RC
                 // missing, the exception is rethrown.
                 if (Language.LNG_Language == "CN")
                 {
-                    Process.Start(Application.StartupPath + @"\IxridexCN.pdf");
+                    Process.Start(Path.Combine(Application.StartupPath, "IxridexCN.pdf"));
                 }
                 else
                 {
-                    Process.Start(Application.StartupPath + @"\IxridexEN.pdf");
+                    Process.Start(Path.Combine(Application.StartupPath, "IxridexEN.pdf"));
                 }
             }
             catch (Exception ex)
             {
                 throw ex;
-            }
-        }
-        //切换时间
-        private void rbtnTime_CheckedChanged(object sender, EventArgs e)
-        {
-            if (this.rbtnTime.Checked)
-            {
-                // The chosen axis style is stored on the form and in DrawCurve. The curve is then
-                // drawn once straight onto the picture box. That drawing is not kept, so a later
-                // repaint can erase it.
-                this.curveXAsixStyle = 0;
-                DrawCurve.XAxisStyle = 0;
-                bmp_Frame = DrawCurve.getGraph(allowDrawCurve, drawSpecialEvent);
-                graph_pic = this.picCurve.CreateGraphics();
-                graph_pic.DrawImage(bmp_Frame, 0, 0);
             }
         }
 
@@ -295,84 +207,6 @@ namespace RC
         }
         #endregion
         #region 停止记录
-        private void pic_Stop_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                // Stopping needs three things in this order: upload mode, a device whose reported
-                // state is recording, and an open HID device. Each one that fails shows its own
-                // message.
-                if (Communal.nowWork == Language.LNG_UploadData)
-                {
-                    if (Communal.RCParUpLoad != null && Communal.RCParUpLoad.StateText == Language.LNG_Recording)
-                    {
-                        if (hid.deviceOpened)
-                        {
-                            if (MessageBox.Show(Language.LNG_StopPrompt, "", MessageBoxButtons.YesNo) == DialogResult.Yes)
-                            {
-                                // Builds one 64-byte HID output report: bytes 0-11 are the
-                                // command, byte 12 is a checksum over them, and bytes 13-63 stay
-                                // zero.
-                                byte[] outBuf = new byte[64];
-                                HIDReport report;
-                                outBuf[0] = 0x33;
-                                outBuf[1] = 0xcc;
-                                outBuf[2] = 0x00;
-                                outBuf[3] = 0x0d;
-                                outBuf[4] = 0xc0;
-                                outBuf[5] = 0x03;
-                                outBuf[6] = 0x00;
-                                outBuf[7] = 0x00;
-                                outBuf[8] = 0x00;
-                                outBuf[9] = 0x00;
-                                outBuf[10] = 0x01;
-                                outBuf[11] = 0x00;
-                                // The checksum is the plain sum of bytes 0-11, and only its low
-                                // byte is sent. A short cannot overflow here, since 12 bytes sum
-                                // to at most 3060. For the bytes shown the sum is
-                                // 0x33+0xcc+0x0d+0xc0+0x03+0x01 = 0x1d0, so byte 12 becomes 0xd0.
-                                // If any byte from 0 to 11 changes, byte 12 changes with it.
-                                short sum = 0;
-                                for (int i = 0; i < 12; i++)
-                                {
-                                    sum += outBuf[i];
-                                }
-                                outBuf[12] = (byte)sum;
-                                // The array is already zero from new byte[64]. This loop only
-                                // restates that the tail of the report is padding.
-                                for (int i = 13; i < 64; i++)
-                                    outBuf[i] = 0x00;
-
-                                report = new HIDReport(0, outBuf);
-
-                                // The command type is set before Write, so whatever reads
-                                // RC12Parameter.commandType sees the stop command when the reply
-                                // comes in.
-                                RC12Parameter.commandType = Language.LNG_StopRecording;
-                                Comm.usbHid.Write(report, Language.LNG_StopRecording);
-                            }
-                        }
-                        else
-                        {
-                            MessageBox.Show(Language.LNG_NoConnected);
-                        }
-                    }
-                    else
-                    {
-                        MessageBox.Show(Language.LNG_NotStopped);
-                    }
-                }
-                else
-                {
-                    MessageBox.Show(Language.LNG_NoConnected);
-                }
-
-            }
-            catch (Exception)
-            {
-
-            }
-        }
 
         #endregion
         private void picCurve_Click(object sender, EventArgs e)

@@ -6,37 +6,11 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using System.Windows.Forms.DataVisualization.Charting;
-using LogUtiltyClass;
 
 namespace RC
 {
     public partial class FrmMain1 : System.Windows.Forms.Form
     {
-        private Bitmap pboxSendToCloud1;
-        private Bitmap pboxSendToCloud2;
-        private System.ComponentModel.IContainer components;
-        internal Label lb_AlarmStatusDown1;
-        internal Label Lb_LimtDownT1;
-        internal Label lb_AlarmStatusUp1;
-        internal Label Lb_LimtUpT1;
-        internal Label lb_StartModeV;
-        private PictureBox pic_Belsavia;
-        private Label Lb_SerialV;
-        internal Label Lb_BeginV;
-        internal Label Lb_DataSumV;
-        internal Label Lb_IntervalV;
-        internal Label Lb_StartDelayV;
-        private PictureBox pic_Restore;
-        private PictureBox pic_Diminish;
-        private PictureBox pic_Largen;
-        private PictureBox pic_XCompress;
-        private PictureBox pic_XStretch;
-        private Chart chart1;
-        private TextBox txt_batteryForce;
-        private TextBox txt_batteryBack;
-        private CheckBox chkAutoSync;
-        internal System.Windows.Forms.Label lblAutoSyncMessage;
-        private PictureBox pboxSendToCloud;
 
         private void chart1_MouseMove(object sender, MouseEventArgs e)
         {
@@ -329,11 +303,9 @@ namespace RC
         {
             TimeZoneInfo local = TimeZoneInfo.Local;
             DateTime dt = DateTime.Now.ToUniversalTime();
-            string s = local.DisplayName;  //GMT+08:00，获取+08:00中的08
-            // For a name like "(UTC+08:00) ...", characters 4..6 are "+08", which parses to 8.
-            // Minutes are dropped, so +05:30 gives 5. A name without that shape, such as "(UTC)
-            // ...", makes int.Parse throw, and nothing here catches it.
-            return int.Parse(s.Substring(4, 3));
+            // The whole hours of the standard offset from UTC: +08:00 gives 8, and minutes are
+            // dropped, so +05:30 gives 5.
+            return local.BaseUtcOffset.Hours;
         }
 
         //格式化命令
@@ -476,13 +448,5 @@ namespace RC
             this.pic_DataFrm_Click(this, null);
         }
 
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

@@ -9,6 +9,8 @@ using System.Drawing.Drawing2D;
 
 namespace RC
 {
+    public delegate void DelSelectOK();
+    public delegate void DelDSReturn();
     public partial class FrmQuery : Form
     {
         public event DelSelectOK eventSelectOK;

@@ -10,6 +10,9 @@ namespace RC
     public partial class FrmMain1 : Form
     {
         #region 加載窗體
+        /// <summary>
+        /// 初始化窗口大小及语言模块
+        /// </summary>
         private void InitializeFrm()
         {
             // Any failure during initialisation is swallowed silently, so the form can come up
@@ -19,18 +22,44 @@ namespace RC
                 WindowState = FormWindowState.Normal;// 窗口状态为 Normal
                 FormBorderStyle = FormBorderStyle.None;   //頂部悬浮框
                 Lb_Serial.Text = Language.LNG_Number;
+                lb_TravelIDT.Text = Language.LNG_TravelID;
+                lb_TravelDSCT.Text = Language.LNG_TravelDSC;
                 Lb_StartDelay.Text = Language.LNG_DelayTime;
                 Lb_Interval.Text = Language.LNG_Interval;
                 Lb_DataSum.Text = Language.LNG_DataPoint;
+                Lb_AverageT.Text = Language.LNG_Average;
+                Lb_MaxT.Text = Language.LNG_HighestTem;
+                Lb_MinT.Text = Language.LNG_LowTemp;
                 Lb_Begin.Text = Language.LNG_BeginTime;
+                Lb_End.Text = Language.LNG_EndTime;
+                Lb_AlarmDelay.Text = Language.LNG_AlarmDelay;
+                Lb_ElapsedTime.Text = Language.LNG_ElapsedTime;
+                lb_StopModeActual.Text = Language.LNG_StopModeActual;
+                lb_StopModeSet.Text = Language.LNG_StopModeSet;
+                lb_MTK.Text =  Language.LNG_MKT;
                 lb_Title1.Text = Language.LNG_DeviceInfo;
                 lb_Title2.Text = Language.LNG_LogSummary;
                 lb_Title3.Text = Language.LNG_AlarmSetting;
+                lb_Title4.Text = Language.LNG_AlarmEvents ;
+                lb_Title5.Text = Language.LNG_TotalTime ;
                 lb_Title6.Text = Language.LNG_FirstTiggered;
                 lb_Title7.Text = Language.LNG_AlarmStatus;
                 lb_batteryT.Text = Language.LNG_BatteryLevel;
+
+                Lb_LimtUpT1.Text = Language.LNG_Up1 + Language.LNG_HOver;
+                Lb_LimtUpT2.Text = Language.LNG_Up2 + Language.LNG_HOver;
+                Lb_LimtUpT3.Text = Language.LNG_Up3 + Language.LNG_HOver;
+
+                Lb_LimtDownT1.Text = Language.LNG_Below1 + Language.LNG_LBelow;
+                Lb_LimtDownT2.Text = Language.LNG_Below2 + Language.LNG_LBelow;
+
+                lb_SZ.Text = Language.LNG_SZ;
+                lb_FirstAlarmTimeT.Text = Language.LNG_FirstTiggered;
                 lb_StartMode.Text = Language.LNG_StartMode;
+
+                Lb_TimeZone.Text = Language.LNG_TimeZone;
                 lb_TemporaryPDF.Text = Language.LNG_TemporaryPdf;
+                Lb_ContinuousWork.Text = Language.LNG_MultipleSS;
                 Lb_ProbeModeT.Text = Language.LNG_ProbeMode;
                 // The grid has exactly 48 fixed rows, and the header assignments below address
                 // them by index 0 to 47. Adding or removing a row means shifting every later index
@@ -128,6 +157,12 @@ namespace RC
                     picExportSource2 = Properties.Resources.EN_Export2;
                     picSetSource1 = Properties.Resources.EN_LoggerSetup1;
                     picSetSource2 = Properties.Resources.EN_LoggerSetup2;
+                    picStopSource1 = Properties.Resources.EN_StopRecording1;
+                    picStopSource2 = Properties.Resources.EN_StopRecording2;
+                    picMarkSource1 = Properties.Resources.EN_Mark1;
+                    picMarkSource2 = Properties.Resources.EN_Mark2;
+                    picSaveMarkSource1 = Properties.Resources.EN_SaveSmall1;
+                    picSaveMarkSource2 = Properties.Resources.EN_SaveSmall2;
                     picFirstSource1 = Properties.Resources.EN_First1;
                     picFirstSource2 = Properties.Resources.EN_First2;
                     picPrevSource1 = Properties.Resources.EN_Back1;
@@ -161,6 +196,12 @@ namespace RC
                     picExportSource2 = Properties.Resources.CN_Export2;
                     picSetSource1 = Properties.Resources.CN_LoggerSetup1;
                     picSetSource2 = Properties.Resources.CN_LoggerSetup2;
+                    picStopSource1 = Properties.Resources.CN_StopRecording1;
+                    picStopSource2 = Properties.Resources.CN_StopRecording2;
+                    picMarkSource1 = Properties.Resources.CN_Mark1;
+                    picMarkSource2 = Properties.Resources.CN_Mark2;
+                    picSaveMarkSource1 = Properties.Resources.CN_SaveSmall1;
+                    picSaveMarkSource2 = Properties.Resources.CN_SaveSmall2;
                     picFirstSource1 = Properties.Resources.CN_First1;
                     picFirstSource2 = Properties.Resources.CN_First2;
                     picPrevSource1 = Properties.Resources.CN_Back1;
@@ -203,307 +244,5 @@ namespace RC
         }   
         #endregion
 
-        /// <summary>
-        /// Refreshes the main window for the logger identified by key. Every error is shown to the
-        /// user as the full exception text in a message box rather than rethrown.
-        /// </summary>
-        private void controlAssignment(int key)
-        {
-            try
-            {
-                //清空
-                lb_Mark1.Text = string.Empty;
-                lb_Mark2.Text = string.Empty;
-                lb_Mark3.Text = string.Empty;
-                lb_Mark4.Text = string.Empty;
-                lb_Mark5.Text = string.Empty;
-                lb_Mark6.Text = string.Empty;
-                lb_Mark7.Text = string.Empty;
-                lb_Mark8.Text = string.Empty;
-                lb_Mark9.Text = string.Empty;
-                lb_Mark10.Text = string.Empty;
-                // The layout depends on how many loggers are loaded. With none, only the neutral
-                // logo is shown. With one, the single-logger panels are filled from entry [key].
-                // With more, the comparison grid column for key is filled instead. The
-                // single-logger branch indexes by key, so key must be a valid dictionary key even
-                // when there is only one entry.
-                if (Communal.CurrDicInformation.Count == 0)
-                {
-                    pic_Belsavia.Image = Properties.Resources.LOGO02;
-                    return;
-                }
-                else if (Communal.CurrDicInformation.Count == 1)
-                {
-                    Color _tempColor;
-                    #region
-                    for (int j = 0; j < Communal.CurrDicInformation[key].MarkRecord.Count; j++)
-                    {
-                        // Marks are coloured by position. The last MarkCount entries of MarkRecord
-                        // are green and everything before them is grey. For example, 7 records
-                        // with MarkCount 3 give grey for j = 0..3 and green for j = 4..6. If
-                        // MarkCount exceeds the record count, every mark is green.
-                        if (j < Communal.CurrDicInformation[key].MarkRecord.Count - Communal.CurrDicInformation[key].MarkCount)
-                        {
-                            _tempColor = Color.FromArgb(255, 155, 155, 155);
-                        }
-                        else
-                        {
-                            _tempColor = Color.FromArgb(255, 50, 205, 50);
-                        }
-                        // Only ten mark labels exist, so records from index 10 onward fall to the
-                        // default case and are not shown. All ten labels were cleared above, so a
-                        // logger with fewer marks does not keep text from the previous logger.
-                        switch (j)
-                        {
-                            case 0:
-                                lb_Mark1.Text = Communal.CurrDicInformation[key].MarkRecord[j];
-                                lb_Mark1.ForeColor = _tempColor;
-                                break;
-                            case 1:
-                                lb_Mark2.Text = Communal.CurrDicInformation[key].MarkRecord[j];
-                                lb_Mark2.ForeColor = _tempColor;
-                                break;
-                            case 2:
-                                lb_Mark3.Text = Communal.CurrDicInformation[key].MarkRecord[j];
-                                lb_Mark3.ForeColor = _tempColor;
-                                break;
-                            case 3:
-                                lb_Mark4.Text = Communal.CurrDicInformation[key].MarkRecord[j];
-                                lb_Mark4.ForeColor = _tempColor;
-                                break;
-                            case 4:
-                                lb_Mark5.Text = Communal.CurrDicInformation[key].MarkRecord[j];
-                                lb_Mark5.ForeColor = _tempColor;
-                                break;
-                            case 5:
-                                lb_Mark6.Text = Communal.CurrDicInformation[key].MarkRecord[j];
-                                lb_Mark6.ForeColor = _tempColor;
-                                break;
-                            case 6:
-                                lb_Mark7.Text = Communal.CurrDicInformation[key].MarkRecord[j];
-                                lb_Mark7.ForeColor = _tempColor;
-                                break;
-                            case 7:
-                                lb_Mark8.Text = Communal.CurrDicInformation[key].MarkRecord[j];
-                                lb_Mark8.ForeColor = _tempColor;
-                                break;
-                            case 8:
-                                lb_Mark9.Text = Communal.CurrDicInformation[key].MarkRecord[j];
-                                lb_Mark9.ForeColor = _tempColor;
-                                break;
-                            case 9:
-                                lb_Mark10.Text = Communal.CurrDicInformation[key].MarkRecord[j];
-                                lb_Mark10.ForeColor = _tempColor;
-                                break;
-                            default:
-                                break;
-                        }
-                    }
-                    #endregion
-                    Lb_SerialV.Text = Communal.CurrDicInformation[key].SerialNum.ToString();
-                    Lb_StartDelayV.Text = Communal.timeStr(Communal.CurrDicInformation[key].DelayTime, false);
-                    Lb_IntervalV.Text = Communal.timeStr(Communal.CurrDicInformation[key].Interval, true);
-                    // Statistics and the chart are rebuilt only when RecordDT has rows. With no
-                    // data, chart1 keeps the series from the previously shown logger.
-                    if (Communal.CurrDicInformation[key].RecordDT != null && Communal.CurrDicInformation[key].RecordDT.Rows.Count > 0)
-                    {
-                        Statistics statistics = new Statistics(Communal.CurrDicInformation[key].RecordDT);
-                        _MaxList = statistics.MaxList;
-                        _MinList = statistics.MinList;
-                        // Series are cleared before SetChartValue so that series are not added on
-                        // top of the previous logger's series.
-                        chart1.Series.Clear();
-                        SetChartValue(_MaxList, _MinList);
-                    }
-                    int lb_StateValue = Communal.CurrDicInformation[key].StateValue;
-                    // State values 1 to 4 show "N/A" as the begin time, and every other state
-                    // prints TimingStart. The format is built from Communal.datetype and
-                    // Communal.timetype, joined by one space.
-                    if (lb_StateValue == 1 || lb_StateValue == 2 || lb_StateValue == 3 || lb_StateValue == 4)
-                    {
-                        Lb_BeginV.Text ="N/A";
-                    }
-                    else
-                    {
-                        Lb_BeginV.Text =Communal.CurrDicInformation[key].TimingStart.ToString(Communal.datetype + " " + Communal.timetype);
-                    }
-
-                    Lb_DataSumV.Text = Communal.CurrDicInformation[key].DT_DataCount.ToString();
-                    lb_StartModeV.Text = Language.LNG_DelayStart;
-                    Lb_ProbeModeTV.Text = Communal.CurrDicInformation[key].ProbeModeTText.Trim();
-                    string lb_NoAlarm = Language.LNG_NoAlarm;
-                    string lb_SingleAlarm = Language.LNG_SingleAlarm;
-                    string lb_MultipleAlarm = Language.LNG_MultipleAlarm;
-                    // AlarmModeTText is matched against the current Language strings. If it was
-                    // built under another language it matches neither no-alarm nor single-alarm,
-                    // so it falls into the multiple-alarm branch.
-                    if (Communal.CurrDicInformation[key].AlarmModeTText == lb_NoAlarm)
-                    {
-                        pic_Belsavia.Image = Properties.Resources.LOGO02;
-                        pnl_AlarmUp1.Visible = false;
-                    }
-                    else if (Communal.CurrDicInformation[key].AlarmModeTText == lb_SingleAlarm)
-                    {
-                        pnl_AlarmUp1.Visible = true;
-
-                        // Alarm status text is compared against both the Chinese and the English
-                        // literal, so the check matches whichever language the status strings were
-                        // produced in. Single-alarm mode looks only at index 0 of the up and down
-                        // arrays, so both arrays need at least one element.
-                        if ((Communal.CurrDicInformation[key].AlarmStatusUp[0] == "报警") ||
-                            (Communal.CurrDicInformation[key].AlarmStatusDown[0] == "报警") ||
-                            (Communal.CurrDicInformation[key].AlarmStatusUp[0] == "Alarm") ||
-                            (Communal.CurrDicInformation[key].AlarmStatusDown[0] == "Alarm"))
-                        {
-                            //有报警记录
-                            pic_Belsavia.Image = Properties.Resources.LOGO01;
-                        }
-                        else
-                        {
-                            //没有报警记录
-                            pic_Belsavia.Image = Properties.Resources.LOGO03;
-                        }
-                    }
-                    else
-                    {
-                        pnl_AlarmUp1.Visible = true;
-
-                        // Multiple-alarm mode reads AlarmStatusUp[0..2] and AlarmStatusDown[0..1],
-                        // so those arrays must hold at least 3 and 2 entries. A shorter array
-                        // throws IndexOutOfRangeException, which the catch below reports in a
-                        // message box.
-                        if ((Communal.CurrDicInformation[key].AlarmStatusUp[2] == "报警") ||
-                            (Communal.CurrDicInformation[key].AlarmStatusUp[1] == "报警") ||
-                            (Communal.CurrDicInformation[key].AlarmStatusUp[0] == "报警") ||
-                            (Communal.CurrDicInformation[key].AlarmStatusDown[1] == "报警") ||
-                            (Communal.CurrDicInformation[key].AlarmStatusDown[0] == "报警") ||
-                            (Communal.CurrDicInformation[key].AlarmStatusUp[2] == "Alarm") ||
-                            (Communal.CurrDicInformation[key].AlarmStatusUp[1] == "Alarm") ||
-                            (Communal.CurrDicInformation[key].AlarmStatusUp[0] == "Alarm") ||
-                            (Communal.CurrDicInformation[key].AlarmStatusDown[1] == "Alarm") ||
-                            (Communal.CurrDicInformation[key].AlarmStatusDown[0] == "Alarm"))
-                        {
-                            //有报警记录
-                            pic_Belsavia.Image = Properties.Resources.LOGO01;
-
-                        }
-                        else
-                        {
-                            //没有报警记录
-                            pic_Belsavia.Image = Properties.Resources.LOGO03;
-                        }
-                    }
-                    // UpLimitT[0] equal to 300.0 is treated as "no upper limit set": the limit
-                    // caption, first-triggered time and status for the first upper limit are all
-                    // blanked instead of shown. The comparison is an exact float match, so the
-                    // value must arrive as exactly 300.0f.
-                    if (Communal.CurrDicInformation[key].UpLimitT[0] == 300.0f)
-                    {
-                        Lb_LimtUpT1.Text = string.Empty;
-                        lb_TiggeredUp1.Text = string.Empty;
-                        lb_AlarmStatusUp1.Text = string.Empty;
-                    }
-                    else
-                    {
-                        Lb_LimtUpT1.Text = Language.LNG_LimtUpT;
-                        lb_TiggeredUp1.Text = Communal.CurrDicInformation[key].FirstTiggeredUp[0];
-                        lb_AlarmStatusUp1.Text = Communal.CurrDicInformation[key].AlarmStatusUp[0];
-                    }
-                    // Mirror of the upper check: DownLimitT[0] equal to -300.0 means no lower
-                    // limit, and the three lower-limit labels are cleared. Both checks run after
-                    // the alarm-mode branch, so the logo can show an alarm state while these
-                    // labels stay empty.
-                    if (Communal.CurrDicInformation[key].DownLimitT[0] == -300.0f)
-                    {
-                        Lb_LimtDownT1.Text = string.Empty;
-                        lb_TiggeredDown1.Text = string.Empty;
-                        lb_AlarmStatusDown1.Text = string.Empty;
-                    }
-                    else
-                    {
-                        Lb_LimtDownT1.Text = Language.LNG_LimtDownT;
-                        lb_TiggeredDown1.Text = Communal.CurrDicInformation[key].FirstTiggeredDown[0];
-                        lb_AlarmStatusDown1.Text = Communal.CurrDicInformation[key].AlarmStatusDown[0];
-                    }
-                    // Battery text is matched against the current Language strings. Half draws a
-                    // red bar one third of the back bar's width, and empty or warning draw one
-                    // sixth. For example, a 90 px back bar gives 30 px or 15 px. An unrecognised
-                    // value draws as full.
-                    if (Communal.CurrDicInformation[key].Battery == Language.LNG_Full)
-                    {
-                        txt_batteryForce.BackColor = System.Drawing.Color.DodgerBlue;
-                        txt_batteryForce.Width = txt_batteryBack.Width;
-                    }
-                    else if (Communal.CurrDicInformation[key].Battery == Language.LNG_Half)
-                    {
-                        txt_batteryForce.BackColor = System.Drawing.Color.Red;
-                        txt_batteryForce.Width = txt_batteryBack.Width / 3;
-                    }
-                    else if (Communal.CurrDicInformation[key].Battery == Language.LNG_Empty)
-                    {
-                        txt_batteryForce.BackColor = System.Drawing.Color.Red;
-                        txt_batteryForce.Width = txt_batteryBack.Width / 6;
-                    }
-                    else if (Communal.CurrDicInformation[key].Battery == Language.LNG_Warring)
-                    {
-                        txt_batteryForce.BackColor = System.Drawing.Color.Red;
-                        txt_batteryForce.Width = txt_batteryBack.Width / 6;
-                    }
-                    else
-                    {
-                        txt_batteryForce.BackColor = System.Drawing.Color.DodgerBlue;
-                        txt_batteryForce.Width = txt_batteryBack.Width;
-                    }
-
-                    // Set only at the end of the single-logger path. Any exception before this
-                    // line leaves frmdataload unchanged.
-                    frmdataload = true;
-                }
-                else
-                {
-                    pic_Belsavia.Image = Properties.Resources.LOGO02;
-
-                    // Only keys 0 to 9 reach DgvColumAssign. Any other key leaves the grid
-                    // unchanged and still sets the neutral logo.
-                    switch (key)
-                    {
-                        case 0:
-                            DgvColumAssign(0);
-                            break;
-                        case 1:
-                            DgvColumAssign(1);
-                            break;
-                        case 2:
-                            DgvColumAssign(2);
-                            break;
-                        case 3:
-                            DgvColumAssign(3);
-                            break;
-                        case 4:
-                            DgvColumAssign(4);
-                            break;
-                        case 5:
-                            DgvColumAssign(5);
-                            break;
-                        case 6:
-                            DgvColumAssign(6);
-                            break;
-                        case 7:
-                            DgvColumAssign(7);
-                            break;
-                        case 8:
-                            DgvColumAssign(8);
-                            break;
-                        case 9:
-                            DgvColumAssign(9);
-                            break;
-                    }
-                }
-            }
-            catch (Exception er)
-            {
-                MessageBox.Show(er.ToString());
-            }
-        }
     }
 }

@@ -2,11 +2,8 @@ using System.IO.Ports;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using MarkControl;
-using TORVATIA.BLL;
-using TORVATIA.DAL;
-using TORVATIA.Model;
 
-namespace TORVATIA
+namespace RC
 {
     public partial class FrmMain1 : Form
     {

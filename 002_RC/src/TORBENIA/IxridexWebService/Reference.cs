@@ -61,6 +61,32 @@ namespace TORBENIA.IxridexWebService {
 namespace TORBENIA.IxridexWebService
 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.ServiceContractAttribute(Namespace="CCMS", ConfigurationName="IxridexWebService.CCMSPublicInterfaceSoap")]
+    public interface CCMSPublicInterfaceSoap
+    {
+        
+        // CODEGEN: Generating message contract since message GetDeviceListRequest has headers
+        [System.ServiceModel.OperationContractAttribute(Action="CCMS/GetDeviceList", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
+        TORBENIA.IxridexWebService.GetDeviceListResponse GetDeviceList(TORBENIA.IxridexWebService.GetDeviceListRequest request);
+        
+        // CODEGEN: Generating message contract since message GetDeviceRunStateRequest has headers
+        [System.ServiceModel.OperationContractAttribute(Action="CCMS/GetDeviceRunState", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
+        TORBENIA.IxridexWebService.GetDeviceRunStateResponse GetDeviceRunState(TORBENIA.IxridexWebService.GetDeviceRunStateRequest request);
+        
+        // CODEGEN: Generating message contract since message GetDeviceDataCollectListRequest has headers
+        [System.ServiceModel.OperationContractAttribute(Action="CCMS/GetDeviceDataCollectList", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
+        TORBENIA.IxridexWebService.GetDeviceDataCollectListResponse GetDeviceDataCollectList(TORBENIA.IxridexWebService.GetDeviceDataCollectListRequest request);
+        
+        // CODEGEN: Generating message contract since message GetCollectorNoRequest has headers
+        [System.ServiceModel.OperationContractAttribute(Action="CCMS/GetCollectorNo", ReplyAction="*")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
+        TORBENIA.IxridexWebService.GetCollectorNoResponse GetCollectorNo(TORBENIA.IxridexWebService.GetCollectorNoRequest request);
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetDeviceList", WrapperNamespace="CCMS", IsWrapped=true)]
@@ -93,6 +119,26 @@ namespace TORBENIA.IxridexWebService
             this.deviceNm = deviceNm;
             this.deviceBarcode = deviceBarcode;
             this.deviceState = deviceState;
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetDeviceListResponse", WrapperNamespace="CCMS", IsWrapped=true)]
+    public class GetDeviceListResponse
+    {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="CCMS", Order=0)]
+        public string GetDeviceListResult;
+        
+        public GetDeviceListResponse()
+        {
+        }
+        
+        public GetDeviceListResponse(string GetDeviceListResult)
+        {
+            this.GetDeviceListResult = GetDeviceListResult;
         }
     }
     
@@ -133,6 +179,26 @@ namespace TORBENIA.IxridexWebService
             this.deviceBarcode = deviceBarcode;
             this.deviceState = deviceState;
             this.deviceRunState = deviceRunState;
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetDeviceRunStateResponse", WrapperNamespace="CCMS", IsWrapped=true)]
+    public class GetDeviceRunStateResponse
+    {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="CCMS", Order=0)]
+        public string GetDeviceRunStateResult;
+        
+        public GetDeviceRunStateResponse()
+        {
+        }
+        
+        public GetDeviceRunStateResponse(string GetDeviceRunStateResult)
+        {
+            this.GetDeviceRunStateResult = GetDeviceRunStateResult;
         }
     }
     
@@ -183,6 +249,26 @@ namespace TORBENIA.IxridexWebService
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetDeviceDataCollectListResponse", WrapperNamespace="CCMS", IsWrapped=true)]
+    public class GetDeviceDataCollectListResponse
+    {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="CCMS", Order=0)]
+        public string GetDeviceDataCollectListResult;
+        
+        public GetDeviceDataCollectListResponse()
+        {
+        }
+        
+        public GetDeviceDataCollectListResponse(string GetDeviceDataCollectListResult)
+        {
+            this.GetDeviceDataCollectListResult = GetDeviceDataCollectListResult;
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetCollectorNo", WrapperNamespace="CCMS", IsWrapped=true)]
     public class GetCollectorNoRequest
     {
@@ -205,6 +291,26 @@ namespace TORBENIA.IxridexWebService
             this.AuthenticateHeader = AuthenticateHeader;
             this.collectorModel = collectorModel;
             this.collectorSerialNumber = collectorSerialNumber;
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetCollectorNoResponse", WrapperNamespace="CCMS", IsWrapped=true)]
+    public class GetCollectorNoResponse
+    {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="CCMS", Order=0)]
+        public string GetCollectorNoResult;
+        
+        public GetCollectorNoResponse()
+        {
+        }
+        
+        public GetCollectorNoResponse(string GetCollectorNoResult)
+        {
+            this.GetCollectorNoResult = GetCollectorNoResult;
         }
     }
     

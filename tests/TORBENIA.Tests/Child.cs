@@ -1,0 +1,210 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace TORBENIA.Tests
+{
+    /// <summary>
+    /// Runs each test in a fresh mono process whose exe lies in a folder of its own, beside links to the program's
+    /// files: Application.StartupPath (the folder of the process's exe under Mono) is then that folder, so the
+    /// database, tmp.bmp and the files beside the exe are the test's own, and the program's Kill() ends only it.
+    /// </summary>
+    public static class Child
+    {
+        const string TestVar = "TORBENIA_TEST";
+
+        /// <summary>The test's folder (the child's StartupPath and working directory).</summary>
+        public static string Dir { get { return Environment.CurrentDirectory; } }
+
+        public static void Run(Action body, string[] env = null, [CallerMemberName] string test = null)
+        {
+            var type = new StackFrame(1).GetMethod().DeclaringType;
+            if (Environment.GetEnvironmentVariable(TestVar) == type.FullName + "." + test)
+            {
+                RunHere(body);
+                return;
+            }
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            string dir = Path.Combine(Path.GetTempPath(), "torbenia-" + test + "-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            Directory.CreateDirectory(dir);
+            foreach (var f in Directory.GetFileSystemEntries(bin))
+            {
+                string to = Path.Combine(dir, Path.GetFileName(f));
+                if (f.EndsWith(".config")) File.Copy(f, to);
+                else Process.Start("ln", "-s \"" + f + "\" \"" + to + "\"").WaitForExit();
+            }
+            File.Copy(Path.Combine(bin, "TORBENIA.Tests.exe.config"), Path.Combine(dir, "TORBENIA.exe.config"), true);
+            var psi = new ProcessStartInfo("mono", "--debug \"" + Path.Combine(dir, "TORBENIA.Tests.exe") + "\" " + type.FullName + " " + test)
+            {
+                WorkingDirectory = dir, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true
+            };
+            psi.EnvironmentVariables[TestVar] = type.FullName + "." + test;
+            psi.EnvironmentVariables.Remove("RC_SIM_LOGGER");
+            foreach (var kv in env ?? new string[0])
+                psi.EnvironmentVariables[kv.Substring(0, kv.IndexOf('='))] = kv.Substring(kv.IndexOf('=') + 1);
+            var p = Process.Start(psi);
+            var err = p.StandardError.ReadToEndAsync();
+            string output = p.StandardOutput.ReadToEnd();
+            if (!p.WaitForExit(240000)) { p.Kill(); output += "\n(timed out)"; }
+            p.WaitForExit();
+            Assert.True(p.ExitCode == 0, "child failed (" + p.ExitCode + ") in " + dir + ":\n" + output + err.Result);
+            try { Directory.Delete(dir, true); } catch { }
+        }
+
+        /// <summary>The child's entry: runs one test method, which calls Run again and lands in RunHere.</summary>
+        public static int Main(string[] args)
+        {
+            var type = typeof(Child).Assembly.GetType(args[0]);
+            try
+            {
+                type.GetMethod(args[1]).Invoke(Activator.CreateInstance(type), null);
+            }
+            catch (TargetInvocationException e)
+            {
+                Console.WriteLine(e.InnerException);
+                Console.Out.Flush();
+                Environment.Exit(1);
+            }
+            return 0;
+        }
+
+        static void RunHere(Action body)
+        {
+            var ready = new ManualResetEvent(false);
+            var ui = new Thread(() =>
+            {
+                Ui.Marshal = new Control();
+                Ui.Marshal.CreateControl();
+                ready.Set();
+                Application.Run();
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
+            ui.Start();
+            ready.WaitOne();
+            new Thread(Ui.Watch) { IsBackground = true }.Start();
+            try
+            {
+                body();
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine(e);
+                Console.WriteLine("messages: " + string.Join(" | ", Ui.Messages));
+                Console.Out.Flush();
+                Environment.Exit(1);
+            }
+            Console.Out.Flush();
+            Environment.Exit(0);
+        }
+    }
+
+    /// <summary>Drives the program's forms from the test thread; the forms live on their own UI thread.</summary>
+    public static class Ui
+    {
+        internal static Control Marshal;
+
+        /// <summary>Texts of every message box shown, in order.</summary>
+        public static readonly List<string> Messages = new List<string>();
+
+        /// <summary>How the next message boxes are answered.</summary>
+        public static DialogResult Answer = DialogResult.OK;
+
+        /// <summary>Called with each open file dialog: returns the file name to answer with.</summary>
+        public static Func<string> FileName;
+
+        public static void Do(Action a) { Marshal.Invoke(a); }
+
+        public static T Get<T>(Func<T> f) { return (T)Marshal.Invoke(f); }
+
+        /// <summary>Starts an action that may open a modal window, without waiting for it.</summary>
+        public static void Post(Action a) { Marshal.BeginInvoke(a); }
+
+        public static void WaitFor(Func<bool> cond, string what, int ms = 30000)
+        {
+            var sw = Stopwatch.StartNew();
+            while (!Get(cond))
+            {
+                if (sw.ElapsedMilliseconds > ms)
+                    throw new TimeoutException("waiting for " + what + "; messages: " + string.Join(" | ", Messages));
+                Thread.Sleep(50);
+            }
+        }
+
+        /// <summary>Waits until a message box with this text has been shown and answered.</summary>
+        public static void WaitMessage(string text, int ms = 30000)
+        {
+            WaitFor(() => { lock (Messages) return Messages.Any(m => m.Contains(text)); }, "message '" + text + "'", ms);
+        }
+
+        public static T Form<T>(int ms = 30000) where T : Form
+        {
+            T f = null;
+            WaitFor(() => (f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible)) != null, typeof(T).Name, ms);
+            return f;
+        }
+
+        /// <summary>Clicks a control as the user does: through its Click event, on the UI thread, without waiting.</summary>
+        public static void Click(Control c)
+        {
+            Post(() => Raise(c, "OnClick", EventArgs.Empty));
+        }
+
+        public static void Raise(Control c, string on, EventArgs e)
+        {
+            c.GetType().GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
+        }
+
+        /// <summary>A private field of the program's object (controls and state).</summary>
+        public static T F<T>(object o, string name)
+        {
+            for (var t = o.GetType(); t != null; t = t.BaseType)
+            {
+                var fi = t.GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
+                if (fi != null) return (T)fi.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        public static object Call(object o, string method, params object[] args)
+        {
+            return o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
+        }
+
+        /// <summary>Answers the message boxes and file dialogs of every thread.</summary>
+        internal static void Watch()
+        {
+            var answered = new HashSet<Form>();
+            while (true)
+            {
+                Thread.Sleep(100);
+                try
+                {
+                    foreach (Form f in Get(() => Application.OpenForms.Cast<Form>().ToArray()))
+                    {
+                        string type = f.GetType().Name;
+                        if (type == "MessageBoxForm" && f.Visible && answered.Add(f))
+                        {
+                            string text = (string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                            lock (Messages) Messages.Add(text);
+                            Console.WriteLine("message: " + text);
+                            var answer = Answer;
+                            f.Invoke((Action)(() => f.DialogResult = answer));
+                        }
+                    }
+                }
+                catch (Exception e)
+                {
+                    Console.WriteLine("watch: " + e.Message);
+                }
+            }
+        }
+    }
+}
