@@ -198,6 +198,18 @@ namespace TORBENIA.Tests
                             var answer = Answer;
                             f.Invoke((Action)(() => f.DialogResult = answer));
                         }
+                        else if (type == "DialogForm" && f.Visible && answered.Add(f))
+                        {
+                            var dialog = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                            string name = FileName == null ? null : FileName();
+                            Console.WriteLine("file dialog: " + name);
+                            f.Invoke((Action)(() =>
+                            {
+                                if (name == null) { f.DialogResult = DialogResult.Cancel; return; }
+                                F<ComboBox>(dialog, "fileNameComboBox").Text = name;
+                                F<Button>(dialog, "openSaveButton").PerformClick();
+                            }));
+                        }
                     }
                 }
                 catch (Exception e)
@@ -205,6 +217,44 @@ namespace TORBENIA.Tests
                     Console.WriteLine("watch: " + e.Message);
                 }
             }
+        }
+    }
+}
+
+namespace TORBENIA.Tests
+{
+    /// <summary>The program as the user starts it, and the simulated logger's readings file.</summary>
+    public static class App
+    {
+        /// <summary>Attaches the simulated logger with these readings ("yyyy-MM-dd HH:mm:ss;t[;flags]").</summary>
+        public static string Logger(params string[] lines)
+        {
+            string file = Path.Combine(Child.Dir, "readings.txt");
+            File.WriteAllLines(file, lines);
+            Environment.SetEnvironmentVariable("RC_SIM_LOGGER", file);
+            return file;
+        }
+
+        /// <summary>n readings every 5 minutes from 2026-12-01 08:00, with value(i) as "t[;flags]".</summary>
+        public static string[] Series(int n, Func<int, string> value)
+        {
+            var start = new DateTime(2026, 12, 1, 8, 0, 0);
+            return Enumerable.Range(0, n).Select(i => start.AddMinutes(5 * i).ToString("yyyy-MM-dd HH:mm:ss") + ";" + value(i)).ToArray();
+        }
+
+        /// <summary>Builds and shows the main window as Program does.</summary>
+        public static RC.FrmMain1 Start()
+        {
+            return Ui.Get(() => { var f = new RC.FrmMain1(); f.Show(); return f; });
+        }
+
+        /// <summary>Starts the program with the logger attached and waits until its readings are shown.</summary>
+        public static RC.FrmMain1 Download(int readings)
+        {
+            var main = Start();
+            Ui.WaitFor(() => RC.Communal.CurrDicInformation.Count == 1 && RC.Communal.CurrDicInformation[0].RecordDT != null
+                && RC.Communal.CurrDicInformation[0].RecordDT.Rows.Count == readings && Ui.F<bool>(main, "frmdataload"), "the download");
+            return main;
         }
     }
 }
