@@ -9,6 +9,8 @@ using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace TORBENIA.Tests
 {
     /// <summary>
@@ -19,6 +21,7 @@ namespace TORBENIA.Tests
     public static class Child
     {
         const string TestVar = "TORBENIA_TEST";
+        const string Passed = "@@ child passed";
 
         /// <summary>The test's folder (the child's StartupPath and working directory).</summary>
         public static string Dir { get { return Environment.CurrentDirectory; } }
@@ -54,7 +57,8 @@ namespace TORBENIA.Tests
             string output = p.StandardOutput.ReadToEnd();
             if (!p.WaitForExit(240000)) { p.Kill(); output += "\n(timed out)"; }
             p.WaitForExit();
-            Assert.True(p.ExitCode == 0, "child failed (" + p.ExitCode + ") in " + dir + ":\n" + output + err.Result);
+            // The verdict is the child's last word, not its exit code: Mono's finalizers may fail at exit.
+            Assert.True(output.Contains(Passed), "child failed (" + p.ExitCode + ") in " + dir + ":\n" + output + err.Result);
             try { Directory.Delete(dir, true); } catch { }
         }
 
@@ -101,6 +105,7 @@ namespace TORBENIA.Tests
                 Console.Out.Flush();
                 Environment.Exit(1);
             }
+            Console.WriteLine(Passed);
             Console.Out.Flush();
             Environment.Exit(0);
         }
@@ -220,6 +225,8 @@ namespace TORBENIA.Tests
         }
     }
 }
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace TORBENIA.Tests
 {
