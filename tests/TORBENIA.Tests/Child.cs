@@ -226,8 +226,6 @@ namespace TORBENIA.Tests
     }
 }
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace TORBENIA.Tests
 {
     /// <summary>The program as the user starts it, and the simulated logger's readings file.</summary>
