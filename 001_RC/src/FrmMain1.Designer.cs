@@ -1350,6 +1350,7 @@ namespace RC
             // 
             this.pnlChart.Controls.Add(this.chart1);
             this.pnlChart.Location = new System.Drawing.Point(0, 40);
+            this.pnlChart.Margin = new System.Windows.Forms.Padding(0);
             this.pnlChart.Name = "pnlChart";
             this.pnlChart.Size = new System.Drawing.Size(1024, 490);
             this.pnlChart.Visible = false;
