@@ -340,11 +340,11 @@ namespace RC
                         dgvPaging.Rows[row].Cells[col * 3 + 1].Style.Font = font2;
                         dgvPaging.Rows[row].Cells[col * 3 + 2].Style.Font = font2;
                     }
-                    if(!(bool)dr["Pause"])
+                    if(dgvPaging.Rows[row].Cells[col * 3 + 2].Value is float)
                     {
                         // This runs last, so the alarm comparison above has already used the raw
                         // float. The cell then becomes a string with the decimal point replaced by
-                        // Communal.temptype. Paused rows keep the pause text.
+                        // Communal.temptype. Pause, USB and error rows keep their text.
                         dgvPaging.Rows[row].Cells[col * 3 + 2].Value = ((float)dr["Temp"]).ToString().Replace(".", Communal.temptype);
                     }
                 }
