@@ -84,6 +84,8 @@ namespace TORBENIA.Tests
             var ready = new ManualResetEvent(false);
             var ui = new Thread(() =>
             {
+                // As Program.Main does: under Mono a web-service call made on the UI thread otherwise hangs now and then.
+                WindowsFormsSynchronizationContext.AutoInstall = false;
                 Ui.Marshal = new Control();
                 Ui.Marshal.CreateControl();
                 ready.Set();
