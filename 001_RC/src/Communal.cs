@@ -55,7 +55,7 @@ namespace RC
                 fontname = "Arial";
                 // For Chinese, the font file at fontPath is used. If creating the chosen font
                 // throws, the code falls back to built-in Helvetica with CP1252, which cannot show
-                // Chinese characters but still lets the export go on.
+                // Chinese characters, or for Chinese (no Windows font file) to built-in STSong-Light.
                 try
                 {
                     if (Language.LNG_Language == "CN")
@@ -71,7 +71,7 @@ namespace RC
                 }
                 catch (Exception )
                 {
-                    bfChinese = BaseFont.CreateFont(BaseFont.HELVETICA, BaseFont.CP1252, BaseFont.NOT_EMBEDDED);
+                    bfChinese = Language.LNG_Language == "CN" ? BaseFont.CreateFont("STSong-Light", "UniGB-UCS2-H", BaseFont.NOT_EMBEDDED) : BaseFont.CreateFont(BaseFont.HELVETICA, BaseFont.CP1252, BaseFont.NOT_EMBEDDED);
                     fontname = "Arial";
                 }
 

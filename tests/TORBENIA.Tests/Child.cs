@@ -109,7 +109,8 @@ namespace TORBENIA.Tests
             }
             Console.WriteLine(Passed);
             Console.Out.Flush();
-            Environment.Exit(0);
+            // The verdict is out: end at once, as Mono's finalizers can take long or fail at exit.
+            Process.GetCurrentProcess().Kill();
         }
     }
 
