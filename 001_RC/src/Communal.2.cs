@@ -228,6 +228,18 @@ namespace RC
                         rows.RemoveAt(i);
                 }
                 par.ComputePar(par.RecordDT);
+                // A clipped recording is shown as one of its own: its readings numbered from 1 (the
+                // table pages by Id), its count, begin and statistics those of the kept readings.
+                if (rows.Count < item.Value.RecordDT.Rows.Count)
+                {
+                    for (int i = 0; i < rows.Count; i++)
+                        rows[i]["Id"] = i + 1;
+                    par.ActualNumber = rows.Count;
+                    par.RecordBeginTime = par.Dt_FirstTime;
+                    par.Record_MaxT = par.DT_MaxT;
+                    par.Record_MinT = par.DT_MinT;
+                    par.Record_averageT = par.DT_AverageT;
+                }
                 CurrDicInformation[item.Key] = par;
             }
         }

@@ -282,7 +282,7 @@ namespace RC
 					_Obj.UpDelayAlarmT[1] = Convert.ToInt32(rows[0]["UpDelayAlarmT2"]);
 					_Obj.UpDelayAlarmT[2] = Convert.ToInt32(rows[0]["UpDelayAlarmT3"]);
 					_Obj.DownDelayAlarmT[0] = Convert.ToInt32(rows[0]["DownDelayAlarmT1"]);
-					_Obj.DownDelayAlarmT[1] = Convert.ToInt32(rows[0]["DownDelayAlarmT1"]);
+					_Obj.DownDelayAlarmT[1] = Convert.ToInt32(rows[0]["DownDelayAlarmT2"]);
 					_Obj.TimeZone = rows[0]["TimeZone"].ToString();
 					_Obj.StateValue = (int)rows[0]["State"];
 					_Obj.DelayTime = Convert.ToInt32(rows[0]["DelayTime"]);

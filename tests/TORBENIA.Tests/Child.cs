@@ -37,7 +37,7 @@ namespace TORBENIA.Tests
             string bin = AppDomain.CurrentDomain.BaseDirectory;
             string dir = Path.Combine(Path.GetTempPath(), "torbenia-" + test + "-" + Guid.NewGuid().ToString("N").Substring(0, 8));
             Directory.CreateDirectory(dir);
-            foreach (var f in Directory.GetFileSystemEntries(bin))
+            foreach (var f in Directory.GetFileSystemEntries(bin).Where(f => !Path.GetFileName(f).StartsWith("RC.sdf")))
             {
                 string to = Path.Combine(dir, Path.GetFileName(f));
                 if (f.EndsWith(".config")) File.Copy(f, to);
