@@ -470,6 +470,7 @@ namespace RC
                             else if (RC12Parameter.commandType == Language.LNG_StopRecording)
                             {
                                 MessageBox.Show(Language.LNG_StopSuccess);
+                                pnl_LeftTool.Enabled = true;
                             }
                         }
                     }
