@@ -130,16 +130,16 @@ namespace RC
         {
             try
             {
-                // The manual is chosen by language and must sit next to the executable. If
-                // Process.Start fails, for example when no PDF viewer is installed or the file is
-                // missing, the exception is rethrown.
+                // The manual is chosen by language and must sit next to the executable. Mono's
+                // Process.Start does not hand a document to the desktop's viewer, so xdg-open does;
+                // if it fails, for example when xdg-open is not installed, the exception is rethrown.
                 if (Language.LNG_Language == "CN")
                 {
-                    Process.Start(Path.Combine(Application.StartupPath, "IxridexCN.pdf"));
+                    Process.Start("xdg-open", Path.Combine(Application.StartupPath, "IxridexCN.pdf"));
                 }
                 else
                 {
-                    Process.Start(Path.Combine(Application.StartupPath, "IxridexEN.pdf"));
+                    Process.Start("xdg-open", Path.Combine(Application.StartupPath, "IxridexEN.pdf"));
                 }
             }
             catch (Exception ex)

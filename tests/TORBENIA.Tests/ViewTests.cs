@@ -224,11 +224,11 @@ namespace TORBENIA.Tests
         {
             Child.Run(() =>
             {
-                // The manual beside the exe is replaced by a script that notes how it was opened.
-                string manual = Path.Combine(Child.Dir, "IxridexEN.pdf"), note = Path.Combine(Child.Dir, "opened.txt");
-                File.Delete(manual);
-                File.WriteAllText(manual, "#!/bin/sh\necho \"$0\" > " + note + "\n");
-                System.Diagnostics.Process.Start("chmod", "+x " + manual).WaitForExit();
+                // The desktop's viewer is a script that notes what it was asked to open.
+                string viewer = Path.Combine(Child.Dir, "xdg-open"), note = Path.Combine(Child.Dir, "opened.txt");
+                File.WriteAllText(viewer, "#!/bin/sh\necho \"$1\" > " + note + "\n");
+                System.Diagnostics.Process.Start("chmod", "+x " + viewer).WaitForExit();
+                Environment.SetEnvironmentVariable("PATH", Child.Dir + ":" + Environment.GetEnvironmentVariable("PATH"));
                 var main = App.Start();
                 Ui.Click(Ui.F<PictureBox>(main, "picHelp"));
                 Ui.WaitFor(() => File.Exists(note) && File.ReadAllText(note).Trim() == Path.Combine(Application.StartupPath, "IxridexEN.pdf"), "the manual opened");
