@@ -21,19 +21,13 @@ namespace RC
         public static int upPacketNow;//已接收的数据包数，也是下一个请求的包号
 
         /// <summary>
-        /// The empty readings table of an upload: Id (primary key), Time, Temp, Hum, Mark, Pause, Stop.
+        /// The empty readings table of an upload: the .elt table (DataElt) without its num column,
+        /// so Id (primary key), Time, Temp, Hum, Mark, Pause, Stop.
         /// </summary>
         public static DataTable CreateTable()
         {
-            DataTable dataTable = new DataTable();
-            DataColumn id = dataTable.Columns.Add("Id", typeof(int));
-            dataTable.Columns.Add("Time", typeof(DateTime));
-            dataTable.Columns.Add("Temp", typeof(float)).AllowDBNull = true;
-            dataTable.Columns.Add("Hum", typeof(float)).AllowDBNull = true;
-            dataTable.Columns.Add("Mark", typeof(bool));
-            dataTable.Columns.Add("Pause", typeof(bool));
-            dataTable.Columns.Add("Stop", typeof(bool));
-            dataTable.PrimaryKey = new DataColumn[] { id };
+            DataTable dataTable = new DataElt().CreateTable();
+            dataTable.Columns.Remove("num");
             return dataTable;
         }
     }

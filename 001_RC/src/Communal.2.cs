@@ -540,7 +540,7 @@ namespace RC
                 }
                 int delay = up ? p.UpDelayAlarmT[i] : p.DownDelayAlarmT[i];
                 Line(false, level + (up ? Language.LNG_HOver : Language.LNG_LBelow) + "  " + limit + p.TemType,
-                    delay / 3600 + "h " + (delay % 3600) / 60 + "m " + ((delay % 3600) % 60) + "s" + "(" + alarmTypeString(up ? p.AlarmTypeUpTText[i] : p.AlarmTypeDownTText[i]) + ")",
+                    timeStr(delay, true) + "(" + alarmTypeString(up ? p.AlarmTypeUpTText[i] : p.AlarmTypeDownTText[i]) + ")",
                     up ? p.TotalTimeUp[i] : p.TotalTimeDown[i], (up ? p.AlarmEventUp[i] : p.AlarmEventDown[i]).ToString(), up ? p.AlarmStatusUp[i] : p.AlarmStatusDown[i]);
             }
 
