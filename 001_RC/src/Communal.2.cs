@@ -211,12 +211,17 @@ namespace RC
 
         /// <summary>
         /// Rebuilds CurrDicInformation from DicInformation: each entry is cloned under the same key,
-        /// its RecordDT keeps only the rows with begin ≤ Time ≤ end (a bound equal to ZeroDateTime
-        /// is no bound), and its statistics are recomputed. DicInformation is left untouched.
+        /// its RecordDT keeps only the rows with begin ≤ Time ≤ end at whole seconds, the precision
+        /// the filter's pickers show (a bound equal to ZeroDateTime is no bound), and its statistics
+        /// are recomputed. A recording with no reading in the range is left out; when that leaves
+        /// nothing, the shown set stays as it was and filterCancel is set, as by a cancel.
+        /// DicInformation is left untouched.
         /// </summary>
         public static void FilterRecords(DateTime begin, DateTime end)
         {
-            CurrDicInformation.Clear();
+            begin = begin.AddTicks(-(begin.Ticks % TimeSpan.TicksPerSecond));
+            end = end.AddTicks(-(end.Ticks % TimeSpan.TicksPerSecond));
+            Dictionary<int, RC12Parameter> shown = new Dictionary<int, RC12Parameter>();
             foreach (KeyValuePair<int, RC12Parameter> item in DicInformation)
             {
                 RC12Parameter par = (RC12Parameter)item.Value.Clone();
@@ -227,6 +232,8 @@ namespace RC
                     if ((begin != ZeroDateTime && time < begin) || (end != ZeroDateTime && time > end))
                         rows.RemoveAt(i);
                 }
+                if (rows.Count == 0 && item.Value.RecordDT.Rows.Count > 0)
+                    continue;
                 par.ComputePar(par.RecordDT);
                 // A clipped recording is shown as one of its own: its readings numbered from 1 (the
                 // table pages by Id), its count, begin and statistics those of the kept readings.
@@ -240,8 +247,16 @@ namespace RC
                     par.Record_MinT = par.DT_MinT;
                     par.Record_averageT = par.DT_AverageT;
                 }
-                CurrDicInformation[item.Key] = par;
+                shown[item.Key] = par;
             }
+            if (shown.Count == 0 && DicInformation.Count > 0)
+            {
+                filterCancel = true;
+                return;
+            }
+            CurrDicInformation.Clear();
+            foreach (KeyValuePair<int, RC12Parameter> item in shown)
+                CurrDicInformation[item.Key] = item.Value;
         }
 
         /// <summary>

@@ -500,7 +500,7 @@ namespace RC
             {
 
                 frmPro = new FrmProgress();
-                processEvent += new delProcess(frmPro.frmProgress_MyEvent);
+                processEvent = new delProcess(frmPro.frmProgress_MyEvent);
                 frmPro.Show();
                 while (!Comm.upstop)
                 {

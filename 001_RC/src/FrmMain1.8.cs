@@ -63,6 +63,7 @@ namespace RC
             save.evetRefresh += new dgExport(refreshData);//加载方法
             save.StartPosition = FormStartPosition.CenterScreen;//开始位置显示在正中间
             save.ShowDialog();
+            save.Dispose();
         }
         #endregion
 

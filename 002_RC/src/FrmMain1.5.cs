@@ -50,6 +50,7 @@ namespace RC
             // DataSelectReturn.
             this.Hide();
             frmquery.ShowDialog();
+            frmquery.Dispose();
             pnl_LeftTool.Enabled = true;
         }
         private void picClose_Click(object sender, EventArgs e)

@@ -228,6 +228,7 @@ namespace RC
             furexport.evetRefresh += new dgExport(refreshData);
             furexport.StartPosition = FormStartPosition.CenterScreen;
             furexport.ShowDialog();
+            furexport.Dispose();
         }
         #endregion
 
@@ -246,6 +247,7 @@ namespace RC
             FrmAbout furAbout = new FrmAbout();
             furAbout.StartPosition = FormStartPosition.CenterScreen;
             furAbout.ShowDialog();
+            furAbout.Dispose();
         }
         #endregion
 

@@ -420,6 +420,7 @@ namespace RC
             // Only the first loaded record is passed to the upload dialog.
             UploadForm uploadFrm = new UploadForm(Communal.CurrDicInformation[0]);
             uploadFrm.ShowDialog();
+            uploadFrm.Dispose();
         }
 
         /// <summary>
@@ -436,6 +437,7 @@ namespace RC
             Communal.nowWork = Language.LNG_HistoricalRecord;
             frmFilter filterFrm = new frmFilter();
             filterFrm.ShowDialog();
+            filterFrm.Dispose();
 
             // The filter dialog reports back only through Communal. It may cancel or empty
             // CurrDicInformation, and either case leaves the current view untouched.

@@ -224,6 +224,8 @@ namespace TORBENIA.Tests
                 {
                     Console.WriteLine("watch: " + e.Message);
                 }
+                // Closed boxes are let go, as the program lets them go.
+                answered.RemoveWhere(f => !f.Visible);
             }
         }
     }

@@ -158,11 +158,19 @@ namespace TORBENIA.Tests
                 Ui.WaitFor(() => Application.OpenForms.OfType<frmFilter>().Count() == 0, "the filter closed");
                 Assert.Equal(before, Shown(main));
 
+                // Query at once: the dialog's range (now .. now) holds no reading, and what is shown stays.
+                Ui.Click(Ui.F<PictureBox>(main, "pictureBox1"));
+                Ui.Click(Ui.F<Button>(Ui.Form<frmFilter>(), "btnOk"));
+                Ui.WaitFor(() => Application.OpenForms.OfType<frmFilter>().Count() == 0, "the filter closed");
+                Assert.Equal(before, Shown(main));
+                Assert.Empty(Ui.Messages);
+
+                // The begin bound carries the milliseconds a typed picker keeps; the reading at 16:00:00 is in.
                 Ui.Click(Ui.F<PictureBox>(main, "pictureBox1"));
                 var filter = Ui.Form<frmFilter>();
                 Ui.Do(() =>
                 {
-                    Ui.F<DateTimePicker>(filter, "dtpBeginTime").Value = new DateTime(2026, 12, 1, 16, 0, 0);
+                    Ui.F<DateTimePicker>(filter, "dtpBeginTime").Value = new DateTime(2026, 12, 1, 16, 0, 0, 300);
                     Ui.F<DateTimePicker>(filter, "dtpEndTime").Value = new DateTime(2026, 12, 1, 17, 0, 0);
                 });
                 Ui.Click(Ui.F<Button>(filter, "btnOk"));

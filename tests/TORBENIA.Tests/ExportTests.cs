@@ -58,17 +58,24 @@ namespace TORBENIA.Tests
         }
 
         [Fact]
-        public void Without_data_both_exports_say_no_data()
+        public void Without_data_both_exports_say_no_data_and_the_closed_windows_are_let_go()
         {
             Child.Run(() =>
             {
                 var main = App.Start();
                 Export(main, "pic_PDF", "none.pdf");
                 Ui.WaitMessage("No data.");
-                Ui.Click(Ui.F<PictureBox>(Ui.Form<FrmExport>(), "pic_Excel"));
+                Close(Ui.Form<FrmExport>());
+                Export(main, "pic_Excel", "none.xls");
                 Ui.WaitFor(() => Ui.Messages.Count == 2, "the second message");
                 Assert.Equal(new[] { "No data.", "No data." }, Ui.Messages);
                 Assert.Empty(Directory.GetFiles(Child.Dir, "none.*"));
+                // The closed windows are let go: a full collection finalizes them, and the program goes on.
+                Close(Ui.Form<FrmExport>());
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+                GC.Collect();
+                Assert.True(Ui.Get(() => main.Visible));
             });
         }
 
@@ -172,6 +179,13 @@ namespace TORBENIA.Tests
                 Assert.True(Red(inPdf.GetPixel(140, 117)));
                 Assert.False(Red(inPdf.GetPixel(260, 140)));
             });
+        }
+
+        /// <summary>Closes the export window and waits until the program has let it go (disposed it).</summary>
+        static void Close(FrmExport export)
+        {
+            Ui.Click(Ui.F<PictureBox>(export, "pic_Close"));
+            Ui.WaitFor(() => export.IsDisposed, "the export window disposed", 5000);
         }
 
         /// <summary>A drag on the mark panel from (x0,y0) to (x1,y1); returns the mark it places.</summary>

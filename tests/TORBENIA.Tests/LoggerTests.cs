@@ -131,6 +131,23 @@ namespace TORBENIA.Tests
         }
 
         [Fact]
+        public void A_second_download_counts_in_its_progress_window_as_the_first_did()
+        {
+            Child.Run(() =>
+            {
+                // 500 packets: long enough for the window to show each download's last packet.
+                App.Logger(App.Series(3000, i => "5.0"));
+                var main = App.Download(3000);
+                var first = FrmProgress.instance;
+                Ui.WaitFor(() => first.IsDisposed, "the first progress window closing");
+                Assert.Equal("100.0 %", Text(first, "label2"));
+                ReadAgain(main);
+                Ui.WaitFor(() => FrmProgress.instance != first && FrmProgress.instance.IsDisposed, "the second progress window closing");
+                Assert.Equal("100.0 %", Text(FrmProgress.instance, "label2"));
+            });
+        }
+
+        [Fact]
         public void Downloaded_readings_keep_their_date_second_and_sign_and_the_no_probe_and_usb_values()
         {
             Child.Run(() =>
