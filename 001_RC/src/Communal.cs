@@ -94,7 +94,8 @@ namespace RC
                 jpeg = Image.GetInstance(picPath);
 
                 // The page event must be attached before Open so that it also sees the first page.
-                pdfWrite = PdfWriter.GetInstance(pdfDoc, new FileStream(pdfFile, FileMode.Create));
+                FileStream pdfStream = new FileStream(pdfFile, FileMode.Create);
+                pdfWrite = PdfWriter.GetInstance(pdfDoc, pdfStream);
                 pdfWrite.PageEvent = new HeaderEvent(bfChinese, RcPar.SerialNum + "_" + RcPar.TravelNum, RcPar.RecordDT);
                 pdfDoc.Open();
                 // The shared template is created from the writer's direct content once the
@@ -1022,6 +1023,7 @@ namespace RC
                 // Closing the document writes the PDF to the file. Nothing can be added after
                 // this.
                 pdfDoc.Close();
+                pdfStream.Close();
 
                 string xx = Language.LNG_SaveSucess1 + " " + pdfFile + " " + Language.LNG_Success;
                 MessageBox.Show(xx);

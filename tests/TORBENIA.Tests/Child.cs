@@ -211,7 +211,8 @@ namespace TORBENIA.Tests
                             var dialog = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
                             string name = FileName == null ? null : FileName();
                             Console.WriteLine("file dialog: " + name);
-                            f.Invoke((Action)(() =>
+                            // Not waited for: the click may open the overwrite prompt, answered on the next turn.
+                            f.BeginInvoke((Action)(() =>
                             {
                                 if (name == null) { f.DialogResult = DialogResult.Cancel; return; }
                                 F<ComboBox>(dialog, "fileNameComboBox").Text = name;

@@ -39,6 +39,11 @@ namespace TORBENIA.Tests
                 // The curve: an image of tmp.bmp's size on page 1, beside the 16×16 alarm icon.
                 var curve = new Bitmap(Path.Combine(Child.Dir, "tmp.bmp"));
                 Assert.Contains(string.Format("   1     0 image    {0}   {1}", curve.Width, curve.Height), Tool("pdfimages", "-list " + pdf));
+                // Again to the same file, overwriting it: the first export has let the file go.
+                Export(Ui.Form<FrmExport>(), "pic_PDF", "out.pdf");
+                Ui.WaitFor(() => { lock (Ui.Messages) return Ui.Messages.Count(m => m.StartsWith("PDF") || m.StartsWith("Saving " + pdf)) == 2; }, "the second export's message");
+                Assert.Equal("Saving " + pdf + " Succeeded", Ui.Messages.Last());
+                Assert.Contains("Pages:           2", Tool("pdfinfo", pdf));
             });
         }
 
