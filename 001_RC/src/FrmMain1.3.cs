@@ -185,7 +185,7 @@ namespace RC
 						pnl_AlarmDown1.Visible = false;
 						pnl_AlarmDown2.Visible = false;
 						// In single mode and multiple mode the first-alarm label is not set to
-						// N/A. In single mode it keeps whatever text it had before.
+						// N/A but to the first upper-1 trigger time.
 						lb_FirstAlarmTimeV.Text = "N/A";
 					}
 					else if (Communal.CurrDicInformation[key].AlarmModeTText == Language.LNG_SingleAlarm)
@@ -199,6 +199,7 @@ namespace RC
 						pnl_AlarmDown1.Location = new Point(pnl_AlarmUp1.Location.X, pnl_AlarmUp1.Location.Y + 40);
 						pnl_AlarmUp2.Visible = false;
 						pnl_AlarmDown2.Visible = false;
+						lb_FirstAlarmTimeV.Text = Communal.CurrDicInformation[key].FirstTiggeredUp[0];
 						// In single mode only index 0 of the status arrays is checked. Any other
 						// value leaves the logo on LOGO03.
 						// Alarm status text is compared against both the Chinese and the English

@@ -34,6 +34,7 @@ namespace RC
                 if (Communal.CurrDicInformation.Count == 1 & Communal.CurrDicInformation[0].RecordDT == null)
                 {
                     bmp_Frame = new Bitmap(picCurve.Width, picCurve.Height);
+                    if (graph_pic != null) graph_pic.Dispose();
                     graph_pic = picCurve.CreateGraphics();
                     graph_pic.DrawImage(bmp_Frame, 0, 0);
                 }
@@ -41,6 +42,7 @@ namespace RC
                 {
                     //显示曲线
                     bmp_Frame = DrawCurve.getGraph(allowDrawCurve, drawSpecialEvent);
+                    if (graph_pic != null) graph_pic.Dispose();
                     graph_pic = picCurve.CreateGraphics();
                     graph_pic.DrawImage(bmp_Frame, 0, 0);
                     if (pic_line == true)
@@ -479,6 +481,7 @@ namespace RC
             catch (System.Exception)
             {
                 pnl_LeftTool.Enabled = true;
+                MessageBox.Show(Language.LNG_CommError);
             }
         }
         /// <summary>

@@ -534,6 +534,7 @@ namespace RC
                 if ((frmdataload) && (Pic_Load) && (Communal.CurrDicInformation.Count > 0) && (picCurve.Cursor != Cursors.SizeAll))
                 {
                 
+                    if (graph_pic != null) graph_pic.Dispose();
                     graph_pic = picCurve.CreateGraphics();
                     graph_pic.DrawImage(bmp_Frame, 0, 0);
 

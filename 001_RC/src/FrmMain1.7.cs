@@ -190,6 +190,7 @@ namespace RC
                     {
                         Pic_NoMoving = false;
                         bmp_Frame = DrawCurve.curveMove(1, allowDrawCurve, e_mouse_Dis);
+                        if (graph_pic != null) graph_pic.Dispose();
                         this.graph_pic = this.picCurve.CreateGraphics();
                         graph_pic.DrawImage(bmp_Frame, 0, 0);
                         Pic_NoMoving = true;
@@ -357,6 +358,7 @@ namespace RC
                     // picCurve and restarts the mark numbering at zero. Marks drawn in an earlier
                     // session are not carried over to this panel.
                     markCount = 0;
+                    if (pnl_MarkFrom != null) pnl_MarkFrom.Dispose();
                     pnl_MarkFrom = new Panel();
                     pnl_MarkFrom.Location = new Point(0, 0);
                     pnl_MarkFrom.Width = picCurve.Width;

@@ -208,6 +208,7 @@ namespace RC
                 curveXAsixStyle = 0;
                 DrawCurve.XAxisStyle = 0;
                 bmp_Frame = DrawCurve.getGraph(allowDrawCurve,drawSpecialEvent);
+                if (graph_pic != null) graph_pic.Dispose();
                 graph_pic = this.picCurve.CreateGraphics();//GDI+绘图图面
                 this.graph_pic.DrawImage(bmp_Frame, 0, 0);//绘制图片
             }
@@ -290,7 +291,7 @@ namespace RC
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show(Language.LNG_CommunicationError);
             }
         }
         #endregion

@@ -987,6 +987,7 @@ namespace RC
         /// </summary>
         private void thisFocus(float returnRegulate)
         {
+            if (Comm.usbHid != null)
             Comm.usbHid.DataReceived += new EventHandler<report>(Parameter_DataReceived);
             Num_RegulateT.Value = (decimal)returnRegulate;
             tim_USB.Enabled = true;
@@ -1008,20 +1009,20 @@ namespace RC
                 if (cbo_temType.SelectedIndex == 0)
                 {
                     tempType = "°C";
+                    double RegulateSave = (double)Num_RegulateT.Value;
                     ChangeTemp(tempType);
 
                     // When the unit changes, the shown offset is converted or reset, using the
                     // unit the device reports in CFFPar.TemType.
-                    double RegulateSave = (double)Num_RegulateT.Value;
                     if (CFFPar.TemType == "°F")
                     {
                         if (RegulateSave < 0)
                         {
-                            // For example, -30.6 gives -5.0, which is kept; anything below -5 is
+                            // For example, -10 gives -5.0, which is kept; anything below -5 is
                             // reset to 0.
-                            if ((decimal)Math.Round(RegulateSave - 25.6, 1) >= (decimal)-5)
+                            if ((decimal)Math.Round(RegulateSave * 0.5, 1) >= (decimal)-5)
                             {
-                                Num_RegulateT.Value = (decimal)Math.Round(RegulateSave - 25.6, 1);
+                                Num_RegulateT.Value = (decimal)Math.Round(RegulateSave * 0.5, 1);
                             }
                             else
                             {
@@ -1030,9 +1031,9 @@ namespace RC
                         }
                         else
                         {
-                            if ((decimal)Math.Round(RegulateSave, 1) <= (decimal)5)
+                            if ((decimal)Math.Round(RegulateSave * 0.5, 1) <= (decimal)5)
                             {
-                                Num_RegulateT.Value = (decimal)Math.Round(RegulateSave, 1);
+                                Num_RegulateT.Value = (decimal)Math.Round(RegulateSave * 0.5, 1);
                             }
                             else
                             {
@@ -1055,11 +1056,11 @@ namespace RC
                     {
                         if (Num_RegulateT.Value < 0)
                         {
-                            // For example, -27.6 gives -4.0; the result must be at least -10,
+                            // For example, -2.0 gives -4.0; the result must be at least -10,
                             // otherwise it is reset to 0.
-                            if ((decimal)Math.Round(((RegulateSave - 25.6) / 0.5), 1) >= (decimal)-10)
+                            if ((decimal)Math.Round(RegulateSave / 0.5, 1) >= (decimal)-10)
                             {
-                                Num_RegulateT.Value = (decimal)Math.Round(((RegulateSave - 25.6) / 0.5), 1);
+                                Num_RegulateT.Value = (decimal)Math.Round(RegulateSave / 0.5, 1);
                             }
                             else
                             {
@@ -1116,7 +1117,7 @@ namespace RC
                         cbo_temType.SelectedIndex = 1;
                     }                   
                 }
-                RegulatValue.Unit = CFFPar.TemType;
+                RegulatValue.Unit = CFFPar != null ? CFFPar.TemType : tempType;
                 RegulatValue.Max = Num_RegulateT.Maximum;
                 RegulatValue.Min = Num_RegulateT.Minimum;
                 RegulatValue.inc = Num_RegulateT.Increment;

@@ -163,6 +163,7 @@ namespace RC
             else
             {
                 nowNumber_Old = nowNumber_New;
+                interruptNumber = 0;
             }
         }
         /// <summary>
@@ -170,8 +171,8 @@ namespace RC
         /// </summary>
         private void commInterrupt()
         {
-            // interruptNumber is only ever incremented and is shared with timer2, so 20 stalls in
-            // total close the form, not 20 in a row.
+            // interruptNumber is reset by each new packet and is shared with timer2, so 20 stalls
+            // in a row close the form.
             if (nowNumber_Old == nowNumber_New)
             {
                 interruptNumber++;
@@ -179,6 +180,7 @@ namespace RC
             else
             {
                 nowNumber_Old = nowNumber_New;
+                interruptNumber = 0;
             }
             if (interruptNumber >= 20)
             {

@@ -231,6 +231,7 @@ namespace RC
         {
             // A new delegate over the same target and method compares equal, so this removes the
             // handler added in Load.
+            if (Comm.usbHid != null)
             Comm.usbHid.DataReceived -= new EventHandler<report>(USB_DataReceived);
             // This reports the last value that was confirmed or read, or the initial value if
             // neither happened.
@@ -282,7 +283,7 @@ namespace RC
             }
             catch (Exception)
             {
-                
+                throw;
             }
 
         }

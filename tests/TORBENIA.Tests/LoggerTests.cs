@@ -144,6 +144,22 @@ namespace TORBENIA.Tests
                 ReadAgain(main);
                 Ui.WaitFor(() => FrmProgress.instance != first && FrmProgress.instance.IsDisposed, "the second progress window closing");
                 Assert.Equal("100.0 %", Text(FrmProgress.instance, "label2"));
+
+                // Packets that now and then come a poll late keep the window open; 21 polls without one close it.
+                Ui.Do(() =>
+                {
+                    Comm.upstop = false;
+                    var progress = new FrmProgress();
+                    progress.Show();
+                    for (int packet = 1; packet <= 30; packet++)
+                        for (int poll = 0; poll < 2; poll++)
+                            progress.frmProgress_MyEvent(packet, Comm.dataPacketSum, 1);
+                    Assert.False(progress.IsDisposed);
+                    progress.frmProgress_MyEvent(31, Comm.dataPacketSum, 1);
+                    for (int poll = 0; poll < 21; poll++)
+                        progress.frmProgress_MyEvent(31, Comm.dataPacketSum, 1);
+                    Assert.True(progress.IsDisposed);
+                });
             });
         }
 
@@ -306,6 +322,8 @@ namespace TORBENIA.Tests
                 Click(reg, "pic_Close");
                 Ui.WaitFor(() => reg.IsDisposed, "the calibration window closing");
                 Assert.Equal(-1.5m, Ui.Get(() => Ui.F<NumericUpDown>(set, "Num_RegulateT").Value));
+                Ui.Do(() => Ui.F<ComboBox>(set, "cbo_temType").SelectedIndex = 1);   // shown in °F
+                Assert.Equal(-3m, Ui.Get(() => Ui.F<NumericUpDown>(set, "Num_RegulateT").Value));
 
                 Click(set, "pic_Back");
                 Ui.WaitFor(() => main.Visible, "the main window back");
@@ -313,6 +331,50 @@ namespace TORBENIA.Tests
                 Assert.Equal(-1.5f, par.RegulateT);
                 Assert.Equal(0, par.ActualNumber);
                 Assert.InRange((par.LoggerTime - DateTime.UtcNow.AddHours(8)).TotalSeconds, -10, 10);
+            });
+        }
+
+        [Fact]
+        public void Calibrating_opens_before_the_logger_is_read_survives_an_unplug_and_converts_a_fahrenheit_offset()
+        {
+            Child.Run(() =>
+            {
+                var main = App.Start();
+                Click(main, "picSet");
+                var set = Ui.Form<FrmParamete>();
+                Ui.Post(() =>
+                {
+                    App.Logger(App.Series(3, i => "5.0"));
+                    Ui.Raise(Ui.F<Control>(set, "pic_Regulate"), "OnClick", EventArgs.Empty);
+                });
+                var reg = Ui.Form<FrmRegulate>();
+                Assert.Equal("°C", Text(reg, "lb_TemUnit"));
+
+                string file = Path.Combine(Child.Dir, "readings.txt");
+                Ui.WaitFor(() => hid.deviceOpened, "the calibration window finding the logger");
+                File.Move(file, file + ".out");   // unplugged, then the window is closed
+                Ui.WaitFor(() =>
+                {
+                    if (Comm.usbHid != null) return false;
+                    Ui.Raise(Ui.F<Control>(reg, "pic_Close"), "OnClick", EventArgs.Empty);
+                    return true;
+                }, "the unplug");
+                Assert.True(Ui.Get(() => reg.IsDisposed));
+
+                Ui.Do(() =>
+                {
+                    File.Move(file + ".out", file);
+                    var c = new byte[64];   // the logger counts in °F: bit 3 of configuration byte 0x21
+                    c[0] = 0x33; c[1] = 0xCC; c[3] = 13; c[4] = 4; c[8] = 0x21; c[10] = 1; c[11] = 0x28;
+                    new hid().Write(new report(0, c), "");
+                });
+                Ui.WaitFor(() => Ui.F<RC12Parameter>(set, "CFFPar") != null, "the set-up window filled");
+                Assert.Equal("°F", Ui.F<RC12Parameter>(set, "CFFPar").TemType);
+                var offset = Ui.Get(() => Ui.F<NumericUpDown>(set, "Num_RegulateT"));
+                Ui.Do(() => { offset.Value = 8; Ui.F<ComboBox>(set, "cbo_temType").SelectedIndex = 0; });
+                Assert.Equal(4m, Ui.Get(() => offset.Value));
+                Ui.Do(() => { Ui.F<ComboBox>(set, "cbo_temType").SelectedIndex = 1; offset.Value = -4; Ui.F<ComboBox>(set, "cbo_temType").SelectedIndex = 0; });
+                Assert.Equal(-2m, Ui.Get(() => offset.Value));
             });
         }
 
