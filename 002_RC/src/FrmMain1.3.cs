@@ -238,9 +238,9 @@ namespace RC
 				Communal.DicInformation.Clear();
 				for (int i = 0; i <= list.Count - 1; i++) {
 					// Each entry of list is matched to its parameter row by DataName. The value is
-					// put into the filter quoted, so a name containing a quote changes the filter
+					// put into the filter with its quotes doubled, so a quote cannot break the filter
 					// expression.
-					DataRow[] rows = Communal.parameterDT.Select("DataName='" + list[i] + "'");
+					DataRow[] rows = Communal.parameterDT.Select("DataName='" + list[i].ToString().Replace("'", "''") + "'");
 					// When no parameter row matches, loading stops here. Devices earlier in the
 					// list keep their entries and later ones are not read.
 					if (rows.Length == 0)

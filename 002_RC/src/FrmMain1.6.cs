@@ -168,6 +168,8 @@ namespace RC
                     // Convert.ToInt32 throws on text that is not a number; the catch below shows
                     // that exception to the user.
                     int iCurrPage = Convert.ToInt32(txtPageNum.Text.Trim());
+                    // A negative page is turned down as page 0 is.
+                    if (iCurrPage < 0) iCurrPage = 0;
                     // Page 0 and any page past countPage are turned down with a message, and the
                     // current page stays as it was.
                     if (iCurrPage == 0 || iCurrPage > countPage)
@@ -298,6 +300,7 @@ namespace RC
                 // line. Errors while drawing are ignored.
                 bmp_Frame = DrawCurve.curveXStretch(1, allowDrawCurve);
 
+                if (graph_pic != null) graph_pic.Dispose();
                 graph_pic = picCurve.CreateGraphics();
                 graph_pic.DrawImage(bmp_Frame, 0, 0);
             }
@@ -314,6 +317,7 @@ namespace RC
             {
                 bmp_Frame = DrawCurve.curveXCompress(1, allowDrawCurve);
 
+                if (graph_pic != null) graph_pic.Dispose();
                 graph_pic = picCurve.CreateGraphics();
                 graph_pic.DrawImage(bmp_Frame, 0, 0);
             }
@@ -331,6 +335,7 @@ namespace RC
             {
                 bmp_Frame = DrawCurve.curveLargen(1, allowDrawCurve);
 
+                if (graph_pic != null) graph_pic.Dispose();
                 graph_pic = picCurve.CreateGraphics();
                 graph_pic.DrawImage(bmp_Frame, 0, 0);
             }
@@ -348,6 +353,7 @@ namespace RC
             {
                 bmp_Frame = DrawCurve.curveDiminish(1, allowDrawCurve);
 
+                if (graph_pic != null) graph_pic.Dispose();
                 graph_pic = picCurve.CreateGraphics();
                 graph_pic.DrawImage(bmp_Frame, 0, 0);
             }
@@ -367,6 +373,7 @@ namespace RC
                 // drawSpecialEvent is set.
                 bmp_Frame = DrawCurve.getGraph(allowDrawCurve, drawSpecialEvent);
 
+                if (graph_pic != null) graph_pic.Dispose();
                 graph_pic = picCurve.CreateGraphics();
                 graph_pic.DrawImage(bmp_Frame, 0, 0);
             }

@@ -132,7 +132,7 @@ namespace RC
             {
                 // The manual is chosen by language and must sit next to the executable. Mono's
                 // Process.Start does not hand a document to the desktop's viewer, so xdg-open does;
-                // if it fails, for example when xdg-open is not installed, the exception is rethrown.
+                // if it fails, for example when xdg-open is not installed, the error is shown.
                 if (Language.LNG_Language == "CN")
                 {
                     Process.Start("xdg-open", Path.Combine(Application.StartupPath, "IxridexCN.pdf"));
@@ -144,7 +144,7 @@ namespace RC
             }
             catch (Exception ex)
             {
-                throw ex;
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -157,6 +157,7 @@ namespace RC
                 this.curveXAsixStyle = 1;
                 DrawCurve.XAxisStyle = 1;
                 bmp_Frame = DrawCurve.getGraph(allowDrawCurve, drawSpecialEvent);
+                if (graph_pic != null) graph_pic.Dispose();
                 graph_pic = this.picCurve.CreateGraphics();
                 graph_pic.DrawImage(bmp_Frame, 0, 0);
             }
@@ -191,7 +192,9 @@ namespace RC
                 {
                     e.Graphics.FillRectangle(linearGradientBrush, borderRect);
 
-                    e.Graphics.DrawRectangle(new Pen(dgv.GridColor), borderRect);
+                    Pen pen = new Pen(dgv.GridColor);
+                    e.Graphics.DrawRectangle(pen, borderRect);
+                    pen.Dispose();
                     //重新画单元格边框、内容
                     //不需要text参数
                     e.PaintContent(e.CellBounds);
@@ -204,6 +207,8 @@ namespace RC
             {
                 MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            sf.Dispose();
+            if (linearGradientBrush != null) linearGradientBrush.Dispose();
         }
         #endregion
         #region 停止记录
@@ -445,7 +450,7 @@ namespace RC
                 string temstr = Language.LNG_RecordDate + "：" + ptime.ToString(Communal.datetype) + "\n" + Language.LNG_Max + "：" + a + "\n" + Language.LNG_Min + "：" + b + "";
 
                 // The tooltip appears at the click point for 2000 ms.
-                tip.Show(temstr, this, e.X, e.Y, 2000);
+                tip.Show(temstr, chart1, e.X, e.Y, 2000);
             }
             catch (Exception)
             {

@@ -303,15 +303,15 @@ namespace RC
         {
             TimeZoneInfo local = TimeZoneInfo.Local;
             DateTime dt = DateTime.Now.ToUniversalTime();
-            // The whole hours of the standard offset from UTC: +08:00 gives 8, and minutes are
-            // dropped, so +05:30 gives 5.
-            return local.BaseUtcOffset.Hours;
+            // The whole hours of the offset from UTC now, daylight saving time included: +08:00
+            // gives 8, and minutes are dropped (the zone byte holds whole hours), so +05:30 gives 5.
+            return local.GetUtcOffset(dt).Hours;
         }
 
         //格式化命令
         private void formatCommand()
         {
-            // Any failure while building or writing the report is swallowed, so the caller gets no
+            // Any failure while building or writing the report is thrown on, so the caller does get a
             // sign that formatting was not sent.
             try
             {
@@ -351,6 +351,7 @@ namespace RC
             }
             catch (Exception)
             {
+                throw;
             }
         }
 

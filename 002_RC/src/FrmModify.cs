@@ -266,6 +266,10 @@ namespace RC
                     {
                         e.Handled = false;
                     }
+                    if (System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator != ",")
+                    {
+                        e.Handled = true;
+                    }
                 }
             }
         }

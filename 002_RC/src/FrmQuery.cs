@@ -81,7 +81,7 @@ namespace RC
                 picPrevSource1 = TORBENIA.Properties.Resources.EN_Back1;
                 picPrevSource2 = TORBENIA.Properties.Resources.EN_Back2;
                 picNextSource1 = TORBENIA.Properties.Resources.EN_Next1;
-                picNextSource2 = TORBENIA.Properties.Resources.EN_Next1;
+                picNextSource2 = TORBENIA.Properties.Resources.EN_Next2;
                 picEndSource1 = TORBENIA.Properties.Resources.EN_End1;
                 picEndSource2 = TORBENIA.Properties.Resources.EN_End2;
                 picGoSource1 = TORBENIA.Properties.Resources.EN_Go1;
@@ -399,6 +399,9 @@ namespace RC
 
                 e.Graphics.DrawString(lvwDataName.Columns[i].Text, objFont, objColorFont, StrPoint);
             }
+            objFont.Dispose();
+            objColorFrame.Dispose();
+            objColorFont.Dispose();
         }
 
         /// <summary>

@@ -779,6 +779,7 @@ namespace RC
 				{
 					MessageBox.Show(Language.LNG_CloudIdPullError + " " + collecterId);
 					Cursor = Cursors.Default;
+					btnStartUpload.Enabled = true;
 					return String.Empty;
 				}
 			}
@@ -790,6 +791,7 @@ namespace RC
 					MessageBoxIcon.Error);
 				btnStartUpload.Enabled = true;
 				txtWsIp.Focus();
+				collecterId = String.Empty;
 			}
 			finally
 			{

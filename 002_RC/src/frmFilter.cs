@@ -43,6 +43,7 @@ namespace RC
             }
 
             btnOk.Enabled = true;
+            dtpBeginTime_ValueChanged(this, EventArgs.Empty);
         }
         private void btnOk_Click(object sender, EventArgs e)
         {

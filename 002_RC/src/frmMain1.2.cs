@@ -15,7 +15,7 @@ namespace RC
         /// </summary>
         private void InitializeFrm()
         {
-            // Any failure during initialisation is swallowed silently, so the form can come up
+            // Any failure during initialisation ends it and is shown, so the form is never left
             // partly labelled with no indication of what failed.
             try
             {
@@ -238,8 +238,9 @@ namespace RC
                     chkAutoSync.Checked = false;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.ToString());
             }
         }   
         #endregion

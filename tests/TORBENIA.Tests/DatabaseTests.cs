@@ -295,6 +295,23 @@ namespace TORBENIA.Tests
             }
         }
 
+        [Fact]
+        public void Modify_refuses_a_comma_where_the_period_is_the_decimal_mark()
+        {
+            Child.Run(() =>
+            {
+                App.Logger(App.Series(3, i => "5.0"));
+                App.Download(3);
+                var modify = Ui.Get(() => { var f = new FrmModify(); f.Show(); return f; });
+                var box = Ui.Get(() => Ui.F<TextBox>(modify, "txt_AlarmDown2"));
+                Ui.Do(() => { System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US"); box.Text = ""; });
+                // Typed as the user types: a key the box takes is added. "1,5" would be saved as 15.
+                foreach (char c in "1,5")
+                    Ui.Do(() => { var k = new KeyPressEventArgs(c); Ui.Raise(box, "OnKeyPress", k); if (!k.Handled) box.Text += c; });
+                Assert.Equal("15", Ui.Get(() => box.Text));
+            });
+        }
+
         /// <summary>Sets the attached logger's lower limit 2 to 1.0 and its delay to 90 s, as the set-up window writes them (fn 4).</summary>
         static void SetLowerLimit2()
         {

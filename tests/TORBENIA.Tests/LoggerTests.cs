@@ -331,6 +331,14 @@ namespace TORBENIA.Tests
                 Assert.Equal(Language.LNG_UTC + " +08:00", par.TimeZone);
                 Assert.InRange((DateTime.Now - par.LoggerTime).TotalSeconds, -1, 10);
                 Assert.Equal(Language.LNG_WaitManualStart, par.StateText);
+
+                // A zone now in daylight saving time: the logger gets the wall clock and its offset, not standard time.
+                Environment.SetEnvironmentVariable("TZ", TimeZoneInfo.FindSystemTimeZoneById("Europe/Berlin").IsDaylightSavingTime(DateTime.UtcNow) ? "Europe/Berlin" : "Australia/Sydney");
+                TimeZoneInfo.ClearCachedData();
+                Ui.Do(() => Ui.F<Label>(main, "lblAutoSyncMessage").Text = "");
+                ReadAgain(main);
+                Ui.WaitFor(() => Text(main, "lblAutoSyncMessage") == Language.LNG_AutoSyncMessage, "the sync in summer time");
+                Assert.InRange((DateTime.Now - ReadAgain(main).LoggerTime).TotalSeconds, -1, 10);
             }, new[] { "TZ=Asia/Shanghai" });
         }
     }

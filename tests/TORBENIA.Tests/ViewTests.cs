@@ -232,6 +232,10 @@ namespace TORBENIA.Tests
                 var main = App.Start();
                 Ui.Click(Ui.F<PictureBox>(main, "picHelp"));
                 Ui.WaitFor(() => File.Exists(note) && File.ReadAllText(note).Trim() == Path.Combine(Application.StartupPath, "IxridexEN.pdf"), "the manual opened");
+                // With no viewer the click says so in a message box.
+                File.Delete(viewer);
+                Ui.Click(Ui.F<PictureBox>(main, "picHelp"));
+                Ui.WaitFor(() => Ui.Messages.Count == 1, "the help error");
 
                 Ui.Click(Ui.F<PictureBox>(main, "picAbout"));
                 var about = Ui.Form<FrmAbout>();
