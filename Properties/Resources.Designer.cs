@@ -439,6 +439,16 @@ namespace TORBENIA.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
+        internal static System.Drawing.Bitmap CN_SavePar2 {
+            get {
+                object obj = ResourceManager.GetObject("CN_SavePar2", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
         internal static System.Drawing.Bitmap CN_SaveSetting1 {
             get {
                 object obj = ResourceManager.GetObject("CN_SaveSetting1", resourceCulture);

@@ -554,7 +554,7 @@ namespace RC
 
                             PointF PF = new PointF(immediateX, immediateY);
 
-                            graph_pic.DrawString(drawImmediatelyValue, new Font("Arial", 8), new Pen(Color.Red, 1).Brush, PF);
+                            using (Font font = new Font("Arial", 8)) graph_pic.DrawString(drawImmediatelyValue, font, Brushes.Red, PF);
 
                         }
                     }

@@ -160,7 +160,7 @@ namespace RC
                             PointF point = new PointF(immediateX, immediateY);
                             drawImmediatelyValue = DrawCurve.ImmediateNum + Environment.NewLine + DrawCurve.ImmediateTem + Environment.NewLine + DrawCurve.ImmediateTime;
 
-                            graph_pic.DrawString(drawImmediatelyValue, new Font("Arial", 8), new Pen(Color.Red, 1).Brush, point);
+                            using (Font font = new Font("Arial", 8)) graph_pic.DrawString(drawImmediatelyValue, font, Brushes.Red, point);
                         }
                     }
                     // immediateData is called after drawing, so the label shown comes from the

@@ -159,7 +159,7 @@ namespace RC
             else if (Language.LNG_Language == "CN")
             {
                 this.picSaveSource1 = Properties.Resources.CN_SavePar1;
-                this.picSaveSource2 = Properties.Resources.CN_SavePar1;
+                this.picSaveSource2 = Properties.Resources.CN_SavePar2;
                 this.picExportSource1 = Properties.Resources.CN_SaveSetting1;
                 this.picExportSource2 = Properties.Resources.CN_SaveSetting2;
                 this.picInsertSource1 = Properties.Resources.CN_LoadSetting1;
