@@ -324,7 +324,7 @@ namespace RC
             try
             {
                 // Same 2-unit floor that getCruveParamete enforces with 0.025 per percent.
-                if (y_Interval_T * 80 < 2)
+                if ((curveShowType == 2 ? y_Interval_H : y_Interval_T) * 80 < 2)
                     return bmp_Frame;
                 if (xAxisStyle == 0)
                 {
@@ -339,6 +339,7 @@ namespace RC
 
                 x_invertal /= 1.5f;
                 y_Interval_T /= 1.5f;
+                y_Interval_H /= 1.5f;
                 drawGraph(allowDrawC, xAxisStyle);
                 return bmp_Frame;
             }
@@ -353,7 +354,7 @@ namespace RC
         {
             try
             {
-                if (Math.Truncate(y_Interval_T * 80) > 110)
+                if (Math.Truncate((curveShowType == 2 ? y_Interval_H : y_Interval_T) * 80) > 110)
                     return bmp_Frame;
                 if (xAxisStyle == 0)
                 {
@@ -370,6 +371,7 @@ namespace RC
                 }
                 x_invertal *= 1.5f;
                 y_Interval_T *= 1.5f;
+                y_Interval_H *= 1.5f;
                 drawGraph(allowDrawC, xAxisStyle);
                 return bmp_Frame;
 
@@ -387,6 +389,11 @@ namespace RC
             ErrorPen.DashStyle = DashStyle.Dot;
 
             //new graph and another graph
+            // The previous canvases and curve layer are used by nothing else. The previous
+            // bmp_Frame is not disposed: the caller may still show it.
+            if (graph_Curve != null) graph_Curve.Dispose();
+            if (graph_Frame != null) graph_Frame.Dispose();
+            if (bmp_Curve != null) bmp_Curve.Dispose();
             bmp_Curve = new Bitmap(pictureForm.Width, pictureForm.Height);
             // Both bitmaps are recreated on every call, so a resized PictureBox is picked up on
             // the next redraw.
@@ -1117,15 +1124,15 @@ namespace RC
                     errorStart = Point2;
                 }
                 //Draw normal curve
-                if (par.AlarmModeTText == Language.LNG_NoAlarm)
+                if (columnName == "Hum" ? par.AlarmModeH != Language.LNG_Single : par.AlarmModeTText == Language.LNG_NoAlarm)
                 {
                     graph_Curve.DrawLine(penNormal, Point1, Point2);
                 }
-                else if ((float)(par.RecordDT.Rows[rowNumber][columnName]) > par.UpLimitT[0])
+                else if ((float)(par.RecordDT.Rows[rowNumber][columnName]) > (columnName == "Hum" ? par.UpLimitH[0] : par.UpLimitT[0]))
                 {
                     graph_Curve.DrawLine(penUp, Point1, Point2);
                 }
-                else if ((float)(par.RecordDT.Rows[rowNumber][columnName]) < par.DownLimitT[0])
+                else if ((float)(par.RecordDT.Rows[rowNumber][columnName]) < (columnName == "Hum" ? par.DownLimitH[0] : par.DownLimitT[0]))
                 {
                     graph_Curve.DrawLine(penDown, Point1, Point2);
                 }
@@ -1226,7 +1233,7 @@ namespace RC
                     {
                         int alarmLineUp = (int)((50 + (middle_Y - alarmUp[i]) / y_Interval) * bmp_Frame.Height / 100);
                         graph_Frame.DrawLine(pen_Up, (int)(pictureForm.Width * 0.05), alarmLineUp, (int)(pictureForm.Width * 0.95), alarmLineUp);
-                        if (alarmUp[i] > 0)
+                        if (alarmUp[i] >= 0)
                         {
                             graph_Frame.DrawString(alarmUp[i].ToString("0.0"),
                                           f, bulckp.Brush, (int)(pictureForm.Width * 0.95 + 40), alarmLineUp - 5, sf);
@@ -1269,7 +1276,7 @@ namespace RC
                         // display line
                         int alarmdom = (int)((50 + (middle_Y - alarmDown[i]) / y_Interval) * bmp_Frame.Height / 100);
                         graph_Frame.DrawLine(pen_Down, (int)(pictureForm.Width * 0.05), alarmdom, (int)(pictureForm.Width * 0.95), alarmdom);
-                        if (alarmDown[i] > 0)
+                        if (alarmDown[i] >= 0)
                         {
                             graph_Frame.DrawString(alarmDown[i].ToString("0.0"),
                                       f, bulckp.Brush, (int)(pictureForm.Width * 0.95 + 40), alarmdom - 5, sf);

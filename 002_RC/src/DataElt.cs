@@ -32,7 +32,7 @@ namespace RC
             stringBuilder.Append("null#");
             stringBuilder.Append(parClass.SerialNum + "#");
             stringBuilder.Append(parClass.TravelNum + "#");
-            stringBuilder.Append(parClass.TravelDSC.Trim() + "#");
+            stringBuilder.Append(Uri.EscapeDataString(parClass.TravelDSC.Trim()) + "#");
             stringBuilder.Append(parClass.StartModeValue + "#");
             stringBuilder.Append(parClass.StopModeSetValue + "#");
             stringBuilder.Append(parClass.StopModeActualValue + "#");
@@ -187,7 +187,7 @@ namespace RC
             bool result;
             try
             {
-                StreamReader streamReader = new StreamReader(filePath, Encoding.GetEncoding("gb2312"));
+                StreamReader streamReader = new StreamReader(filePath, Encoding.UTF8);
                 char[] data = streamReader.ReadToEnd().ToCharArray();
                 string text = this.TextDecrypt(data, "elt");
                 if (text.IndexOf("sheshi") >= 0)
@@ -293,6 +293,7 @@ namespace RC
                 rC12Parameter.SerialNum = array[3].Trim();
                 rC12Parameter.TravelNum = array[4].Trim();
                 rC12Parameter.TravelDSC = array[5].Trim();
+                rC12Parameter.TravelDSC = Uri.UnescapeDataString(rC12Parameter.TravelDSC);
                 rC12Parameter.StartModeValue = Convert.ToInt32(array[6].Trim());
                 rC12Parameter.StopModeSetValue = Convert.ToInt32(array[7]);
                 rC12Parameter.StopModeActualValue = Convert.ToInt32(array[8]);
@@ -394,7 +395,7 @@ namespace RC
             }
             catch (Exception)
             {
-                result = rC12Parameter;
+                throw;
             }
             return result;
         }
@@ -616,7 +617,7 @@ namespace RC
             }
             catch (Exception)
             {
-                result2 = result;
+                result2 = null;
             }
             return result2;
         }
@@ -830,7 +831,7 @@ namespace RC
             }
             catch (Exception)
             {
-                result2 = result;
+                result2 = null;
             }
             return result2;
         }

@@ -27,10 +27,13 @@ namespace RC
         {
             MaxList = maxList;
             MinList = minList;
+            InitializeComponent();
         }
 
         public FormTest(System.Drawing.Bitmap bitmap)
         {
+            MaxList = new List<StatisticsBE>();
+            MinList = new List<StatisticsBE>();
             InitializeComponent();
             pictureBox1.Image = bitmap;
         }
@@ -39,7 +42,9 @@ namespace RC
         {
             // This must run before the axis limits are set, because Max and Min on an empty list
             // throw InvalidOperationException.
-            InitTestData();
+            // Lists given to the constructor are drawn as they are.
+            if (MaxList.Count == 0)
+                InitTestData();
             //添加Title
             System.Windows.Forms.DataVisualization.Charting.Title title = new System.Windows.Forms.DataVisualization.Charting.Title("30天温度极值统计");
             chart1.Titles.Add(title);

@@ -46,6 +46,8 @@ namespace RC
         private string[] firstTiggeredDown = new string[] { Language.LNG_NA, Language.LNG_NA, Language.LNG_NA };//第一次触发下限报警时间
         private string[] alarmStatusUp = new string[] { Language.LNG_NA, Language.LNG_NA, Language.LNG_NA };//上限报警状态
         private string[] alarmStatusDown = new string[] { Language.LNG_NA, Language.LNG_NA, Language.LNG_NA };//下限报警状态
+        private string[] alarmStatusUpH = new string[] { Language.LNG_NA, Language.LNG_NA, Language.LNG_NA };//湿度上限报警状态
+        private string[] alarmStatusDownH = new string[] { Language.LNG_NA, Language.LNG_NA, Language.LNG_NA };//湿度下限报警状态
         private float dt_maxT;//记录数据表中最高温度
         private float dt_minT;//记录数据表中最低温度
         private float dt_averageT;//记录数据表中平均温度
@@ -1507,6 +1509,16 @@ namespace RC
                     //总计数
                     alarmEventDownNumber[1] = (parameterList[9][29 + offset] * 256 + parameterList[9][30 + offset]);
 
+                    //下限3报警状态和计数
+                    if (parameterList[9][32 + offset] == 1)
+                        alarmStatusDown[2] = Language.LNG_Alarm;
+                    else
+                        alarmStatusDown[2] = Language.LNG_OK;
+                    int totDownTime3 = parameterList[9][41 + offset] * 256 * 256 * 256 + parameterList[9][42 + offset] * 256 * 256 + parameterList[9][43 + offset] * 256 + parameterList[9][44 + offset];
+                    totalTimeDown[2] = timeStr(totDownTime3);
+                    //总计数
+                    alarmEventDownNumber[2] = (parameterList[9][45 + offset] * 256 + parameterList[9][46 + offset]);
+
                     // The reasonable time is the total run time minus the time spent over upper
                     // limit 1 and under lower limit 1. For example, 86400 - 3600 - 600 = 82200,
                     // which timeStr shows as "0D 22H 50M 0S".
@@ -1515,28 +1527,28 @@ namespace RC
                     //湿度上限湿度下限
                     if (parameterList[1][22 + offset] == 1)//上限
                     {
-                        alarmStatusUp[0] = Language.LNG_Alarm;
-                        alarmStatusUp[1] = Language.LNG_Alarm;
-                        alarmStatusUp[2] = Language.LNG_Alarm;
+                        alarmStatusUpH[0] = Language.LNG_Alarm;
+                        alarmStatusUpH[1] = Language.LNG_Alarm;
+                        alarmStatusUpH[2] = Language.LNG_Alarm;
                     }
                     else
                     {
-                        alarmStatusUp[0] = Language.LNG_OK;
-                        alarmStatusUp[1] = Language.LNG_OK;
-                        alarmStatusUp[2] = Language.LNG_OK;
+                        alarmStatusUpH[0] = Language.LNG_OK;
+                        alarmStatusUpH[1] = Language.LNG_OK;
+                        alarmStatusUpH[2] = Language.LNG_OK;
                     }
 
                     if (parameterList[1][23 + offset] == 1)//下限
                     {
-                        alarmStatusDown[0] = Language.LNG_Alarm;
-                        alarmStatusDown[1] = Language.LNG_Alarm;
-                        alarmStatusDown[2] = Language.LNG_Alarm;
+                        alarmStatusDownH[0] = Language.LNG_Alarm;
+                        alarmStatusDownH[1] = Language.LNG_Alarm;
+                        alarmStatusDownH[2] = Language.LNG_Alarm;
                     }
                     else
                     {
-                        alarmStatusDown[0] = Language.LNG_OK;
-                        alarmStatusDown[1] = Language.LNG_OK;
-                        alarmStatusDown[2] = Language.LNG_OK;
+                        alarmStatusDownH[0] = Language.LNG_OK;
+                        alarmStatusDownH[1] = Language.LNG_OK;
+                        alarmStatusDownH[2] = Language.LNG_OK;
                     }
                     #endregion
                 }
@@ -1717,6 +1729,12 @@ namespace RC
                     for (int i = 0; i < DT.Rows.Count; i++)
                     {
                         
+                        //空值或非数值: 计为错误, 继续扫描
+                        if (!(DT.Rows[i]["Temp"] is float))
+                        {
+                            ErrorSum += 1;
+                            continue;
+                        }
                         //错误码和USB通信错误码
                         if (Convert.ToSingle(DT.Rows[i]["Temp"]) == TORBENIA.Properties.Settings.Default.ErrorTemp | (float) DT.Rows[i]["Temp"] == TORBENIA.Properties.Settings.Default.USBTemp)
                         {
@@ -1858,6 +1876,8 @@ namespace RC
             copy.firstTiggeredDown = CopyArray(firstTiggeredDown);
             copy.alarmStatusUp = CopyArray(alarmStatusUp);
             copy.alarmStatusDown = CopyArray(alarmStatusDown);
+            copy.alarmStatusUpH = CopyArray(alarmStatusUpH);
+            copy.alarmStatusDownH = CopyArray(alarmStatusDownH);
             copy.recordDT = recordDT == null ? null : recordDT.Copy();
             copy.markRecord = markRecord == null ? null : new List<string>(markRecord);
             if (markRecordList != null)

@@ -232,5 +232,32 @@ namespace TORBENIA.Tests
             p.WaitForExit();
             return output;
         }
+
+        [Fact]
+        public void A_record_file_opens_again_with_its_description_and_settings()
+        {
+            Child.Run(() =>
+            {
+                App.Logger(Readings);
+                var main = App.Download(30);
+                const string dsc = "Fisk fra Tromsø # 2–8 °C\r\nandre linje";
+                Ui.Do(() => { Communal.CurrDicInformation[0].TravelDSC = dsc; Communal.CurrDicInformation[0].TravelNum = "Tromsø-1"; });
+                Ui.Click(Ui.F<PictureBox>(main, "picExport"));
+                var export = Ui.Form<FrmExport>();
+                string elt = Path.Combine(Child.Dir, "trip.elt");
+                Ui.FileName = () => elt;
+                Ui.Post(() => Ui.Call(export, "pic_EltExport_Click", null, EventArgs.Empty));
+                Ui.WaitMessage(Language.LNG_Export + " " + Language.LNG_Success);
+                Ui.Post(() => Ui.Call(export, "pic_EltInsert_Click", null, EventArgs.Empty));
+                Ui.WaitMessage(Language.LNG_Insert + " ");
+                Assert.Equal(Language.LNG_Insert + " " + Language.LNG_Success, Ui.Messages.Last());
+                var par = Communal.CurrDicInformation[0];
+                Assert.Equal(dsc, par.TravelDSC);
+                Assert.Equal("Tromsø-1", par.TravelNum);
+                Assert.Equal(300, par.Interval);
+                Assert.Equal(8f, par.UpLimitT[0]);
+                Assert.Equal(30, par.RecordDT.Rows.Count);
+            });
+        }
     }
 }

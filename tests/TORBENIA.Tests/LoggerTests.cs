@@ -113,6 +113,9 @@ namespace TORBENIA.Tests
                 Assert.Equal("5.1 °C", Text(main, "Lb_AverageVT"));
                 Assert.Equal("13", Text(main, "Lb_DataSumV"));
                 Assert.Equal(new DateTime(2026, 12, 1, 8, 0, 0), par.RecordBeginTime);
+                // Only upper limit 1 (8.0) and lower limit 1 (2.0) were passed: the other limits stay OK.
+                Assert.Equal(new[] { Language.LNG_Alarm, Language.LNG_OK, Language.LNG_OK }, par.AlarmStatusUp);
+                Assert.Equal(new[] { Language.LNG_Alarm, Language.LNG_OK, Language.LNG_OK }, par.AlarmStatusDown);
 
                 // The progress window ran to the last packet and closed.
                 Assert.Equal(3, Ui.Get(() => Ui.F<ProgressBar>(FrmProgress.instance, "progressBar1").Value));

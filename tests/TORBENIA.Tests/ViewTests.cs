@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -313,6 +314,24 @@ namespace TORBENIA.Tests
             Marshal.Copy(data.Scan0, pixels, 0, pixels.Length);
             b.UnlockBits(data);
             return pixels.Aggregate(17L, (hash, p) => hash * 31 + p);
+        }
+
+        [Fact]
+        public void The_test_chart_window_draws_the_lists_it_is_given_or_its_own_days_beside_a_picture()
+        {
+            Child.Run(() =>
+            {
+                var day = new DateTime(2026, 12, 1);
+                var max = new List<StatisticsBE> { new StatisticsBE(9.5f, day), new StatisticsBE(7f, day.AddDays(1)) };
+                var min = new List<StatisticsBE> { new StatisticsBE(1f, day), new StatisticsBE(2f, day.AddDays(1)) };
+                var given = Ui.Get(() => { var f = new FormTest(max, min); f.Show(); return f; });
+                Assert.Equal(new[] { "9.5 7", "1 2" }, Ui.Get(() => Ui.F<Chart>(given, "chart1").Series.Select(s =>
+                    string.Join(" ", s.Points.Select(p => p.YValues[0]))).ToArray()));
+                // A failing Load ends the test at once instead of waiting in the error window.
+                Ui.Do(() => Application.ThreadException += (o, e) => Console.WriteLine(e.Exception));
+                var pictured = Ui.Get(() => { var f = new FormTest(new Bitmap(10, 10)); f.Show(); return f; });
+                Assert.Equal(30, Ui.Get(() => Ui.F<Chart>(pictured, "chart1").Series[0].Points.Count));
+            });
         }
     }
 }
