@@ -50,6 +50,8 @@ namespace TORBENIA.Tests
             };
             psi.EnvironmentVariables[TestVar] = type.FullName + "." + test;
             psi.EnvironmentVariables.Remove("RC_SIM_LOGGER");
+            // Mono's file dialogs keep their last folder in ~/.mono; a test's folder is gone once it passed.
+            psi.EnvironmentVariables["HOME"] = dir;
             foreach (var kv in env ?? new string[0])
                 psi.EnvironmentVariables[kv.Substring(0, kv.IndexOf('='))] = kv.Substring(kv.IndexOf('=') + 1);
             var p = Process.Start(psi);
