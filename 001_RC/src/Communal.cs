@@ -1,1040 +1,657 @@
 using System;
-using System.Windows.Forms;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
 using System.IO;
-using iTextSharp.text;
-using iTextSharp.text.pdf;
+using System.Windows.Forms;
+using System.Data.SqlServerCe;
+using System.Drawing.Imaging;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+using NPOI.SS.Util;
 
 namespace RC
 {
     public partial class Communal
     {
-        #region 保存 PDF 文件
+        #region 数据
         /// <summary>
-        /// Writes the whole report to pdfFile and returns true. Any exception is caught, shown in a
-        /// message box, and turned into false, so callers only ever see the bool. With one logger
-        /// in DicInformation, the report shows full device, trip, alarm and summary details
-        /// followed by paged readings. With several loggers, it shows only the combined highest,
-        /// lowest and average values. The chart image at picPath and the alarm/ok/noAlarm png files
-        /// beside the executable must exist, or the export fails.
+        /// The full loaded set (upload, database query or .elt import), keyed 0..n-1.
         /// </summary>
-        public static bool savePdf(RC12Parameter RcPar, string pdfFile, string fontPath, float fontSize, string time, string picPath)
+        public static Dictionary<int, RC12Parameter> DicInformation = new Dictionary<int, RC12Parameter>();
+        /// <summary>
+        /// The displayed set: clones of DicInformation, clipped to the filter range by FilterRecords.
+        /// </summary>
+        public static Dictionary<int, RC12Parameter> CurrDicInformation = new Dictionary<int, RC12Parameter>();
+        /// <summary>
+        /// Parameters of the logger being read or uploaded; null until the first read.
+        /// </summary>
+        public static RC12Parameter RCParUpLoad;
+        /// <summary>
+        /// 0 or 1 per curve slot 0..9.
+        /// </summary>
+        public static int[] curveState = new int[10];
+        /// <summary>
+        /// Mode tag: LNG_UploadData, LNG_HistoricalRecord, LNG_Insert, LNG_Modify or "filter".
+        /// </summary>
+        public static string nowWork = "";
+        /// <summary>
+        /// True while an export runs; Curve then draws every curve.
+        /// </summary>
+        public static bool export = false;
+        /// <summary>
+        /// Key of the logger shown in the table, and its record count.
+        /// </summary>
+        public static int frmDataSelectdDgv = 0;
+        public static int int_recordnumber = 0;
+        /// <summary>
+        /// Combined highest, lowest and average value over the shown loggers, with the time and
+        /// serial of each extreme (copied from Curve after drawing).
+        /// </summary>
+        public static float statistical_Y_MaxVT;
+        public static float statistical_Y_MinVT;
+        public static float statisticalAverageVT;
+        public static DateTime statisticalMaxTimeT;
+        public static DateTime statisticalMinTimeT;
+        public static string statisticalMaxSerialT = "";
+        public static string statisticalMinSerialT = "";
+        /// <summary>
+        /// "No bound" for FilterRecords. The two filter bounds start at this value (their default).
+        /// </summary>
+        public static readonly DateTime ZeroDateTime = DateTime.MinValue;
+        public static DateTime FilterBeginTime;
+        public static DateTime FilterEndTime;
+        /// <summary>
+        /// Names of the records chosen in FrmQuery, and of all records listed there.
+        /// </summary>
+        public static ArrayList DataTableSelect = new ArrayList();
+        public static List<string> allDataTableName = new List<string>();
+        /// <summary>
+        /// Parameter blocks of a read; cleared before each read.
+        /// </summary>
+        public static Dictionary<int, byte[]> Dic_GetPar = new Dictionary<int, byte[]>();
+        /// <summary>
+        /// Set to force one device re-read on the next timer tick.
+        /// </summary>
+        public static bool Up_Timer_Enable = false;
+        public static bool communicationError = false;
+        public static bool dataBaseError = false;
+        /// <summary>
+        /// True when the filter dialog was cancelled.
+        /// </summary>
+        public static bool filterCancel = false;
+        /// <summary>
+        /// Path of the last saved export file.
+        /// </summary>
+        public static string savePath = "";
+        /// <summary>
+        /// Logger capacity in readings (the simulated logger's capacity).
+        /// </summary>
+        public const int RecorderCapacity = 16000;
+        /// <summary>
+        /// Probe mode of the current data (set only).
+        /// </summary>
+        public static string probeM;
+
+        /// <summary>
+        /// Widest alarm-limit range of the current unit (external probe): 85 °C / 185 °F down to
+        /// -40 (the same in both units).
+        /// </summary>
+        public static float MaxT
         {
-            const int NumberPerCol = 3;
+            get { return TemUnit == "°F" ? 185f : 85f; }
+        }
+        public static float MinT
+        {
+            get { return -40f; }
+        }
 
-            string pd = String.Empty;
+        /// <summary>
+        /// Model of the uploaded logger; null when no parameters were read or decoded.
+        /// </summary>
+        public static string Model
+        {
+            get { return RCParUpLoad == null ? null : RCParUpLoad.Model; }
+        }
+        #endregion
 
-            iTextSharp.text.Document pdfDoc;
-            string fontname;
+        #region 格式与颜色
+        public static string datetype = "yyyy-MM-dd";
+        public static string timetype = "HH:mm:ss";
+        /// <summary>
+        /// Decimal separator put in place of ".".
+        /// </summary>
+        public static string temptype = ".";
+        /// <summary>
+        /// Unit of the current data, "°C" or "°F".
+        /// </summary>
+        public static string TemUnit = "°C";
 
-            BaseFont bfChinese;
-            Font FontNormal;
-            Font FontNormalSmall;
-            Font FontNormalTitle;
-            Font FontNormalGray;
-            Font FontNormalRed;
-            Font FontNormalBlue;
-            Font zwfont;
-            Font zwfont1;
-            Font _font;
-            Font _fontTitle;
-            Font _fontName;
-            Font _fontSum;
-            Font _fontReasonableTime;
-            Font cellFont;
+        /// <summary>
+        /// Curve.cs's palette, except curve 1, which must be light enough under black text.
+        /// </summary>
+        public static Color Curve1_color = Color.Orange;
+        public static Color Curve2_color = Color.Green;
+        public static Color Curve3_color = Color.SteelBlue;
+        public static Color Curve4_color = Color.YellowGreen;
+        public static Color Curve5_color = Color.Purple;
+        public static Color Curve6_color = Color.Brown;
+        public static Color Curve7_color = Color.LightSalmon;
+        public static Color Curve8_color = Color.BlueViolet;
+        public static Color Curve9_color = Color.Olive;
+        public static Color Curve10_color = Color.Khaki;
+        public static Color SpecialEvent_color = Color.LimeGreen;
+        public static Color pause_color = Color.DarkGray;
+        public static Color AlarmTUp_color = Color.Red;
+        public static Color AlarmTDown_color = Color.DodgerBlue;
+        #endregion
 
-            Image jpeg;
+        /// <summary>
+        /// Values handed to FrmRegulate: unit, NumericUpDown bounds and step, the offset, and the
+        /// time-zone index (0..12 = UTC+n, 13..23 = UTC-(24-n)).
+        /// </summary>
+        public struct RegulatPar
+        {
+            public string Unit;
+            public decimal Max;
+            public decimal Min;
+            public decimal inc;
+            public decimal Value;
+            public int timeZone;
+        }
 
-            PdfWriter pdfWrite;
+        /// <summary>
+        /// Code of a one-character string.
+        /// </summary>
+        public static int ChrToAscII(string ch)
+        {
+            return ch[0];
+        }
 
+        /// <summary>
+        /// Duration in seconds as "1h 2m 5s", or "1h 2m" without seconds.
+        /// </summary>
+        public static string timeStr(int seconds, bool withSeconds)
+        {
+            string text = seconds / 3600 + "h " + (seconds % 3600) / 60 + "m";
+            return withSeconds ? text + " " + seconds % 60 + "s" : text;
+        }
+
+        /// <summary>
+        /// Text put in brackets after an alarm delay in the PDF: the alarm type as given.
+        /// </summary>
+        public static string alarmTypeString(string typeText)
+        {
+            return typeText;
+        }
+
+        /// <summary>
+        /// Time cell of the PDF reading table, one line wide: the date for the first reading and
+        /// whenever the day changes from the previous reading, otherwise the time of day. Text that
+        /// is not a time is returned as it is.
+        /// </summary>
+        public static string cellTimeStr(string time, int index, string prevTime)
+        {
+            DateTime t, prev;
+            if (!DateTime.TryParse(time, out t))
+                return time;
+            if (index == 0 || !DateTime.TryParse(prevTime, out prev) || prev.Date != t.Date)
+                return t.ToString(datetype);
+            return t.ToString(timetype);
+        }
+
+        /// <summary>
+        /// Writes a status flag to State.txt beside the program.
+        /// </summary>
+        public static void writeTxt(string text)
+        {
+            File.WriteAllText(Path.Combine(Application.StartupPath, "State.txt"), text);
+        }
+
+        /// <summary>
+        /// Rebuilds CurrDicInformation from DicInformation: each entry is cloned under the same key,
+        /// its RecordDT keeps only the rows with begin ≤ Time ≤ end at whole seconds, the precision
+        /// the filter's pickers show (a bound equal to ZeroDateTime is no bound), and its statistics
+        /// are recomputed. A recording with no reading in the range is left out; when that leaves
+        /// nothing, the shown set stays as it was and filterCancel is set, as by a cancel.
+        /// DicInformation is left untouched.
+        /// </summary>
+        public static void FilterRecords(DateTime begin, DateTime end)
+        {
+            begin = begin.AddTicks(-(begin.Ticks % TimeSpan.TicksPerSecond));
+            end = end.AddTicks(-(end.Ticks % TimeSpan.TicksPerSecond));
+            Dictionary<int, RC12Parameter> shown = new Dictionary<int, RC12Parameter>();
+            foreach (KeyValuePair<int, RC12Parameter> item in DicInformation)
+            {
+                RC12Parameter par = (RC12Parameter)item.Value.Clone();
+                DataRowCollection rows = par.RecordDT.Rows;
+                for (int i = rows.Count - 1; i >= 0; i--)
+                {
+                    DateTime time = (DateTime)rows[i]["Time"];
+                    if ((begin != ZeroDateTime && time < begin) || (end != ZeroDateTime && time > end))
+                        rows.RemoveAt(i);
+                }
+                if (rows.Count == 0 && item.Value.RecordDT.Rows.Count > 0)
+                    continue;
+                par.ComputePar(par.RecordDT);
+                // A clipped recording is shown as one of its own: its readings numbered from 1 (the
+                // table pages by Id), its count, begin and statistics those of the kept readings.
+                if (rows.Count < item.Value.RecordDT.Rows.Count)
+                {
+                    for (int i = 0; i < rows.Count; i++)
+                        rows[i]["Id"] = i + 1;
+                    par.ActualNumber = rows.Count;
+                    par.RecordBeginTime = par.Dt_FirstTime;
+                    par.Record_MaxT = par.DT_MaxT;
+                    par.Record_MinT = par.DT_MinT;
+                    par.Record_averageT = par.DT_AverageT;
+                }
+                shown[item.Key] = par;
+            }
+            if (shown.Count == 0 && DicInformation.Count > 0)
+            {
+                filterCancel = true;
+                return;
+            }
+            CurrDicInformation.Clear();
+            foreach (KeyValuePair<int, RC12Parameter> item in shown)
+                CurrDicInformation[item.Key] = item.Value;
+        }
+
+        /// <summary>
+        /// The ten read commands, in the order of the ten blocks RC12Parameter decodes: configuration
+        /// (fn 3) at 0x00, 0x30, 0x60, 0x98, 0xCC, then status (fn 5) at 0x00, 0x70, 0x80, 0xD0,
+        /// 0x110. Block 3 asks for 52 bytes (the description part 1), the others for 48.
+        /// </summary>
+        public static List<byte[]> ReadParameterCommand()
+        {
+            int[,] parts = { { 3, 0x00, 0x30 }, { 3, 0x30, 0x30 }, { 3, 0x60, 0x30 }, { 3, 0x98, 0x34 }, { 3, 0xCC, 0x30 },
+                             { 5, 0x00, 0x30 }, { 5, 0x70, 0x30 }, { 5, 0x80, 0x30 }, { 5, 0xD0, 0x30 }, { 5, 0x110, 0x30 } };
+            List<byte[]> list = new List<byte[]>();
+            for (int i = 0; i < 10; i++)
+                list.Add(frameCommand(parts[i, 0], 0, parts[i, 1], parts[i, 2]));
+            return list;
+        }
+
+        /// <summary>
+        /// Requests upload packet packetNo (bytes 5-6, high byte first) of packetLen readings; the
+        /// reply echoes the packet number at byte 6 and carries the readings from byte 11.
+        /// </summary>
+        public static byte[] UpLoadCommand(int packetNo, int packetLen)
+        {
+            return frameCommand(0x06, packetNo, 0, packetLen);
+        }
+
+        //12字节命令: 33 CC 00 0C 功能码 包号H 包号L 地址H 地址L 00 长度 校验
+        private static byte[] frameCommand(int fn, int packetNo, int address, int len)
+        {
+            byte[] command = new byte[64];
+            command[0] = 0x33;
+            command[1] = 0xCC;
+            command[3] = 12;
+            command[4] = (byte)fn;
+            command[5] = (byte)(packetNo >> 8);
+            command[6] = (byte)packetNo;
+            command[7] = (byte)(address >> 8);
+            command[8] = (byte)address;
+            command[10] = (byte)len;
+            for (int i = 0; i < 11; i++)
+                command[11] += command[i];
+            return command;
+        }
+
+        /// <summary>
+        /// Decodes count 8-byte readings that start at byte 11 of an upload reply, with the bit
+        /// layout of RC12Parameter.fun_FirstAllowRecord. A record whose first byte is 0xFF is empty
+        /// and gives no entry. Keys: Time (DateTime), Temp and Hum (float), Mark, Pause, Stop (0/1).
+        /// </summary>
+        public static List<Dictionary<string, object>> analysisRecord(byte[] buffer, int count)
+        {
+            List<Dictionary<string, object>> records = new List<Dictionary<string, object>>();
+            for (int i = 0; i < count; i++)
+            {
+                int k = 11 + 8 * i;
+                if (buffer[k] == 0xff)
+                    continue;
+                Dictionary<string, object> record = new Dictionary<string, object>();
+                record.Add("Mark", buffer[k] & 0x01);
+                record.Add("Pause", (buffer[k] >> 1) & 0x01);
+                record.Add("Stop", (buffer[k] >> 2) & 0x01);
+                record.Add("Time", new DateTime(2000 + (buffer[k + 2] & 0x7f), ((buffer[k + 3] & 0x07) << 1) + ((buffer[k + 2] >> 7) & 0x01),
+                                                (buffer[k + 3] >> 3) & 0x1f, buffer[k + 4] & 0x1f, buffer[k + 6] & 0x3f, (buffer[k + 1] >> 2) & 0x3f));
+                //温度: 11位十分之一度, 字节0的位3为符号
+                int t = (buffer[k + 5] << 3) + (buffer[k + 4] >> 5);
+                record.Add("Temp", (float)((double)(((buffer[k] >> 3) & 0x01) == 0 ? t : -t) / 10));
+                //湿度
+                int h = (buffer[k + 7] << 3) + buffer[k + 6] >> 5;
+                record.Add("Hum", (float)(h < 2048 ? (double)h / 10 : -((double)h - 2048) / 10));
+                records.Add(record);
+            }
+            return records;
+        }
+
+        #region 数据库
+        /// <summary>
+        /// The database file beside the program. One Parameter row per stored recording, plus one
+        /// readings table named after the row's DataName.
+        /// </summary>
+        private static readonly string dbPath = Path.Combine(Application.StartupPath, "RC.sdf");
+
+        /// <summary>
+        /// Parameter columns ("name type") in the field order of the .elt header line
+        /// (DataElt.TableToTxt); store writes its values in this order. The SQL types give back the
+        /// .NET types the readers cast to: int → Int32, real → Single, datetime → DateTime.
+        /// </summary>
+        private static readonly string[] parameterColumns =
+        {
+            "DataName nvarchar(100)", "Model nvarchar(50)", "ProductCode nvarchar(50)", "SerialNumber nvarchar(50)",
+            "TravelId nvarchar(50)", "TravelDSC nvarchar(200)", "StartMode int", "StopMode int", "StopModeActual int",
+            "ContinuousWork int", "PauseAllow int", "PasswordAllow int", "ProbeModeT int", "TemType nvarchar(10)",
+            "AlarmModeT int", "AlarmTypeUpT1 int", "AlarmTypeUpT2 int", "AlarmTypeUpT3 int", "AlarmTypeDownT1 int",
+            "AlarmTypeDownT2 int", "UpLimitT1 real", "UpLimitT2 real", "UpLimitT3 real", "DownLimitT1 real",
+            "DownLimitT2 real", "UpDelayAlarmT1 int", "UpDelayAlarmT2 int", "UpDelayAlarmT3 int",
+            "DownDelayAlarmT1 int", "DownDelayAlarmT2 int", "TimeZone nvarchar(50)", "State int", "DelayTime int",
+            "TimingStart datetime", "TimingStop datetime", "Interval int", "Cycle int", "TotalRecord int",
+            "ActualNumber int", "RecordBeginTime datetime", "RecordEndTime datetime", "AlarmEventUp1 int",
+            "AlarmEventUp2 int", "AlarmEventUp3 int", "AlarmEventDown1 int", "AlarmEventDown2 int",
+            "TotalTimeUP1 nvarchar(50)", "TotalTimeUP2 nvarchar(50)", "TotalTimeUP3 nvarchar(50)",
+            "TotalTimeDown1 nvarchar(50)", "TotalTimeDown2 nvarchar(50)", "ReasonableTime nvarchar(50)",
+            "FirstTiggeredUp1 nvarchar(50)", "FirstTiggeredUp2 nvarchar(50)", "FirstTiggeredUp3 nvarchar(50)",
+            "FirstTiggeredDown1 nvarchar(50)", "FirstTiggeredDown2 nvarchar(50)", "AlarmStatusUp1 nvarchar(50)",
+            "AlarmStatusUp2 nvarchar(50)", "AlarmStatusUp3 nvarchar(50)", "AlarmStatusDown1 nvarchar(50)",
+            "AlarmStatusDown2 nvarchar(50)", "MaxT real", "MinT real", "AverageT real", "MaxVTime datetime",
+            "MinVTime datetime", "MTK real", "TemporaryPdf int", "ElapsedTime nvarchar(50)", "MarkString ntext"
+        };
+
+        /// <summary>
+        /// Reading columns written by name, so a download table (7 columns) and an imported .elt
+        /// table (with num first) are stored alike; the stored table numbers its rows in num.
+        /// </summary>
+        private static readonly string[] readingColumns = { "Id", "Time", "Temp", "Hum", "Mark", "Pause", "Stop" };
+
+        public static SqlCeConnection CEConn;
+        public static SqlCeDataAdapter CEAdp = new SqlCeDataAdapter();
+        /// <summary>
+        /// The Parameter table, newest recording first.
+        /// </summary>
+        public static DataTable parameterDT = new DataTable();
+
+        /// <summary>
+        /// Opens the database, creating the file and the Parameter table on the first start, and
+        /// fills parameterDT. Returns 1 when the file is there but is not a usable database (the
+        /// caller deletes it, so the next start builds a new one), 2 when it cannot be created,
+        /// 0 otherwise.
+        /// </summary>
+        public static int ConnDataBase()
+        {
+            bool exists = File.Exists(dbPath);
             try
             {
-                // A4 with 5 pt side margins and 30 pt top and bottom margins, which leaves a band
-                // for what the page event draws at the top and bottom of each page.
-                pdfDoc = new iTextSharp.text.Document(iTextSharp.text.PageSize.A4, 5, 5, 30, 30);
+                CEConn = new SqlCeConnection("Data Source=" + dbPath);
+                CEConn.Open();
+                execute("create table if not exists Parameter (num INTEGER PRIMARY KEY, " + string.Join(", ", parameterColumns) + ")");
+                parameterDT.Clear();
+                ReadDT_ADP("select * from Parameter order by num desc", parameterDT);
+            }
+            catch (Exception)
+            {
+                return exists ? 1 : 2;
+            }
+            return 0;
+        }
 
-                fontname = "Arial";
-                // For Chinese, the font file at fontPath is used. If creating the chosen font
-                // throws, the code falls back to built-in Helvetica with CP1252, which cannot show
-                // Chinese characters, or for Chinese (no Windows font file) to built-in STSong-Light.
-                try
+        /// <summary>
+        /// Closes the connection and deletes the database file.
+        /// </summary>
+        public static void DeleteDB()
+        {
+            CEConn.Close();
+            File.Delete(dbPath);
+        }
+
+        /// <summary>
+        /// Fills dt with the rows of sql.
+        /// </summary>
+        public static void ReadDT_ADP(string sql, DataTable dt)
+        {
+            CEAdp.SelectCommand = new SqlCeCommand(sql, CEConn);
+            CEAdp.Fill(dt);
+        }
+
+        /// <summary>
+        /// Stores the recording just uploaded, named by its serial as the save picture names it.
+        /// </summary>
+        public static void savedatabase()
+        {
+            store(RCParUpLoad.SerialNum, RCParUpLoad);
+        }
+
+        /// <summary>
+        /// Stores the shown recording (an upload or an imported .elt) under name.
+        /// </summary>
+        public static void ManualSave(string name)
+        {
+            store(name, CurrDicInformation[0]);
+        }
+
+        /// <summary>
+        /// Writes one recording in one transaction: its Parameter row and its readings table, both
+        /// under name without '-' (the list deletes the table by that name). A recording stored
+        /// again under the same name replaces the old one. Then parameterDT is read again.
+        /// </summary>
+        private static void store(string name, RC12Parameter p)
+        {
+            name = name.Replace("-", "");
+            string table = "[" + name + "]";
+            string marks = p.MarkRecord.Count == 0 ? "" : string.Join("%", p.MarkRecord) + "&" + p.MarkCount;
+            execute("begin");
+            try
+            {
+                execute("drop table if exists " + table);
+                execute("delete from Parameter where DataName=@p0", name);
+                execute("create table " + table + " (num INTEGER PRIMARY KEY, Id int, Time datetime, Temp real, Hum real, Mark bit, Pause bit, Stop bit)");
+                foreach (DataRow row in p.RecordDT.Rows)
                 {
-                    if (Language.LNG_Language == "CN")
-                    {
-                        bfChinese = BaseFont.CreateFont(fontPath, BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED);
-                        fontname = fontPath;
-                    }
-                    else
-                    {
-                        bfChinese = BaseFont.CreateFont("Arial", BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED);
-                        fontname = "Arial";
-                    }
+                    insert(table, readingColumns, Array.ConvertAll(readingColumns, c => row[c]));
                 }
-                catch (Exception )
-                {
-                    bfChinese = Language.LNG_Language == "CN" ? BaseFont.CreateFont("STSong-Light", "UniGB-UCS2-H", BaseFont.NOT_EMBEDDED) : BaseFont.CreateFont(BaseFont.HELVETICA, BaseFont.CP1252, BaseFont.NOT_EMBEDDED);
-                    fontname = "Arial";
-                }
-
-                // These three fonts go through FontFactory by name, unlike the rest, which are
-                // built directly on bfChinese.
-                FontNormal = FontFactory.GetFont(fontname, fontSize, Font.NORMAL, new iTextSharp.text.BaseColor(50, 205, 50));
-                FontNormalTitle = FontFactory.GetFont(fontname, 6, Font.NORMAL, new iTextSharp.text.BaseColor(50, 205, 50));
-                FontNormalSmall = FontFactory.GetFont(fontname, 6, Font.NORMAL, new iTextSharp.text.BaseColor(155, 155, 155));
-                FontNormalGray = new Font(bfChinese, fontSize, Font.NORMAL, new iTextSharp.text.BaseColor(155, 155, 155));
-                FontNormalRed = new Font(bfChinese, fontSize, Font.NORMAL, new iTextSharp.text.BaseColor(255, 0, 0));
-                FontNormalBlue = new Font(bfChinese, fontSize, Font.NORMAL, new iTextSharp.text.BaseColor(0, 0, 255));
-                zwfont = new Font(bfChinese, fontSize);
-                zwfont1 = new Font(bfChinese, 7);
-                _font = new Font(bfChinese, 10);
-                _fontTitle = new Font(bfChinese, 20, Font.BOLDITALIC);
-                _fontName = new Font(bfChinese, 10);
-                _fontSum = new Font(bfChinese, 26, Font.NORMAL, new iTextSharp.text.BaseColor(0, 0, 255));
-                _fontReasonableTime = new Font(bfChinese, 10, Font.NORMAL, new iTextSharp.text.BaseColor(0, 0, 255));
-
-                jpeg = Image.GetInstance(picPath);
-
-                // The page event must be attached before Open so that it also sees the first page.
-                FileStream pdfStream = new FileStream(pdfFile, FileMode.Create);
-                pdfWrite = PdfWriter.GetInstance(pdfDoc, pdfStream);
-                pdfWrite.PageEvent = new HeaderEvent(bfChinese, RcPar.SerialNum + "_" + RcPar.TravelNum, RcPar.RecordDT);
-                pdfDoc.Open();
-                // The shared template is created from the writer's direct content once the
-                // document is open, before any content is added.
-                HeaderEvent.tpl = pdfWrite.DirectContent.CreateTemplate(100, 100);
-
-                int NumberPerRow = NumberPerCol; //每行数量
-                // table and table3 have 10 equal columns. Every row must add up to 10 through the
-                // colspans, for example 2 + 3 + 2 + 3 for a label/value pair twice. Otherwise the
-                // cells shift into the next row.
-                PdfPTable table = new PdfPTable(10);
-                table.DefaultCell.Border = 0;
-                table.DefaultCell.BorderWidth = 0.8f;
-                table.SetWidths(new int[] { 10, 10, 10, 10, 10, 10, 10, 10, 10, 10 });
-
-                PdfPTable table3 = new PdfPTable(10);
-                table3.SetWidths(new int[] { 10, 10, 10, 10, 10, 10, 10, 10, 10, 10 });
-                table3.DefaultCell.Border = 0;
-
-                // The reading table has 18 columns: 6 groups of time (6), value (5) and spacer
-                // (5).
-                PdfPTable table2 = new PdfPTable(18);
-                table2.SetWidths(new int[] { 6, 5, 5, 6, 5, 5, 6, 5, 5, 6, 5, 5, 6, 5, 5, 6, 5, 5 });
-
-                Paragraph temp = new Paragraph(String.Empty, new Font(bfChinese, 16));
-                PdfPCell temp_cell = new PdfPCell(temp);
-                temp_cell.Border = 0;
-                temp_cell.BorderWidth = 1;
-                temp_cell.HorizontalAlignment = PdfPCell.ALIGN_LEFT;
-                // Header grid: this 8-column cell and the 2-column icon (rowspan 3) make row 1.
-                // The next two 8-column cells fill rows 2 and 3 to the left of the icon.
-                temp_cell.Colspan = 8;
-                temp_cell.Rowspan = 1;
-                table3.AddCell(temp_cell);
-
-                int alarmCount = 0;
-                Image jpeg0 = Image.GetInstance(Path.Combine(Application.StartupPath, "alarm.png"));
-                // Icon choice: in multiple-alarm mode, up to 3 upper and 2 lower levels are
-                // checked. In single-alarm mode only level 1 of each is checked. A level counts
-                // only if its limit is not the unset value (300 up, -300 down) and its status
-                // equals the alarm text. Any count above zero shows alarm.png, none shows ok.png,
-                // and any other mode shows noAlarm.png.
-                if (RcPar.AlarmModeTText.Trim() == Language.LNG_MultipleAlarm)
-                {
-                    for (int i = 0; i < 3; i++)
-                    {
-                        // An upper limit of exactly 300 marks that level as not set throughout
-                        // this method, and -300 does the same for lower limits.
-                        if (((RcPar.UpLimitT[i] != 300f) && (RcPar.AlarmStatusUp[i] == Language.LNG_Alarm)))
-                        {
-                            alarmCount++;
-                        }
-                    }
-                    for (int i = 0; i < 2; i++)
-                    {
-                        if (((RcPar.DownLimitT[i] != -300f) && (RcPar.AlarmStatusDown[i] == Language.LNG_Alarm)))
-                        {
-                            alarmCount++;
-                        }
-                    }
-                    if (alarmCount > 0)
-                    {
-                        jpeg0 = iTextSharp.text.Image.GetInstance(Path.Combine(Application.StartupPath, "alarm.png"));
-                    }
-                    else
-                    {
-                        jpeg0 = iTextSharp.text.Image.GetInstance(Path.Combine(Application.StartupPath, "ok.png"));
-                    }
-                }
-                else if (RcPar.AlarmModeTText.Trim() == Language.LNG_SingleAlarm)
-                {
-                    if (((RcPar.UpLimitT[0] != 300f) && (RcPar.AlarmStatusUp[0] == Language.LNG_Alarm)))
-                    {
-                        alarmCount++;
-                    }
-                    if (((RcPar.DownLimitT[0] != -300f) && (RcPar.AlarmStatusDown[0] == Language.LNG_Alarm)))
-                    {
-                        alarmCount++;
-                    }
-                    if (alarmCount > 0)
-                    {
-                        jpeg0 = iTextSharp.text.Image.GetInstance(Path.Combine(Application.StartupPath, "alarm.png"));
-                    }
-                    else
-                    {
-                        jpeg0 = iTextSharp.text.Image.GetInstance(Path.Combine(Application.StartupPath, "ok.png"));
-                    }
-                }
-                else
-                {
-                    jpeg0 = iTextSharp.text.Image.GetInstance(Path.Combine(Application.StartupPath, "noAlarm.png"));
-                }
-                // The icon is scaled to 40 x 40 pt whichever file was loaded.
-                jpeg0.ScaleAbsolute(40, 40);
-                PdfPCell pic = new PdfPCell(jpeg0);
-                pic.Border = 0;
-                pic.BorderWidth = 1;
-                pic.HorizontalAlignment = PdfPCell.ALIGN_RIGHT;
-                pic.Colspan = 2;         // in the table, this cell will span 2 columns
-                pic.Rowspan = 3;         // and 3 rows
-                table3.AddCell(pic);
-
-                temp = new Paragraph(String.Empty, new Font(bfChinese, 16));
-                temp_cell = new PdfPCell(temp);
-                temp_cell.Border = 0;
-                temp_cell.BorderWidth = 1;
-                temp_cell.HorizontalAlignment = PdfPCell.ALIGN_LEFT;
-                temp_cell.Colspan = 8;
-                temp_cell.Rowspan = 1;
-                table3.AddCell(temp_cell);
-
-                temp = new Paragraph(String.Empty);
-                temp.Add(new Chunk(Language.LNG_PDFTitle2, _fontSum));
-                temp.Add(new Chunk(Language.LNG_PDFTitle1 + System.DateTime.Now.ToString(datetype + " " + timetype), _fontReasonableTime));
-                temp_cell = new PdfPCell(temp);
-                // Border 2 is BOTTOM only, which underlines the title row.
-                temp_cell.Border = 2;
-                temp_cell.BorderWidth = 1;
-                temp_cell.HorizontalAlignment = PdfPCell.ALIGN_LEFT;
-                temp_cell.Colspan = 8;
-                temp_cell.Rowspan = 1;
-                table3.AddCell(temp_cell);
-                // From here on each default cell spans the full 10 columns. Each of the seven
-                // empty paragraphs is one blank spacer row.
-                table3.DefaultCell.Colspan = 10;
-                table3.AddCell(new Paragraph(String.Empty, _fontName));
-                table3.AddCell(new Paragraph(String.Empty, _fontName));
-                table3.AddCell(new Paragraph(String.Empty, _fontName));
-                table3.AddCell(new Paragraph(String.Empty, _fontName));
-                table3.AddCell(new Paragraph(String.Empty, _fontName));
-                table3.AddCell(new Paragraph(String.Empty, _fontName));
-                table3.AddCell(new Paragraph(String.Empty, _fontName));
-
-                #region device message
-                // A single entry in DicInformation selects the single-logger layout. Any other
-                // count, including zero, takes the combined-statistics layout below.
-                if (DicInformation.Count == 1)
-                {
-                    #region device message
-                    table.DefaultCell.Colspan = 10;
-                    table.DefaultCell.Border = 0;
-                    table.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
-                    table.DefaultCell.BackgroundColor = new iTextSharp.text.BaseColor(155, 155, 155);
-                    table.AddCell(new Paragraph(Language.LNG_DeviceInfo, _font));
-                    table.DefaultCell.Border = 0;
-                    table.DefaultCell.BackgroundColor = new iTextSharp.text.BaseColor(255, 255, 255);
-                    // Each default-cell pair below is a label of colspan 2 and a value of colspan
-                    // 3, which is two pairs per 10-column row.
-                    table.DefaultCell.Colspan = 2;
-                    table.AddCell(new Paragraph(Language.LNG_Model + ":", zwfont1));
-                    table.DefaultCell.Colspan = 3;
-                    table.AddCell(new Paragraph(RcPar.Model, zwfont1));
-                    table.DefaultCell.Colspan = 2;
-                    table.AddCell(new Paragraph(Language.LNG_ProbeMode + ":", zwfont1));
-                    table.DefaultCell.Colspan = 3;
-                    table.AddCell(new Paragraph(Language.LNG_TemperatureInternal, zwfont1));
-                    table.DefaultCell.Colspan = 2;
-                    table.AddCell(new Paragraph(Language.LNG_Number + ":", zwfont1));
-                    table.DefaultCell.Colspan = 3;
-                    table.AddCell(new Paragraph(RcPar.SerialNum, zwfont1));
-                    // A 5-column blank finishes the row that has only one pair, so the next
-                    // section header starts on a fresh row.
-                    table.DefaultCell.Colspan = 5;
-                    table.AddCell(new Paragraph(String.Empty, zwfont1));
-                    // Colspan stays at 10 for the whole trip section, so each of these cells is
-                    // one full row.
-                    table.DefaultCell.Colspan = 10;
-                    table.AddCell(new Paragraph(String.Empty, zwfont1));
-                    #endregion
-
-                    #region TravelInformation
-                    table.DefaultCell.Border = 0;
-                    table.DefaultCell.BackgroundColor = new iTextSharp.text.BaseColor(155, 155, 155);
-                    table.AddCell(new Paragraph(Language.LNG_TravelInformation, _font));
-                    table.DefaultCell.BackgroundColor = new iTextSharp.text.BaseColor(255, 255, 255);
-                    table.AddCell(new Paragraph(Language.LNG_TravelID + ": " + RcPar.TravelNum, zwfont1));
-                    table.AddCell(new Paragraph(Language.LNG_TravelDSC + ": " + RcPar.TravelDSC, zwfont1));
-                    table.AddCell(new Paragraph(String.Empty, zwfont1));
-                    #endregion
-
-                    #region Configuration
-                    table.DefaultCell.BackgroundColor = new iTextSharp.text.BaseColor(155, 155, 155);
-                    table.AddCell(new Paragraph(Language.LNG_Configuration, _font));
-                    table.DefaultCell.BackgroundColor = new iTextSharp.text.BaseColor(255, 255, 255);
-                    table.DefaultCell.Colspan = 2;
-                    table.AddCell(new Paragraph(Language.LNG_StartMode + ":", zwfont1));
-                    table.DefaultCell.Colspan = 3;
-                    table.AddCell(new Paragraph(RcPar.StartModeText, zwfont1));
-                    table.DefaultCell.Colspan = 2;
-                    table.AddCell(new Paragraph(Language.LNG_Interval + ":", zwfont1));
-                    table.DefaultCell.Colspan = 3;
-                    table.AddCell(new Paragraph(timeStr(RcPar.Interval, true), zwfont1));
-                    table.DefaultCell.Colspan = 2;
-                    table.AddCell(new Paragraph(Language.LNG_DelayStart + ":", zwfont1));
-                    table.DefaultCell.Colspan = 3;
-                    table.AddCell(new Paragraph(timeStr(RcPar.DelayTime, false), zwfont1));
-                    table.DefaultCell.Colspan = 2;
-                    table.AddCell(new Paragraph(Language.LNG_MultipleSS + ":", zwfont1));
-                    table.DefaultCell.Colspan = 3;
-                    table.AddCell(new Paragraph(RcPar.ContinuousWorkText, zwfont1));
-                    table.DefaultCell.Colspan = 2;
-                    table.AddCell(new Paragraph(Language.LNG_TimeZone + ":", zwfont1));
-                    table.DefaultCell.Colspan = 3;
-                    table.AddCell(new Paragraph(RcPar.TimeZone.Trim(), zwfont1));
-                    table.DefaultCell.Colspan = 2;
-                    table.AddCell(new Paragraph(Language.LNG_StopModeSet + ":", zwfont1));
-                    table.DefaultCell.Colspan = 3;
-                    table.AddCell(new Paragraph(RcPar.StopModeSetText, zwfont1));
-                    table.DefaultCell.Colspan = 10;
-                    table.AddCell(new Paragraph(String.Empty, zwfont1));
-                    #endregion
-
-                    #region AlarmSetting
-                    // The alarm table uses 5 columns of colspan 2. Border 2 underlines only the
-                    // header row and is reset to 0 for the data rows.
-                    table.DefaultCell.Colspan = 2;
-                    table.DefaultCell.Border = 2;
-                    table.AddCell(new Paragraph(Language.LNG_AlarmSetting, _font));
-                    table.AddCell(new Paragraph(Language.LNG_AlarmDelay, _font));
-                    table.AddCell(new Paragraph(Language.LNG_TotalTime, _font));
-                    table.AddCell(new Paragraph(Language.LNG_AlarmEvents, _font));
-                    table.AddCell(new Paragraph(Language.LNG_AlarmStatus, _font));
-                    table.DefaultCell.Border = 0;
-                    if (RcPar.AlarmModeTText.Trim() == Language.LNG_MultipleAlarm)
-                    {
-                        #region Up3
-                        // Multiple-alarm rows are listed from the highest level down: Up3, Up2,
-                        // Up1, the gray reference row, Down1, Down2. Unset levels (limit 300 or
-                        // -300) still get a row, with the level name and four blanks, so that the
-                        // grid stays aligned.
-                        if (RcPar.UpLimitT[2] == 300f)
-                        {
-                            cellFont = zwfont;
-                            table.AddCell(new Paragraph(Language.LNG_Up3, cellFont));
-                            table.AddCell(new Paragraph(string.Empty, cellFont));
-                            table.AddCell(new Paragraph(string.Empty, cellFont));
-                            table.AddCell(new Paragraph(string.Empty, cellFont));
-                            table.AddCell(new Paragraph(string.Empty, cellFont));
-                        }
-                        else
-                        {
-                            // Any status other than the OK text is drawn red for upper levels.
-                            // Lower levels use blue.
-                            if (RcPar.AlarmStatusUp[2] == Language.LNG_OK)
-                            {
-                                cellFont = zwfont;
-                            }
-                            else
-                            {
-                                cellFont = FontNormalRed;
-                            }
-                            table.AddCell(new Paragraph(Language.LNG_Up3 + Language.LNG_HOver + "  " + RcPar.UpLimitT[2] + RcPar.TemType, cellFont));
-                            // The delay column is split into two 1-column cells (the time and the
-                            // alarm type), which gives 2 + 1 + 1 + 2 + 2 + 2 = 10. Colspan goes
-                            // back to 2 right after, and later rows rely on that reset.
-                            table.DefaultCell.Colspan = 1;
-                            // Delay is in whole seconds split into hours, minutes and seconds. For
-                            // example, 3725 gives 3725 / 3600 = 1 h, 125 / 60 = 2 m and 125 % 60 =
-                            // 5 s, so "1h 2m 5s".
-                            table.AddCell(new Paragraph(RcPar.UpDelayAlarmT[2] / 3600 + "h " + (RcPar.UpDelayAlarmT[2] % 3600) / 60 + "m " + ((RcPar.UpDelayAlarmT[2] % 3600) % 60) + "s", cellFont));
-                            table.AddCell(new Paragraph("(" + alarmTypeString(RcPar.AlarmTypeUpTText[2]) + ")", cellFont));
-                            table.DefaultCell.Colspan = 2;
-                            table.AddCell(new Paragraph(RcPar.TotalTimeUp[2], cellFont));
-                            table.AddCell(new Paragraph(RcPar.AlarmEventUp[2].ToString(), cellFont));
-                            table.AddCell(new Paragraph(RcPar.AlarmStatusUp[2], cellFont));
-                        }
-                        #endregion Up3
-
-                        #region Up2
-                        if (RcPar.UpLimitT[1] == 300f)
-                        {
-                            cellFont = zwfont;
-                            table.AddCell(new Paragraph(Language.LNG_Up2, cellFont));
-                            table.AddCell(new Paragraph(string.Empty, cellFont));
-                            table.AddCell(new Paragraph(string.Empty, cellFont));
-                            table.AddCell(new Paragraph(string.Empty, cellFont));
-                            table.AddCell(new Paragraph(string.Empty, cellFont));
-                        }
-                        else
-                        {
-                            if (RcPar.AlarmStatusUp[1] == Language.LNG_OK)
-                            {
-                                cellFont = zwfont;
-                            }
-                            else
-                            {
-                                cellFont = FontNormalRed;
-                            }
-                            table.AddCell(new Paragraph(Language.LNG_Up2 + Language.LNG_HOver + "  " + RcPar.UpLimitT[1] + RcPar.TemType, cellFont));
-                            table.DefaultCell.Colspan = 1;
-                            table.AddCell(new Paragraph(RcPar.UpDelayAlarmT[1] / 3600 + "h " + (RcPar.UpDelayAlarmT[1] % 3600) / 60 + "m " + ((RcPar.UpDelayAlarmT[1] % 3600) % 60) + "s", cellFont));
-                            table.AddCell(new Paragraph("(" + alarmTypeString(RcPar.AlarmTypeUpTText[1]) + ")", cellFont));
-                            table.DefaultCell.Colspan = 2;
-                            table.AddCell(new Paragraph(RcPar.TotalTimeUp[1], cellFont));
-                            table.AddCell(new Paragraph(RcPar.AlarmEventUp[1].ToString(), cellFont));
-                            table.AddCell(new Paragraph(RcPar.AlarmStatusUp[1], cellFont));
-                        }
-                        #endregion Up2
-
-                        #region Up1
-                        // Up1 and Down1 are always printed in multiple-alarm mode, even when their
-                        // limit is the unset value.
-                        if (RcPar.AlarmStatusUp[0] == Language.LNG_OK)
-                        {
-                            cellFont = zwfont;
-                        }
-                        else
-                        {
-                            cellFont = FontNormalRed;
-                        }
-                        table.AddCell(new Paragraph(Language.LNG_Up1 + Language.LNG_HOver + "  " + RcPar.UpLimitT[0] + RcPar.TemType, cellFont));
-                        table.DefaultCell.Colspan = 1;
-                        table.AddCell(new Paragraph(RcPar.UpDelayAlarmT[0] / 3600 + "h " + (RcPar.UpDelayAlarmT[0] % 3600) / 60 + "m " + ((RcPar.UpDelayAlarmT[0] % 3600) % 60) + "s", cellFont));
-                        table.AddCell(new Paragraph("(" + alarmTypeString(RcPar.AlarmTypeUpTText[0]) + ")", cellFont));
-                        table.DefaultCell.Colspan = 2;
-                        table.AddCell(new Paragraph(RcPar.TotalTimeUp[0], cellFont));
-                        table.AddCell(new Paragraph(RcPar.AlarmEventUp[0].ToString(), cellFont));
-                        table.AddCell(new Paragraph(RcPar.AlarmStatusUp[0], cellFont));
-
-                        // The gray row between the upper and lower levels has 5 cells of colspan
-                        // 2, which makes one full row.
-                        table.AddCell(new Paragraph(Language.LNG_SZ + ":", FontNormalGray));
-                        table.AddCell(new Paragraph(Language.LNG_Unlimited, FontNormalGray));
-                        table.AddCell(new Paragraph(RcPar.ReasonableTime, FontNormalGray));
-                        table.AddCell(new Paragraph(String.Empty, FontNormalGray));
-                        table.AddCell(new Paragraph(String.Empty, FontNormalGray));
-                        #endregion Up1
-
-                        #region Down1
-                        if (RcPar.AlarmStatusDown[0] == Language.LNG_OK)
-                        {
-                            cellFont = zwfont;
-                        }
-                        else
-                        {
-                            cellFont = FontNormalBlue;
-                        }
-                        table.AddCell(new Paragraph(Language.LNG_Below1 + Language.LNG_LBelow + "  " + RcPar.DownLimitT[0] + RcPar.TemType, cellFont));
-                        table.DefaultCell.Colspan = 1;
-                        table.AddCell(new Paragraph(RcPar.DownDelayAlarmT[0] / 3600 + "h " + (RcPar.DownDelayAlarmT[0] % 3600) / 60 + "m " + ((RcPar.DownDelayAlarmT[0] % 3600) % 60) + "s", cellFont));
-                        table.AddCell(new Paragraph("(" + alarmTypeString(RcPar.AlarmTypeDownTText[0]) + ")", cellFont));
-                        table.DefaultCell.Colspan = 2;
-                        table.AddCell(new Paragraph(RcPar.TotalTimeDown[0], cellFont));
-                        table.AddCell(new Paragraph(RcPar.AlarmEventDown[0].ToString(), cellFont));
-                        table.AddCell(new Paragraph(RcPar.AlarmStatusDown[0], cellFont));
-
-                        if (RcPar.DownLimitT[1] == -300f)
-                        {
-                            cellFont = zwfont;
-                            table.AddCell(new Paragraph(Language.LNG_Below2, cellFont));
-                            table.AddCell(new Paragraph(string.Empty, cellFont));
-                            table.AddCell(new Paragraph(string.Empty, cellFont));
-                            table.AddCell(new Paragraph(string.Empty, cellFont));
-                            table.AddCell(new Paragraph(string.Empty, cellFont));
-                        }
-                        else
-                        {
-                            if (RcPar.AlarmStatusDown[1] == Language.LNG_OK)
-                            {
-                                cellFont = zwfont;
-                            }
-                            else
-                            {
-                                cellFont = FontNormalBlue;
-                            }
-                            table.AddCell(new Paragraph(Language.LNG_Below2 + Language.LNG_LBelow + "  " + RcPar.DownLimitT[1] + RcPar.TemType, cellFont));
-                            table.DefaultCell.Colspan = 1;
-                            table.AddCell(new Paragraph(RcPar.DownDelayAlarmT[1] / 3600 + "h " + (RcPar.DownDelayAlarmT[1] % 3600) / 60 + "m " + ((RcPar.DownDelayAlarmT[1] % 3600) % 60) + "s", cellFont));
-                            table.AddCell(new Paragraph("(" + alarmTypeString(RcPar.AlarmTypeDownTText[1]) + ")", cellFont));
-                            table.DefaultCell.Colspan = 2;
-                            table.AddCell(new Paragraph(RcPar.TotalTimeDown[1], cellFont));
-                            table.AddCell(new Paragraph(RcPar.AlarmEventDown[1].ToString(), cellFont));
-                            table.AddCell(new Paragraph(RcPar.AlarmStatusDown[1], cellFont));
-                        }
-                        #endregion Down2
-                    }
-                    else if (RcPar.AlarmModeTText.Trim() == Language.LNG_SingleAlarm)
-                    {
-                        #region Up1
-                        // In single-alarm mode the default colspan stays at 2 from the header, so
-                        // the delay and the alarm type share one cell to keep 5 cells per row.
-                        if (RcPar.UpLimitT[0] == 300f)
-                        {
-                            table.AddCell(new Paragraph(Language.LNG_Up1, zwfont));
-                            table.AddCell(new Paragraph(string.Empty, zwfont));
-                            table.AddCell(new Paragraph(string.Empty, zwfont));
-                            table.AddCell(new Paragraph(string.Empty, zwfont));
-                            table.AddCell(new Paragraph(string.Empty, zwfont));
-                        }
-                        else
-                        {
-                            if (RcPar.AlarmStatusUp[0] == Language.LNG_OK)
-                            {
-                                cellFont = zwfont;
-                            }
-                            else
-                            {
-                                cellFont = FontNormalRed;
-                            }
-                            table.AddCell(new Paragraph(Language.LNG_Up1 + Language.LNG_HOver + "  " + RcPar.UpLimitT[0] + RcPar.TemType, cellFont));
-                            table.AddCell(new Paragraph(RcPar.UpDelayAlarmT[0] / 3600 + "h " + (RcPar.UpDelayAlarmT[0] % 3600) / 60 + "m " + ((RcPar.UpDelayAlarmT[0] % 3600) % 60) + "s" + "(" + alarmTypeString(RcPar.AlarmTypeUpTText[0]) + ")", cellFont));
-                            table.AddCell(new Paragraph(RcPar.TotalTimeUp[0], cellFont));
-                            table.AddCell(new Paragraph(RcPar.AlarmEventUp[0].ToString(), cellFont));
-                            table.AddCell(new Paragraph(RcPar.AlarmStatusUp[0], cellFont));
-                        }
-                        // A blank spacer row of 5 cells between the upper and lower level rows.
-                        table.AddCell(new Paragraph(string.Empty, zwfont));
-                        table.AddCell(new Paragraph(string.Empty, zwfont));
-                        table.AddCell(new Paragraph(string.Empty, zwfont));
-                        table.AddCell(new Paragraph(string.Empty, zwfont));
-                        table.AddCell(new Paragraph(string.Empty, zwfont));
-                        #endregion Up1
-
-                        #region Down1
-                        if (RcPar.DownLimitT[0] == -300f)
-                        {
-                            table.AddCell(new Paragraph(Language.LNG_Below1, zwfont));
-                            table.AddCell(new Paragraph(string.Empty, zwfont));
-                            table.AddCell(new Paragraph(string.Empty, zwfont));
-                            table.AddCell(new Paragraph(string.Empty, zwfont));
-                            table.AddCell(new Paragraph(string.Empty, zwfont));
-                        }
-                        else
-                        {
-                            if (RcPar.AlarmStatusDown[0] == Language.LNG_OK)
-                            {
-                                cellFont = zwfont;
-                            }
-                            else
-                            {
-                                cellFont = FontNormalBlue;
-                            }
-                            table.AddCell(new Paragraph(Language.LNG_Below1 + Language.LNG_LBelow + "  " + RcPar.DownLimitT[0] + RcPar.TemType, cellFont));
-                            table.AddCell(new Paragraph(RcPar.DownDelayAlarmT[0] / 3600 + "h " + (RcPar.DownDelayAlarmT[0] % 3600) / 60 + "m " + ((RcPar.DownDelayAlarmT[0] % 3600) % 60) + "s" + "(" + alarmTypeString(RcPar.AlarmTypeDownTText[0]) + ")", cellFont));
-                            table.AddCell(new Paragraph(RcPar.TotalTimeDown[0], cellFont));
-                            table.AddCell(new Paragraph(RcPar.AlarmEventDown[0].ToString(), cellFont));
-                            table.AddCell(new Paragraph(RcPar.AlarmStatusDown[0], cellFont));
-                        }
-                        #endregion Down1
-                    }
-                    else
-                    {
-                        cellFont = zwfont;
-                        // With no alarm mode: one cell of 1 column plus one of 9 fills the row,
-                        // then five full-width blank rows follow.
-                        table.DefaultCell.Colspan = 1;
-                        table.AddCell(new Paragraph(Language.LNG_NoAlarm, cellFont));
-                        table.DefaultCell.Colspan = 9;
-                        table.AddCell(new Paragraph(String.Empty, cellFont));
-                        table.DefaultCell.Colspan = 10;
-                        table.AddCell(new Paragraph(String.Empty, cellFont));
-                        table.AddCell(new Paragraph(String.Empty, cellFont));
-                        table.AddCell(new Paragraph(String.Empty, cellFont));
-                        table.AddCell(new Paragraph(String.Empty, cellFont));
-                        table.AddCell(new Paragraph(String.Empty, cellFont));
-                    }
-                    #endregion AlarmSetting
-
-                    #region LogSummary
-                    table.DefaultCell.Colspan = 10;
-                    table.AddCell(new Paragraph(String.Empty, zwfont1));
-                    table.DefaultCell.BackgroundColor = new iTextSharp.text.BaseColor(155, 155, 155);
-                    table.AddCell(new Paragraph(Language.LNG_LogSummary, _font));
-                    table.DefaultCell.BackgroundColor = new iTextSharp.text.BaseColor(255, 255, 255);
-                    table.DefaultCell.Colspan = 2;
-                    table.AddCell(new Paragraph(Language.LNG_HighestTem + ":", zwfont1));
-                    table.DefaultCell.Colspan = 3;
-                    // The summary uses the same unset values: a highest of -300, or a lowest,
-                    // average or MKT of 300, prints "--" instead of a number.
-                    if (RcPar.Record_MaxT == -300f)
-                    {
-                        table.AddCell(new Paragraph("--", zwfont1));
-                    }
-                    else
-                    {
-                        table.AddCell(new Paragraph(RcPar.Record_MaxT.ToString("0.0") + TemUnit, zwfont1));
-                    }
-                    table.DefaultCell.Colspan = 2;
-                    table.AddCell(new Paragraph(Language.LNG_BeginTime + ": ", zwfont1));
-                    table.DefaultCell.Colspan = 3;
-                    table.AddCell(new Paragraph(RcPar.RecordBeginTime.ToString(datetype + " " + timetype), zwfont1));
-                    table.DefaultCell.Colspan = 2;
-                    table.AddCell(new Paragraph(Language.LNG_LowTemp + ":", zwfont1));
-                    table.DefaultCell.Colspan = 3;
-                    if (RcPar.Record_MinT == 300f)
-                    {
-                        table.AddCell(new Paragraph("--", zwfont1));
-                    }
-                    else
-                    {
-                        table.AddCell(new Paragraph(RcPar.Record_MinT.ToString("0.0") + TemUnit, zwfont1));
-                    }
-                    table.DefaultCell.Colspan = 2;
-                    table.AddCell(new Paragraph(Language.LNG_EndTime + ":", zwfont1));
-                    table.DefaultCell.Colspan = 3;
-                    // An end time equal to this fixed placeholder is treated as not set, and an
-                    // empty cell is printed.
-                    if (RcPar.RecordEndTime == new System.DateTime(2001, 1, 1, 1, 1, 1))
-                    {
-                        table.AddCell(new Paragraph(String.Empty, zwfont1));
-                    }
-                    else
-                    {
-                        table.AddCell(new Paragraph(RcPar.RecordEndTime.ToString(datetype + " " + timetype) + "(" + RcPar.StopModeActualText + ")", zwfont1));
-                    }
-                    table.DefaultCell.Colspan = 2;
-                    table.AddCell(new Paragraph(Language.LNG_Average + ":", zwfont1));
-                    table.DefaultCell.Colspan = 3;
-                    if (RcPar.Record_averageT == 300f)
-                    {
-                        table.AddCell(new Paragraph("--", zwfont1));
-                    }
-                    else
-                    {
-                        table.AddCell(new Paragraph(RcPar.Record_averageT.ToString("0.0") + TemUnit, zwfont1));
-                    }
-                    table.DefaultCell.Colspan = 2;
-                    table.AddCell(new Paragraph(Language.LNG_ElapsedTime + ":", zwfont1));
-                    table.DefaultCell.Colspan = 3;
-                    table.AddCell(new Paragraph(RcPar.ElapsedTime, zwfont1));
-                    table.DefaultCell.Colspan = 2;
-                    table.AddCell(new Paragraph(Language.LNG_MKT + ":", zwfont1));
-                    table.DefaultCell.Colspan = 3;
-                    if (RcPar.MKT == 300f)
-                    {
-                        table.AddCell(new Paragraph("--", zwfont1));
-                    }
-                    else
-                    {
-                        // MKT is printed with the float's default formatting, unlike the other
-                        // values, which use "0.0".
-                        table.AddCell(new Paragraph(RcPar.MKT + TemUnit, zwfont1));
-                    }
-                    table.DefaultCell.Colspan = 2;
-                    table.AddCell(new Paragraph(Language.LNG_DataSum + ": ", zwfont1));
-                    table.DefaultCell.Colspan = 3;
-                    table.AddCell(new Paragraph(RcPar.ActualNumber.ToString(), zwfont1));
-                    table.DefaultCell.Colspan = 2;
-                    table.AddCell(new Paragraph(Language.LNG_FirstTiggered + ":", zwfont1));
-                    table.DefaultCell.Colspan = 3;
-                    // Only the first entry of FirstTiggeredUp is shown here, whatever the alarm
-                    // mode.
-                    table.AddCell(new Paragraph(RcPar.FirstTiggeredUp[0].ToString(), zwfont1));
-                    table.DefaultCell.Colspan = 2;
-                    // Eight blank pairs and a 5-column blank close off the summary grid so that
-                    // the last row is complete.
-                    table.AddCell(new Paragraph(String.Empty, zwfont1));
-                    table.DefaultCell.Colspan = 3;
-                    table.AddCell(new Paragraph(String.Empty, zwfont1));
-                    table.DefaultCell.Colspan = 2;
-                    table.AddCell(new Paragraph(String.Empty, zwfont1));
-                    table.DefaultCell.Colspan = 3;
-                    table.AddCell(new Paragraph(String.Empty, zwfont1));
-                    table.DefaultCell.Colspan = 2;
-                    table.AddCell(new Paragraph(String.Empty, zwfont1));
-                    table.DefaultCell.Colspan = 3;
-                    table.AddCell(new Paragraph(String.Empty, zwfont1));
-                    table.DefaultCell.Colspan = 2;
-                    table.AddCell(new Paragraph(String.Empty, zwfont1));
-                    table.DefaultCell.Colspan = 3;
-                    table.AddCell(new Paragraph(String.Empty, zwfont1));
-                    table.DefaultCell.Colspan = 5;
-                    table.AddCell(new Paragraph(String.Empty, zwfont1));
-                    #endregion LogSummary
-                }
-                #endregion device message
-                else
-                {
-                    #region device message
-                    // Combined layout for several loggers: each of highest and lowest shows the
-                    // value, when it occurred and which serial it came from. These values come
-                    // from the statistical fields, not from RcPar.
-                    table.DefaultCell.HorizontalAlignment = Element.ALIGN_LEFT;
-                    table.DefaultCell.Colspan = 8;
-                    table.AddCell(new Paragraph(String.Empty, _font));
-                    table.AddCell(new Paragraph(String.Empty, _font));
-                    table.DefaultCell.Colspan = 2;
-                    table.AddCell(new Paragraph(String.Empty, _font));
-                    table.AddCell(new Paragraph(String.Empty, _font));
-                    table.AddCell(new Paragraph(Language.LNG_Time, _font));
-                    table.AddCell(new Paragraph(Language.LNG_Number, _font));
-                    table.DefaultCell.Colspan = 8;
-                    table.AddCell(new Paragraph(String.Empty, zwfont1));
-                    table.DefaultCell.Colspan = 2;
-                    table.AddCell(new Paragraph(Language.LNG_HighestTem, zwfont1));
-                    // -300 for the highest and 300 for the lowest mean no value was found. In that
-                    // case three "--" cells replace the value, time and serial.
-                    if (statistical_Y_MaxVT == -300f)
-                    {
-                        table.AddCell(new Paragraph("--", zwfont1));
-                        table.AddCell(new Paragraph("--", zwfont1));
-                        table.AddCell(new Paragraph("--", zwfont1));
-                    }
-                    else
-                    {
-                        table.AddCell(new Paragraph(statistical_Y_MaxVT.ToString("0.0") + TemUnit, zwfont1));
-                        table.AddCell(new Paragraph(statisticalMaxTimeT.ToString(datetype + " " + timetype), zwfont1));
-                        table.DefaultCell.Colspan = 3;
-                        table.AddCell(new Paragraph(statisticalMaxSerialT, zwfont1));
-                    }
-                    table.AddCell(new Paragraph(String.Empty, zwfont1));
-                    table.DefaultCell.Colspan = 2;
-                    table.AddCell(new Paragraph(Language.LNG_LowTemp, zwfont1));
-                    if (statistical_Y_MinVT == 300f)
-                    {
-                        table.AddCell(new Paragraph("--", zwfont1));
-                        table.AddCell(new Paragraph("--", zwfont1));
-                        table.AddCell(new Paragraph("--", zwfont1));
-                    }
-                    else
-                    {
-                        table.AddCell(new Paragraph(statistical_Y_MinVT.ToString("0.0") + TemUnit, zwfont1));
-                        table.AddCell(new Paragraph(statisticalMinTimeT.ToString(datetype + " " + timetype), zwfont1));
-                        table.DefaultCell.Colspan = 3;
-                        table.AddCell(new Paragraph(statisticalMinSerialT, zwfont1));
-                    }
-
-                    table.AddCell(new Paragraph(String.Empty, zwfont1));
-                    table.DefaultCell.Colspan = 2;
-                    table.AddCell(new Paragraph(Language.LNG_Average, zwfont1));
-                    // The average is also checked for NaN, which a float average produces when
-                    // there are no values (0 / 0).
-                    if ((statisticalAverageVT == 300f) || float.IsNaN(statisticalAverageVT))
-                    {
-                        table.AddCell(new Paragraph("--", zwfont1));
-                    }
-                    else
-                    {
-                        table.AddCell(new Paragraph(statisticalAverageVT.ToString("0.0") + TemUnit, zwfont1));
-                    }
-
-                    table.AddCell(new Paragraph(String.Empty, zwfont1));
-                    table.AddCell(new Paragraph(String.Empty, zwfont1));
-                    table.AddCell(new Paragraph(String.Empty, zwfont1));
-                    #endregion device message
-                }
-
-                // The chart is scaled to 465 x 300 pt and placed at a fixed position measured from
-                // the bottom-left of the current page. It is not placed in the flow of the tables.
-                // The single-logger layout uses y = 80 and the combined one y = 100, so longer
-                // tables above it can overlap.
-                jpeg.ScaleAbsolute(465, 300);
-                // table3 (title and icon) must be added before the detail table so that it appears
-                // at the top.
-                pdfDoc.Add(table3);
-                pdfDoc.Add(table);
-                if (DicInformation.Count == 1)
-                {
-                    jpeg.SetAbsolutePosition(65, 80);
-                }
-                else
-                {
-                    jpeg.SetAbsolutePosition(65, 100);
-                }
-                pdfDoc.Add(jpeg);
-
-                #region 图表 数据列表
-                if (DicInformation.Count == 1)
-                {
-                    #region 数据列表
-                    // The reading table always starts on a new page after the chart.
-                    pdfDoc.NewPage();
-
-                    // Fixed row heights (7.7–7.8 pt) with zero padding are what fit 100 rows of
-                    // readings on one A4 page under the repeated header.
-                    table2.DefaultCell.FixedHeight = 7.8f;
-                    table2.DefaultCell.Padding = 0;
-                    // The header row has 18 cells: 6 groups of time, temperature unit and an empty
-                    // spacer, chosen by i % 3. The borders are iText bit flags (TOP = 1, BOTTOM =
-                    // 2, LEFT = 4, RIGHT = 8). So 7 is top + bottom + left, 3 is top + bottom, and
-                    // 11 is top + bottom + right, which boxes each group as a whole.
-                    for (int i = 1; i <= NumberPerRow * 6; i += 1)
-                    {
-                        if (i % 3 == 1)
-                        {
-                            temp_cell = new PdfPCell(new Paragraph(Language.LNG_Time, zwfont));
-                            temp_cell.Padding = 0.5f;
-                            temp_cell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
-                            temp_cell.FixedHeight = 7.7f;
-                            temp_cell.Border = 7;
-                            table2.AddCell(temp_cell);
-                        }
-                        else if (i % 3 == 2)
-                        {
-                            temp_cell = new PdfPCell(new Paragraph(RcPar.TemType, zwfont));
-                            temp_cell.Padding = 0.5f;
-                            temp_cell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
-                            temp_cell.FixedHeight = 7.7f;
-                            temp_cell.Border = 3;
-                            table2.AddCell(temp_cell);
-                        }
-                        else
-                        {
-                            temp_cell = new PdfPCell(new Paragraph(String.Empty, zwfont));
-                            temp_cell.Padding = 0.5f;
-                            temp_cell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
-                            temp_cell.FixedHeight = 7.7f;
-                            temp_cell.Border = 11;
-                            table2.AddCell(temp_cell);
-                        }
-                    }
-                    // The first row (the 18 header cells above) is repeated at the top of every
-                    // page the reading table spills onto.
-                    table2.HeaderRows = 1; //设置表头
-
-                    int RowCount = 100;
-                    int RowPerPage = RowCount - 1;
-
-                    // Readings are laid out in blocks of 600: each pass of this loop fills one
-                    // block of 100 table rows, and each row holds 6 readings side by side. A
-                    // reading's index is j + ii + 100 * (i - 1), so each of the 6 column groups
-                    // holds a run of 100 consecutive readings, read top to bottom. For example,
-                    // with j = 600, ii = 5 and i = 3 the reading is 600 + 5 + 200 = 805. Changing
-                    // RowCount changes both the block size (RowCount * 6) and the column offset,
-                    // so both must stay in step.
-                    for (int j = 0; j < RcPar.DT_DataCount; j += RowCount * 6) //换页判断
-                    {
-                        if (j + RowCount > RcPar.DT_DataCount)
-                        {
-                            RowPerPage = 99;
-                        }
-                        // ii runs from 0 to RowPerPage inclusive, which gives 100 rows per block
-                        // when RowPerPage is 99. The border choices below test for ii == 0 and ii
-                        // == 99 literally, so the top and bottom edges of a block only come out
-                        // right while a block is exactly 100 rows.
-                        for (int ii = 0; ii <= RowPerPage; ii++) // 结束时换页，或最后一行，行数要-1
-                        {
-                            for (int i = 1; i <= 6; i += 1) //每列间隔为6行一列
-                            {
-                                // Past the last reading, the else branch pads the group with three
-                                // empty cells. This keeps every row at the full 18 cells, because
-                                // an unfinished last row would not be drawn by PdfPTable.
-                                if ((j + ii + RowCount * (i - 1) < RcPar.DT_DataCount))
-                                {
-                                    // Colour precedence for a reading: the error and USB marker
-                                    // values and paused rows are gray. With no alarm mode the text
-                                    // is plain. Otherwise a reading above the first upper limit is
-                                    // red and one below the first lower limit is blue. Only level
-                                    // 1 limits are compared here, even in multiple-alarm mode.
-                                    if (((float)(RcPar.RecordDT.Rows[j + ii + RowCount * (i - 1)]["Temp"]) == TORBENIA.Properties.Settings.Default.ErrorTemp) | ((float)(RcPar.RecordDT.Rows[j + ii + RowCount * (i - 1)]["Temp"]) == TORBENIA.Properties.Settings.Default.USBTemp))
-                                    {
-                                        cellFont = FontNormalGray;
-                                    }
-                                    else if ((bool)(RcPar.RecordDT.Rows[j + ii + RowCount * (i - 1)]["Pause"]))
-                                    {
-                                        cellFont = FontNormalGray;
-                                    }
-                                    else if (RcPar.AlarmModeTText == Language.LNG_NoAlarm)
-                                    {
-                                        cellFont = zwfont;
-                                    }
-                                    else if (((float)(RcPar.RecordDT.Rows[j + ii + RowCount * (i - 1)]["Temp"]) > RcPar.UpLimitT[0]))
-                                    {
-                                        cellFont = FontNormalRed;
-                                    }
-                                    else if (((float)(RcPar.RecordDT.Rows[j + ii + RowCount * (i - 1)]["Temp"]) < RcPar.DownLimitT[0]))
-                                    {
-                                        cellFont = FontNormalBlue;
-                                    }
-                                    else
-                                    {
-                                        cellFont = zwfont;
-                                    }
-                                    // A marked row is always drawn in the green font, overriding
-                                    // every colour chosen above, including gray.
-                                    if ((bool)(RcPar.RecordDT.Rows[j + ii + RowCount * (i - 1)]["Mark"]))
-                                    {
-                                        cellFont = FontNormal;
-                                    }
-                                    // cellTimeStr is given the previous reading's time as its
-                                    // third argument. The very first reading has no predecessor,
-                                    // so its own time is passed in its place.
-                                    if ((j + ii + RowCount * (i - 1) == 0))
-                                    {
-                                        pd = cellTimeStr(RcPar.RecordDT.Rows[j + ii + RowCount * (i - 1)]["Time"].ToString(), j + ii + RowCount * (i - 1), RcPar.RecordDT.Rows[j + ii + RowCount * (i - 1)]["Time"].ToString());
-                                    }
-                                    else
-                                    {
-                                        pd = cellTimeStr(RcPar.RecordDT.Rows[j + ii + RowCount * (i - 1)]["Time"].ToString(), j + ii + RowCount * (i - 1), RcPar.RecordDT.Rows[j + ii + RowCount * (i - 1) - 1]["Time"].ToString());
-                                    }
-                                    temp_cell = new PdfPCell(new Paragraph(pd, cellFont));
-                                    temp_cell.Padding = 0.5f;
-                                    temp_cell.HorizontalAlignment = PdfPCell.ALIGN_RIGHT;
-                                    temp_cell.FixedHeight = 7.7f;
-                                    // Time cell borders use the same bit flags: 5 = top + left for
-                                    // the first row of a block, 6 = bottom + left for row 99, and
-                                    // 4 = left only in between. Together with the spacer cell's
-                                    // right edge (9, 10, 8), this draws one box per column group.
-                                    if (ii == 0)
-                                    {
-                                        temp_cell.Border = 5;
-                                    }
-                                    else if (ii == 99)
-                                    {
-                                        temp_cell.Border = 6;
-                                    }
-                                    else
-                                    {
-                                        temp_cell.Border = 4;
-                                    }
-                                    table2.AddCell(temp_cell);
-                                    pd = String.Empty;
-                                    // The label follows a different order from the colour: pause
-                                    // is checked before the USB and error marker values. A paused
-                                    // row therefore shows the pause text even if its value equals
-                                    // a marker value.
-                                    if ((bool)(RcPar.RecordDT.Rows[j + ii + RowCount * (i - 1)]["Pause"]))
-                                    {
-                                        temp_cell = new PdfPCell(new Paragraph(" " + Language.LNG_Pause, cellFont));
-                                    }
-                                    else if ((float)(RcPar.RecordDT.Rows[j + ii + RowCount * (i - 1)]["Temp"]) == TORBENIA.Properties.Settings.Default.USBTemp)
-                                    {
-                                        temp_cell = new PdfPCell(new Paragraph(" " + Language.LNG_USB, cellFont));
-                                    }
-                                    else if ((float)(RcPar.RecordDT.Rows[j + ii + RowCount * (i - 1)]["Temp"]) == TORBENIA.Properties.Settings.Default.ErrorTemp)
-                                    {
-                                        temp_cell = new PdfPCell(new Paragraph(" " + Language.LNG_NC, cellFont));
-                                    }
-                                    else
-                                    {
-                                        temp_cell = new PdfPCell(new Paragraph(" " + RcPar.RecordDT.Rows[j + ii + RowCount * (i - 1)]["Temp"].ToString(), cellFont));
-                                    }
-                                    //边框线的显示
-                                    if (ii == 0)
-                                    {
-                                        temp_cell.Border = 1;
-                                    }
-                                    else if (ii == 99)
-                                    {
-                                        temp_cell.Border = 2;
-                                    }
-                                    else
-                                    {
-                                        temp_cell.Border = 0;
-                                    }
-                                    temp_cell.Padding = 0.5f;
-                                    temp_cell.HorizontalAlignment = PdfPCell.ALIGN_LEFT;
-                                    temp_cell.FixedHeight = 7.7f;
-                                    table2.AddCell(temp_cell);
-                                    temp_cell = new PdfPCell(new Paragraph(String.Empty, cellFont));
-                                    temp_cell.Padding = 0.5f;
-                                    //边框线的显示
-                                    if (ii == 0)
-                                    {
-                                        temp_cell.Border = 9;
-                                    }
-                                    else if (ii == 99)
-                                    {
-                                        temp_cell.Border = 10;
-                                    }
-                                    else
-                                    {
-                                        temp_cell.Border = 8;
-                                    }
-                                    table2.AddCell(temp_cell);
-                                }
-                                else
-                                {
-                                    // Empty filler cells copy the borders of a real group (left
-                                    // edge on k == 0, right edge on k == 2, top/bottom on the
-                                    // first/last row). This keeps the box outline closed where the
-                                    // readings run out.
-                                    for (int k = 0; k < NumberPerCol; k++)
-                                    {
-                                        temp_cell = new PdfPCell(new Paragraph(String.Empty, zwfont));
-                                        temp_cell.FixedHeight = 7.7f;
-                                        temp_cell.Padding = 0.5f;
-                                        //边框线的显示
-                                        if (ii == 0)
-                                        {
-                                            if (k == 0)
-                                            {
-                                                temp_cell.Border = 5;
-                                            }
-                                            else if (k == 2)
-                                            {
-                                                temp_cell.Border = 9;
-                                            }
-                                            else
-                                            {
-                                                temp_cell.Border = 1;
-                                            }
-                                        }
-                                        else if (ii == 99)
-                                        {
-                                            if (k == 0)
-                                            {
-                                                temp_cell.Border = 6;
-                                            }
-                                            else if (k == 2)
-                                            {
-                                                temp_cell.Border = 10;
-                                            }
-                                            else
-                                            {
-                                                temp_cell.Border = 2;
-                                            }
-                                        }
-                                        else
-                                        {
-                                            if (k == 0)
-                                            {
-                                                temp_cell.Border = 4;
-                                            }
-                                            else if (k == 2)
-                                            {
-                                                temp_cell.Border = 8;
-                                            }
-                                            else
-                                            {
-                                                temp_cell.Border = 0;
-                                            }
-                                        }
-                                        table2.AddCell(temp_cell);
-                                    }
-                                }
-                            }
-                        }//for (int ii = 0; ii <= RowPerPage; ii++) //结束时换页，或最后一行，行数要-1
-                    }
-                    pdfDoc.Add(table2);
-                    #endregion
-                }
-                #endregion 图表 数据列表
-
-                // Closing the document writes the PDF to the file. Nothing can be added after
-                // this.
-                pdfDoc.Close();
-                pdfStream.Close();
-
-                string xx = Language.LNG_SaveSucess1 + " " + pdfFile + " " + Language.LNG_Success;
-                MessageBox.Show(xx);
-                return true;
+                insert("Parameter", Array.ConvertAll(parameterColumns, c => c.Split(' ')[0]),
+                    name, p.Model, p.ProduceCode, p.SerialNum, p.TravelNum, p.TravelDSC, p.StartModeValue,
+                    p.StopModeSetValue, p.StopModeActualValue, p.ContinuousWorkValue, p.PauseAllowValue,
+                    p.PasswordAllowValue, p.ProbeModeTValue, p.TemType, p.AlarmModeTValue,
+                    p.AlarmTypeUpTValue[0], p.AlarmTypeUpTValue[1], p.AlarmTypeUpTValue[2],
+                    p.AlarmTypeDownTValue[0], p.AlarmTypeDownTValue[1],
+                    p.UpLimitT[0], p.UpLimitT[1], p.UpLimitT[2], p.DownLimitT[0], p.DownLimitT[1],
+                    p.UpDelayAlarmT[0], p.UpDelayAlarmT[1], p.UpDelayAlarmT[2], p.DownDelayAlarmT[0], p.DownDelayAlarmT[1],
+                    p.TimeZone, p.StateValue, p.DelayTime, p.TimingStart, p.TimingStop, p.Interval, p.Cycle,
+                    p.TotalRecord, p.ActualNumber, p.RecordBeginTime, p.RecordEndTime,
+                    p.AlarmEventUp[0], p.AlarmEventUp[1], p.AlarmEventUp[2], p.AlarmEventDown[0], p.AlarmEventDown[1],
+                    p.TotalTimeUp[0], p.TotalTimeUp[1], p.TotalTimeUp[2], p.TotalTimeDown[0], p.TotalTimeDown[1],
+                    p.ReasonableTime, p.FirstTiggeredUp[0], p.FirstTiggeredUp[1], p.FirstTiggeredUp[2],
+                    p.FirstTiggeredDown[0], p.FirstTiggeredDown[1], p.AlarmStatusUp[0], p.AlarmStatusUp[1],
+                    p.AlarmStatusUp[2], p.AlarmStatusDown[0], p.AlarmStatusDown[1], p.Record_MaxT, p.Record_MinT,
+                    p.Record_averageT, p.DT_MaxVTime, p.DT_MinVTime, p.MKT, p.TemporaryPdfValue, p.ElapsedTime, marks);
+                execute("commit");
             }
             catch (Exception ex)
             {
-                MessageBox.Show("PDF" + Language.LNG_ExportError + ex.Message);
-                return false;
+                execute("rollback");
+                MessageBox.Show(ex.Message);
             }
+            parameterDT.Clear();
+            ReadDT_ADP("select * from Parameter order by num desc", parameterDT);
         }
-        #endregion 保存 PDF 文件
+
+        /// <summary>
+        /// Inserts one row; the values go in as parameters @p0, @p1, … in column order.
+        /// </summary>
+        private static void insert(string table, string[] columns, params object[] values)
+        {
+            string[] names = new string[columns.Length];
+            for (int i = 0; i < names.Length; i++)
+            {
+                names[i] = "@p" + i;
+            }
+            execute("insert into " + table + " (" + string.Join(", ", columns) + ") values (" + string.Join(", ", names) + ")", values);
+        }
+
+        /// <summary>
+        /// Runs sql with values bound to @p0, @p1, ….
+        /// </summary>
+        private static void execute(string sql, params object[] values)
+        {
+            SqlCeCommand command = new SqlCeCommand(sql, CEConn);
+            for (int i = 0; i < values.Length; i++)
+            {
+                command.Parameters.AddWithValue("@p" + i, values[i]);
+            }
+            command.ExecuteNonQuery();
+        }
+        #endregion
+
+        #region 保存 Excel 文件
+        /// <summary>
+        /// Writes the one-logger content of savePdf to an .xls file (NPOI HSSF), on one sheet named
+        /// after the serial: device, trip, configuration, alarm settings and log summary with the
+        /// same labels and texts, the chart picture (re-encoded as PNG, since HSSF has no BMP type
+        /// and picPath may hold BMP or JPEG data), and then every reading with its time. Sets
+        /// savePath to fileName. Exceptions go to the caller, which shows them.
+        /// </summary>
+        public static void DataGridViewToExcel(RC12Parameter parameters, string fileName, string time, string picturePath)
+        {
+            RC12Parameter p = parameters;
+            HSSFWorkbook book = new HSSFWorkbook();
+            ISheet sheet = book.CreateSheet(WorkbookUtil.CreateSafeSheetName(p.SerialNum));
+            ICellStyle bold = book.CreateCellStyle();
+            IFont boldFont = book.CreateFont();
+            boldFont.IsBold = true;
+            bold.SetFont(boldFont);
+            int r = 0;
+
+            // One row of text cells; header rows are bold.
+            void Line(bool head, params string[] texts)
+            {
+                IRow row = sheet.CreateRow(r++);
+                for (int i = 0; i < texts.Length; i++)
+                {
+                    ICell cell = row.CreateCell(i);
+                    cell.SetCellValue(texts[i]);
+                    if (head)
+                    {
+                        cell.CellStyle = bold;
+                    }
+                }
+            }
+
+            // One alarm level as savePdf prints it: an unset level (limit 300 up, -300 down) shows
+            // only its name, unless it is one that is always printed.
+            void Alarm(bool up, int i, string level, bool always)
+            {
+                float limit = up ? p.UpLimitT[i] : p.DownLimitT[i];
+                if (!always && limit == (up ? 300f : -300f))
+                {
+                    Line(false, level);
+                    return;
+                }
+                int delay = up ? p.UpDelayAlarmT[i] : p.DownDelayAlarmT[i];
+                Line(false, level + (up ? Language.LNG_HOver : Language.LNG_LBelow) + "  " + limit + p.TemType,
+                    timeStr(delay, true) + "(" + alarmTypeString(up ? p.AlarmTypeUpTText[i] : p.AlarmTypeDownTText[i]) + ")",
+                    up ? p.TotalTimeUp[i] : p.TotalTimeDown[i], (up ? p.AlarmEventUp[i] : p.AlarmEventDown[i]).ToString(), up ? p.AlarmStatusUp[i] : p.AlarmStatusDown[i]);
+            }
+
+            Line(true, Language.LNG_PDFTitle2, Language.LNG_PDFTitle1 + time);
+            r++;
+            Line(true, Language.LNG_DeviceInfo);
+            Line(false, Language.LNG_Model + ":", p.Model, Language.LNG_ProbeMode + ":", Language.LNG_TemperatureInternal);
+            Line(false, Language.LNG_Number + ":", p.SerialNum);
+            r++;
+            Line(true, Language.LNG_TravelInformation);
+            Line(false, Language.LNG_TravelID + ":", p.TravelNum);
+            Line(false, Language.LNG_TravelDSC + ":", p.TravelDSC);
+            r++;
+            Line(true, Language.LNG_Configuration);
+            Line(false, Language.LNG_StartMode + ":", p.StartModeText, Language.LNG_Interval + ":", timeStr(p.Interval, true));
+            Line(false, Language.LNG_DelayStart + ":", timeStr(p.DelayTime, false), Language.LNG_MultipleSS + ":", p.ContinuousWorkText);
+            Line(false, Language.LNG_TimeZone + ":", p.TimeZone.Trim(), Language.LNG_StopModeSet + ":", p.StopModeSetText);
+            r++;
+            Line(true, Language.LNG_AlarmSetting, Language.LNG_AlarmDelay, Language.LNG_TotalTime, Language.LNG_AlarmEvents, Language.LNG_AlarmStatus);
+            if (p.AlarmModeTText.Trim() == Language.LNG_MultipleAlarm)
+            {
+                Alarm(true, 2, Language.LNG_Up3, false);
+                Alarm(true, 1, Language.LNG_Up2, false);
+                Alarm(true, 0, Language.LNG_Up1, true);
+                Line(false, Language.LNG_SZ + ":", Language.LNG_Unlimited, p.ReasonableTime);
+                Alarm(false, 0, Language.LNG_Below1, true);
+                Alarm(false, 1, Language.LNG_Below2, false);
+            }
+            else if (p.AlarmModeTText.Trim() == Language.LNG_SingleAlarm)
+            {
+                Alarm(true, 0, Language.LNG_Up1, false);
+                Alarm(false, 0, Language.LNG_Below1, false);
+            }
+            else
+            {
+                Line(false, Language.LNG_NoAlarm);
+            }
+            r++;
+            Line(true, Language.LNG_LogSummary);
+            Line(false, Language.LNG_HighestTem + ":", p.Record_MaxT == -300f ? "--" : p.Record_MaxT.ToString("0.0") + TemUnit,
+                Language.LNG_BeginTime + ": ", p.RecordBeginTime.ToString(datetype + " " + timetype));
+            Line(false, Language.LNG_LowTemp + ":", p.Record_MinT == 300f ? "--" : p.Record_MinT.ToString("0.0") + TemUnit,
+                Language.LNG_EndTime + ":", p.RecordEndTime == new DateTime(2001, 1, 1, 1, 1, 1) ? String.Empty : p.RecordEndTime.ToString(datetype + " " + timetype) + "(" + p.StopModeActualText + ")");
+            Line(false, Language.LNG_Average + ":", p.Record_averageT == 300f ? "--" : p.Record_averageT.ToString("0.0") + TemUnit,
+                Language.LNG_ElapsedTime + ":", p.ElapsedTime);
+            Line(false, Language.LNG_MKT + ":", p.MKT == 300f ? "--" : p.MKT + TemUnit, Language.LNG_DataSum + ": ", p.ActualNumber.ToString());
+            Line(false, Language.LNG_FirstTiggered + ":", p.FirstTiggeredUp[0]);
+            r++;
+
+            // The chart spans columns A-E over 24 rows, about the 465 x 300 shape of the PDF.
+            using (Image image = Image.FromFile(picturePath))
+            using (MemoryStream png = new MemoryStream())
+            {
+                image.Save(png, ImageFormat.Png);
+                int pic = book.AddPicture(png.ToArray(), PictureType.PNG);
+                sheet.CreateDrawingPatriarch().CreatePicture(new HSSFClientAnchor(0, 0, 0, 0, 0, r, 5, r + 24), pic);
+            }
+            r += 25;
+
+            // Readings: the full time, and the value as a number, or the pause, USB or error text
+            // in the order savePdf checks them.
+            Line(true, Language.LNG_Time, p.TemType);
+            foreach (DataRow dr in p.RecordDT.Rows)
+            {
+                IRow row = sheet.CreateRow(r++);
+                row.CreateCell(0).SetCellValue(Convert.ToDateTime(dr["Time"]).ToString(datetype + " " + timetype));
+                float t = (float)dr["Temp"];
+                if ((bool)dr["Pause"])
+                {
+                    row.CreateCell(1).SetCellValue(Language.LNG_Pause);
+                }
+                else if (t == TORBENIA.Properties.Settings.Default.USBTemp)
+                {
+                    row.CreateCell(1).SetCellValue(Language.LNG_USB);
+                }
+                else if (t == TORBENIA.Properties.Settings.Default.ErrorTemp)
+                {
+                    row.CreateCell(1).SetCellValue(Language.LNG_NC);
+                }
+                else
+                {
+                    // Through decimal the float keeps its shown digits (23.3, not 23.2999992).
+                    row.CreateCell(1).SetCellValue((double)(decimal)t);
+                }
+            }
+            for (int i = 0; i < 5; i++)
+            {
+                sheet.SetColumnWidth(i, 24 * 256);
+            }
+
+            using (FileStream fs = new FileStream(fileName, FileMode.Create))
+            {
+                book.Write(fs);
+            }
+            savePath = fileName;
+        }
+        #endregion 保存 Excel 文件
     }
 }
