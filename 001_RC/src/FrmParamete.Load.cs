@@ -313,8 +313,8 @@ namespace RC
         {
             try
             {
-                string text = this.cbo_StartTimeY.Text + "-" + this.cbo_StartTimeM.Text + "-" + this.cbo_StartTimeD.Text + " " + this.cbo_StartTimeH.Text + ":" + this.cbo_StartTimeMin.Text + ":" + this.cbo_StartTimeS.Text;
-                DateTime dateTime = Convert.ToDateTime(text);
+                string startText = this.cbo_StartTimeY.Text + "-" + this.cbo_StartTimeM.Text + "-" + this.cbo_StartTimeD.Text + " " + this.cbo_StartTimeH.Text + ":" + this.cbo_StartTimeMin.Text + ":" + this.cbo_StartTimeS.Text;
+                DateTime dateTime = Convert.ToDateTime(startText);
                 if (this.allowTimingRefresh)
                 {
                     this.initialTime = dateTime.ToUniversalTime();
@@ -343,27 +343,27 @@ namespace RC
         {
             try
             {
-                long num;
-                for (num = (long)(Convert.ToInt16(this.cbo_IntervalH.Text) * 3600 + Convert.ToInt16(this.cbo_IntervalMin.Text) * 60 + Convert.ToInt16(this.cbo_IntervalS.Text)); num < 10L; num = (long)(Convert.ToInt16(this.cbo_IntervalH.Text) * 3600 + Convert.ToInt16(this.cbo_IntervalMin.Text) * 60 + Convert.ToInt16(this.cbo_IntervalS.Text)))
+                long interval;
+                for (interval = (long)(Convert.ToInt16(this.cbo_IntervalH.Text) * 3600 + Convert.ToInt16(this.cbo_IntervalMin.Text) * 60 + Convert.ToInt16(this.cbo_IntervalS.Text)); interval < 10L; interval = (long)(Convert.ToInt16(this.cbo_IntervalH.Text) * 3600 + Convert.ToInt16(this.cbo_IntervalMin.Text) * 60 + Convert.ToInt16(this.cbo_IntervalS.Text)))
                 {
                     this.cbo_IntervalH.Text = "0";
                     this.cbo_IntervalMin.Text = "0";
                     this.cbo_IntervalS.Text = "10";
                 }
-                long num2 = num * (Communal.RecorderCapacity - 1);
-                long num3 = num2 / 3600L / 24L;
-                long num4 = num2 % 86400L / 3600L;
-                long num5 = num2 % 3600L / 60L;
-                long num6 = num2 % 3600L % 60L;
+                long cycle = interval * (Communal.RecorderCapacity - 1);
+                long days = cycle / 3600L / 24L;
+                long hours = cycle % 86400L / 3600L;
+                long minutes = cycle % 3600L / 60L;
+                long seconds = cycle % 3600L % 60L;
                 this.txt_CycelValue.Text = string.Concat(new object[]
 				{
-					num3,
+					days,
 					"D ",
-					num4,
+					hours,
 					"H ",
-					num5,
+					minutes,
 					"M ",
-					num6,
+					seconds,
 					"S"
 				});
             }
