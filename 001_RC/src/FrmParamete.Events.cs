@@ -277,7 +277,7 @@ namespace RC
             {
                 // Runs even if removing the handler fails.
                 base.Dispose();
-                i();
+                returnFrmData();
             }
         }
         /// <summary>

@@ -15,33 +15,7 @@ namespace RC
 {
     public partial class FrmParamete : Form
     {
-		public event DelReturnP returnFrmData
-		{
-			add
-			{
-				DelReturnP delReturnP = this.i;
-				DelReturnP delReturnP2;
-				do
-				{
-					delReturnP2 = delReturnP;
-					DelReturnP value2 = (DelReturnP)Delegate.Combine(delReturnP2, value);
-					delReturnP = Interlocked.CompareExchange<DelReturnP>(ref this.i, value2, delReturnP2);
-				}
-				while (delReturnP != delReturnP2);
-			}
-			remove
-			{
-				DelReturnP delReturnP = this.i;
-				DelReturnP delReturnP2;
-				do
-				{
-					delReturnP2 = delReturnP;
-					DelReturnP value2 = (DelReturnP)Delegate.Remove(delReturnP2, value);
-					delReturnP = Interlocked.CompareExchange<DelReturnP>(ref this.i, value2, delReturnP2);
-				}
-				while (delReturnP != delReturnP2);
-			}
-		}
+        public event DelReturnP returnFrmData;
 
         private List<byte[]> ParList = new List<byte[]>(6);
 

@@ -8,7 +8,6 @@ namespace RC
     public partial class FrmParamete : Form
     {
         bool SID = false;
-        DelReturnP i;
         bool readComplete = false;
         int setParNow;
         bool sUser=false;
