@@ -1,12 +1,6 @@
 using System;
-using System.CodeDom.Compiler;
 using System.Collections.Generic;
-using System.Diagnostics.CodeAnalysis;
 using System.Drawing;
-using System.IO.Ports;
-using System.Resources;
-using System.Runtime.CompilerServices;
-using System.Runtime.Versioning;
 using System.Threading;
 using System.Windows.Forms;
 using Properties = TORBENIA.Properties;
