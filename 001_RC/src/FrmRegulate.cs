@@ -7,7 +7,6 @@ namespace RC
     public delegate void regulateReturn(float value);
     public partial class FrmRegulate : Form
     {
-        private regulateReturn s;
         private bool readParAgain = false;
         private report myReport;
         private float regulateT = 0;
@@ -22,11 +21,7 @@ namespace RC
         /// <summary>
         /// Subscribers receive the adjustment value when the form closes.
         /// </summary>
-        public event regulateReturn frmRegReturn
-        {
-            add { s += value; }
-            remove { s -= value; }
-        }
+        public event regulateReturn frmRegReturn;
 
         private byte[] redRegulateComm = new byte[64];
 
@@ -235,7 +230,7 @@ namespace RC
             Comm.usbHid.DataReceived -= new EventHandler<report>(USB_DataReceived);
             // This reports the last value that was confirmed or read, or the initial value if
             // neither happened.
-            s(regulateT);
+            frmRegReturn(regulateT);
             this.Dispose();
         }
 
