@@ -153,7 +153,7 @@ namespace RC
             Num_RegulateT.Value = reValue;
             Num_RegulateT.Increment = reInc;
             lb_TemUnit.Text = Unit;
-            regulateT=(float)(float)reValue;
+            regulateT=(float)reValue;
             btn_Set.Text = Language.LNG_Setting;
         }
 
@@ -179,10 +179,10 @@ namespace RC
                         // The device sends the value as sign-magnitude tenths, high byte first.
                         // 65535 is read as 0, and 32783 becomes 32783 - 32768 = 15, which gives
                         // -1.5.
-                        regulateT = byteToSingle((int)(myReport.reportBuff[11] * 256 + myReport.reportBuff[12]));
+                        regulateT = byteToSingle(myReport.reportBuff[11] * 256 + myReport.reportBuff[12]);
                         // NumericUpDown throws if the value read lies outside Minimum and Maximum.
                         // The catch below then only resets the cursor.
-                        Num_RegulateT.Value = (decimal)(float)regulateT;
+                        Num_RegulateT.Value = (decimal)regulateT;
                     }
                     else if (commandT == Language.LNG_SetParameter)
                     {
@@ -201,7 +201,7 @@ namespace RC
                             // regulateT changes only after the device confirms the write. A
                             // spinner value that was never confirmed is not what gets reported on
                             // close.
-                            regulateT = (float)(float)(Num_RegulateT.Value);
+                            regulateT = (float)Num_RegulateT.Value;
                         }
                         else
                         {
