@@ -63,8 +63,7 @@ namespace RC
 					stateArray[2] = (byte)((stateArray[2] & 0xF7) | ((byte)cbo_AlarmTypeDown2.SelectedIndex << 3));
 					stateArray[2] = (byte)((stateArray[2] & 0xEF) | ((byte)cbo_AlarmTypeDown3.SelectedIndex << 4));
 				}
-				DateTime now = DateTime.Now;
-				DateTime utcNow = now.ToUniversalTime();
+				DateTime utcNow = DateTime.Now.ToUniversalTime();
 				DateTime zoneTime;
 				// Time zone index 0..12 means UTC+0..+12, and 13..23 wraps to a negative offset.
 				// For example, index 20 gives 20 - 24 = UTC-4. The same mapping is repeated in the
@@ -186,15 +185,11 @@ namespace RC
 					DateTime zoneNow;
 					if (cbo_TimeZone.SelectedIndex < 13)
 					{
-						DateTime now2 = DateTime.Now;
-						DateTime d4 = now2.ToUniversalTime();
-						zoneNow = d4.AddHours(cbo_TimeZone.SelectedIndex);
+						zoneNow = DateTime.Now.ToUniversalTime().AddHours(cbo_TimeZone.SelectedIndex);
 					}
 					else
 					{
-						DateTime now3 = DateTime.Now;
-						DateTime d5 = now3.ToUniversalTime();
-						zoneNow = d5.AddHours(cbo_TimeZone.SelectedIndex - 24);
+						zoneNow = DateTime.Now.ToUniversalTime().AddHours(cbo_TimeZone.SelectedIndex - 24);
 					}
 					// The start time is read in the zone picked in cbo_TimeZone, so it is compared
 					// with the current UTC time shifted by that same offset. It must be more than
