@@ -561,8 +561,7 @@ namespace RC
 			float temVal = 0f;
 			temVal = Convert.ToSingle(inputValue.Trim());
 			float outPut = 0f;
-			bool flag = temVal >= 0f;
-			if (flag)
+			if (temVal >= 0f)
 			{
 				outPut = temVal * 10f;
 				return outPut;
@@ -589,8 +588,7 @@ namespace RC
 						AlarmUp.Focus();
 						return false;
 					}
-					bool flag = Convert.ToSingle(AlarmUp.Text) > maxTemp;
-					if (flag)
+					if (Convert.ToSingle(AlarmUp.Text) > maxTemp)
 					{
 						MessageBox.Show(Language.LNG_Temperature + Language.LNG_LimitMax + maxTemp + tempType);
 						AlarmUp.Select();
@@ -606,8 +604,7 @@ namespace RC
 						AlarmDown.Focus();
 						return false;
 					}
-					bool flag = Convert.ToSingle(AlarmDown.Text) < minTemp;
-					if (flag)
+					if (Convert.ToSingle(AlarmDown.Text) < minTemp)
 					{
 						MessageBox.Show(Language.LNG_Temperature + Language.LNG_LimitMin + minTemp + tempType);
 						AlarmDown.Select();
@@ -657,8 +654,7 @@ namespace RC
 						AlarmUp3.Focus();
 						return false;
 					}
-					bool flag = Convert.ToSingle(AlarmUp3.Text) > maxTemp;
-					if (flag)
+					if (Convert.ToSingle(AlarmUp3.Text) > maxTemp)
 					{
 						MessageBox.Show(Language.LNG_Temperature + Language.LNG_LimitMax + maxTemp);
 						AlarmUp3.Select();
@@ -674,8 +670,7 @@ namespace RC
 						AlarmUp2.Focus();
 						return false;
 					}
-					bool flag = Convert.ToSingle(AlarmUp2.Text) > maxTemp;
-					if (flag)
+					if (Convert.ToSingle(AlarmUp2.Text) > maxTemp)
 					{
 						MessageBox.Show(Language.LNG_Temperature + Language.LNG_LimitMax + maxTemp);
 						AlarmUp2.Select();
@@ -703,8 +698,7 @@ namespace RC
 						AlarmDown2.Focus();
 						return false;
 					}
-					bool flag = Convert.ToSingle(AlarmDown2.Text) < minTemp;
-					if (flag)
+					if (Convert.ToSingle(AlarmDown2.Text) < minTemp)
 					{
 						MessageBox.Show(Language.LNG_Temperature + Language.LNG_LimitMin + minTemp);
 						AlarmDown2.Select();
