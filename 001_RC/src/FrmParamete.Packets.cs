@@ -231,8 +231,8 @@ namespace RC
 				// Start delay is counted in 10-second units: one hour is 360 units and one minute
 				// is 6. For example, 2 h 5 min gives 750 = 0x02EE, sent high byte first.
 				int startDelay = Convert.ToInt16(cbo_StartDelayH.Text) * 360 + Convert.ToInt16(cbo_StartDelayM.Text) * 6;
-				packet1[27] = (byte)((uint)((short)startDelay >> 8) & 0xFFu);
-				packet1[28] = (byte)((short)startDelay & 0xFF);
+				packet1[27] = (byte)(startDelay >> 8);
+				packet1[28] = (byte)(startDelay & 0xFF);
 				packet1[29] = 0;
 				packet1[30] = 0;
 				packet1[31] = 0;
@@ -246,8 +246,8 @@ namespace RC
 				// Logging interval in 10-second units, with any remainder below 10 s dropped. For
 				// example, 1 h 30 min 5 s = 5405 s gives 540.
 				int interval = (Convert.ToInt16(cbo_IntervalH.Text) * 3600 + Convert.ToInt16(cbo_IntervalMin.Text) * 60 + Convert.ToInt16(cbo_IntervalS.Text)) / 10;
-				packet1[39] = (byte)((uint)((short)interval >> 8) & 0xFFu);
-				packet1[40] = (byte)((short)interval & 0xFF);
+				packet1[39] = (byte)(interval >> 8);
+				packet1[40] = (byte)(interval & 0xFF);
 				packet1[41] = (byte)((uint)((short)TemValue(Num_RegulateT.Text)) >> 8);
 				packet1[42] = (byte)((uint)((short)TemValue(Num_RegulateT.Text)) & 0xFFu);
 				if (rb_NoAlarm.Checked)
