@@ -32,7 +32,7 @@ namespace RC
 				// than °C, and bits 4-5 set to 2 when any alarm is on.
 				stateArray[1] = (byte)((stateArray[1] & 0xFE) | (byte)cbo_Password.SelectedIndex);
 				stateArray[1] = (byte)((stateArray[1] & 0xFD) | ((byte)cbo_ProbeMode.SelectedIndex << 1));
-				if (tempType == "\u00b0C")
+				if (tempType == "°C")
 				{
 					stateArray[1] = (byte)((stateArray[1] & 0xF7) | 0);
 				}
