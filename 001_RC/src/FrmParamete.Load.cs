@@ -145,12 +145,8 @@ namespace RC
             this.cbo_StartMode.Items.Add(Language.LNG_Timing);
             this.cbo_ContionousWork.Items.Add(Language.LNG_Disable);
             this.cbo_ContionousWork.Items.Add(Language.LNG_Enable);
-            ComboBox.ObjectCollection items = this.cbo_Language.Items;
-            string lNG_PdfLanguage = Language.LNG_PdfLanguage;
-            items.Add(lNG_PdfLanguage.Substring(0, Language.LNG_PdfLanguage.IndexOf("&")));
-            ComboBox.ObjectCollection items2 = this.cbo_Language.Items;
-            string lNG_PdfLanguage2 = Language.LNG_PdfLanguage;
-            items2.Add(lNG_PdfLanguage2.Substring(Language.LNG_PdfLanguage.IndexOf("&") + 1, Language.LNG_PdfLanguage.Length - Language.LNG_PdfLanguage.IndexOf("&") - 1));
+            this.cbo_Language.Items.Add(Language.LNG_PdfLanguage.Substring(0, Language.LNG_PdfLanguage.IndexOf("&")));
+            this.cbo_Language.Items.Add(Language.LNG_PdfLanguage.Substring(Language.LNG_PdfLanguage.IndexOf("&") + 1, Language.LNG_PdfLanguage.Length - Language.LNG_PdfLanguage.IndexOf("&") - 1));
             this.cbo_AlarmTypeUp4.Items.Add(Language.LNG_Single);
             this.cbo_AlarmTypeUp4.Items.Add(Language.LNG_Cumulative);
             this.cbo_AlarmTypeUp3.Items.Add(Language.LNG_Single);
