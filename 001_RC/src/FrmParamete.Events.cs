@@ -529,9 +529,9 @@ namespace RC
             txt_trvalIDV.Text = CFFPar.TravelNum;
             txt_lb_travelDSCV.Text = CFFPar.TravelDSC;
             //---------采样间隔
-            cbo_IntervalH.Text = ((int)(CFFPar.Interval / 3600)).ToString();
-            cbo_IntervalMin.Text = ((int)((CFFPar.Interval % 3600) / 60)).ToString();
-            cbo_IntervalS.Text = ((int)((CFFPar.Interval % 3600) % 60)).ToString();
+            cbo_IntervalH.Text = (CFFPar.Interval / 3600).ToString();
+            cbo_IntervalMin.Text = ((CFFPar.Interval % 3600) / 60).ToString();
+            cbo_IntervalS.Text = ((CFFPar.Interval % 3600) % 60).ToString();
 
             // Setting a NumericUpDown value outside its Minimum and Maximum throws, and the
             // exception escapes to the caller's catch, which leaves the form partly filled.
@@ -547,8 +547,8 @@ namespace RC
             allowRefreshStartTime = true;
             if (cbo_StartMode.Text == Language.LNG_Manual)
             {
-                cbo_StartDelayH.Text = ((int)CFFPar.DelayTime / 3600).ToString();
-                cbo_StartDelayM.Text = ((int)(CFFPar.DelayTime % 3600) / 60).ToString();
+                cbo_StartDelayH.Text = (CFFPar.DelayTime / 3600).ToString();
+                cbo_StartDelayM.Text = ((CFFPar.DelayTime % 3600) / 60).ToString();
                 // initialTime is the UTC base that cbo_TimeZone_SelectedIndexChanged shifts when
                 // the user picks a zone.
                 initialTime = DateTime.Now.ToUniversalTime();
@@ -622,22 +622,22 @@ namespace RC
                 cbo_AlarmTypeDown2.Text = CFFPar.AlarmTypeDownTText[0];
                 cbo_AlarmTypeDown3.Text = CFFPar.AlarmTypeDownTText[1];
                 // Delays are in seconds, split into h/min/s; for example 5400 gives 1, 30 and 0.
-                cbo_AlarmDelayUpH2.Text = ((int)CFFPar.UpDelayAlarmT[0] / 3600).ToString();
-                cbo_AlarmDelayUpM2.Text = ((int)(CFFPar.UpDelayAlarmT[0] % 3600) / 60).ToString();
-                cbo_AlarmDelayUpS2.Text = ((int)(CFFPar.UpDelayAlarmT[0] % 3600) % 60).ToString();
-                cbo_AlarmDelayUpH3.Text = ((int)CFFPar.UpDelayAlarmT[1] / 3600).ToString();
-                cbo_AlarmDelayUpM3.Text = ((int)(CFFPar.UpDelayAlarmT[1] % 3600) / 60).ToString();
-                cbo_AlarmDelayUpS3.Text = ((int)(CFFPar.UpDelayAlarmT[1] % 3600) % 60).ToString();
-                cbo_AlarmDelayUpH4.Text = ((int)CFFPar.UpDelayAlarmT[2] / 3600).ToString();
-                cbo_AlarmDelayUpM4.Text = ((int)(CFFPar.UpDelayAlarmT[2] % 3600) / 60).ToString();
-                cbo_AlarmDelayUpS4.Text = ((int)(CFFPar.UpDelayAlarmT[2] % 3600) % 60).ToString();
+                cbo_AlarmDelayUpH2.Text = (CFFPar.UpDelayAlarmT[0] / 3600).ToString();
+                cbo_AlarmDelayUpM2.Text = ((CFFPar.UpDelayAlarmT[0] % 3600) / 60).ToString();
+                cbo_AlarmDelayUpS2.Text = ((CFFPar.UpDelayAlarmT[0] % 3600) % 60).ToString();
+                cbo_AlarmDelayUpH3.Text = (CFFPar.UpDelayAlarmT[1] / 3600).ToString();
+                cbo_AlarmDelayUpM3.Text = ((CFFPar.UpDelayAlarmT[1] % 3600) / 60).ToString();
+                cbo_AlarmDelayUpS3.Text = ((CFFPar.UpDelayAlarmT[1] % 3600) % 60).ToString();
+                cbo_AlarmDelayUpH4.Text = (CFFPar.UpDelayAlarmT[2] / 3600).ToString();
+                cbo_AlarmDelayUpM4.Text = ((CFFPar.UpDelayAlarmT[2] % 3600) / 60).ToString();
+                cbo_AlarmDelayUpS4.Text = ((CFFPar.UpDelayAlarmT[2] % 3600) % 60).ToString();
 
-                cbo_AlarmDelayDownH2.Text = ((int)CFFPar.DownDelayAlarmT[0] / 3600).ToString();
-                cbo_AlarmDelayDownM2.Text = ((int)(CFFPar.DownDelayAlarmT[0] % 3600) / 60).ToString();
-                cbo_AlarmDelayDownS2.Text = ((int)(CFFPar.DownDelayAlarmT[0] % 3600) % 60).ToString();
-                cbo_AlarmDelayDownH3.Text = ((int)CFFPar.DownDelayAlarmT[1] / 3600).ToString();
-                cbo_AlarmDelayDownM3.Text = ((int)(CFFPar.DownDelayAlarmT[1] % 3600) / 60).ToString();
-                cbo_AlarmDelayDownS3.Text = ((int)(CFFPar.DownDelayAlarmT[1] % 3600) % 60).ToString();
+                cbo_AlarmDelayDownH2.Text = (CFFPar.DownDelayAlarmT[0] / 3600).ToString();
+                cbo_AlarmDelayDownM2.Text = ((CFFPar.DownDelayAlarmT[0] % 3600) / 60).ToString();
+                cbo_AlarmDelayDownS2.Text = ((CFFPar.DownDelayAlarmT[0] % 3600) % 60).ToString();
+                cbo_AlarmDelayDownH3.Text = (CFFPar.DownDelayAlarmT[1] / 3600).ToString();
+                cbo_AlarmDelayDownM3.Text = ((CFFPar.DownDelayAlarmT[1] % 3600) / 60).ToString();
+                cbo_AlarmDelayDownS3.Text = ((CFFPar.DownDelayAlarmT[1] % 3600) % 60).ToString();
             }
             else
             {
@@ -656,14 +656,14 @@ namespace RC
             else if (CFFPar.Battery == Language.LNG_Empty)
             {
                 txt_batteryForce.BackColor = System.Drawing.Color.Red;
-                txt_batteryForce.Width = (int)txt_batteryBack.Width / 4;
+                txt_batteryForce.Width = txt_batteryBack.Width / 4;
                 lb_BatteryV.ForeColor = System.Drawing.Color.DodgerBlue;
                 lb_BatteryV.Text = CFFPar.Battery;
             }
             else if (CFFPar.Battery == Language.LNG_Warring)
             {
                 txt_batteryForce.BackColor = System.Drawing.Color.Red;
-                txt_batteryForce.Width = (int)txt_batteryBack.Width / 4;
+                txt_batteryForce.Width = txt_batteryBack.Width / 4;
                 lb_BatteryV.ForeColor = System.Drawing.Color.DodgerBlue;
                 lb_BatteryV.Text = CFFPar.Battery;
             }
