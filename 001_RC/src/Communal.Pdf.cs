@@ -1025,8 +1025,7 @@ namespace RC
                 pdfDoc.Close();
                 pdfStream.Close();
 
-                string xx = Language.LNG_SaveSucess1 + " " + pdfFile + " " + Language.LNG_Success;
-                MessageBox.Show(xx);
+                MessageBox.Show(Language.LNG_SaveSucess1 + " " + pdfFile + " " + Language.LNG_Success);
                 return true;
             }
             catch (Exception ex)
