@@ -239,7 +239,7 @@ namespace RC
                                 short sum=0;
                              
                                 byte[] sendbuffer = new byte[64];
-                                int num;
+                                int i;
                                 // The report is 64 bytes, 13 of them carry the command and the
                                 // rest is zero padding.
                                 sendbuffer[0] = (byte)0x33;//数据包ID
@@ -258,14 +258,14 @@ namespace RC
                                 // values above the sum is 51+204+13+192+3+1 = 464, so byte 12 is
                                 // 464 - 256 = 208 (0xD0), and a short cannot overflow since 12 ×
                                 // 255 = 3060 at most.
-                                for (num = 0; num < 12; num++)
+                                for (i = 0; i < 12; i++)
                                 {
-                                    sum += sendbuffer[num];
+                                    sum += sendbuffer[i];
                                 }
                                 sendbuffer[12] = (byte)(sum);//校验和
-                                for (num = 13; num < 64; num++)
+                                for (i = 13; i < 64; i++)
                                 {
-                                    sendbuffer[num] = (byte)(0);
+                                    sendbuffer[i] = (byte)(0);
                                 }
                                 outRep = new report(0, sendbuffer);
                                 // commandType is set before the write so it already names the stop

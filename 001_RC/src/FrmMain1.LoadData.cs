@@ -552,9 +552,9 @@ namespace RC
                             // reading at cur_x.
                             drawImmediatelyValue = DrawCurve.ImmediateNum + Environment.NewLine + DrawCurve.ImmediateTem + Environment.NewLine + DrawCurve.ImmediateTime;
 
-                            PointF PF = new PointF(immediateX, immediateY);
+                            PointF point = new PointF(immediateX, immediateY);
 
-                            using (Font font = new Font("Arial", 8)) graph_pic.DrawString(drawImmediatelyValue, font, Brushes.Red, PF);
+                            using (Font font = new Font("Arial", 8)) graph_pic.DrawString(drawImmediatelyValue, font, Brushes.Red, point);
 
                         }
                     }
@@ -575,9 +575,9 @@ namespace RC
                 {
                     int chkDisplayIndex = 0;
                     // Counts the selected curves. Each curveState slot holds 0 or 1.
-                    int isAllow = Communal.curveState[0] + Communal.curveState[1] + Communal.curveState[2] + Communal.curveState[3] + Communal.curveState[4] + Communal.curveState[5] + Communal.curveState[6] + Communal.curveState[7] + Communal.curveState[8] + Communal.curveState[9];
+                    int selectedCount = Communal.curveState[0] + Communal.curveState[1] + Communal.curveState[2] + Communal.curveState[3] + Communal.curveState[4] + Communal.curveState[5] + Communal.curveState[6] + Communal.curveState[7] + Communal.curveState[8] + Communal.curveState[9];
                     // With no curve selected, or more than one, the first logger is used.
-                    if ((isAllow == 0) || (isAllow > 1))
+                    if ((selectedCount == 0) || (selectedCount > 1))
                         chkDisplayIndex = 0;
                     else
                     {

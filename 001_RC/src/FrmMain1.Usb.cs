@@ -102,10 +102,10 @@ namespace RC
                     Comm.usbHid.DataReceived += this.usb_DataReceived;
                     Comm.usbHid.de_CloseDevice += this.closeDevice;
                 }
-                int i = Comm.usbHid.searchDevice();
+                int deviceChange = Comm.usbHid.searchDevice();
                 // Up_Timer_Enable forces one read even without a new device and is cleared
                 // straight away, so the read happens once per request.
-                if (i == 1 | Communal.Up_Timer_Enable == true)
+                if (deviceChange == 1 | Communal.Up_Timer_Enable == true)
                 {
                     AutoSyncFlag = false;
                     Communal.Up_Timer_Enable = false;
@@ -151,7 +151,7 @@ namespace RC
                 {
                     // A return of -1 disposes the HID object and clears it, so the next tick
                     // builds a fresh one. A return of 0 leaves things unchanged.
-                    if (i == -1)
+                    if (deviceChange == -1)
                     {
                         Comm.usbHid.Dispose();
                         Comm.usbHid = null;
@@ -161,7 +161,7 @@ namespace RC
                         }
                         return;
                     }
-                    if (i == 0)
+                    if (deviceChange == 0)
                     {
                         return;
                     }
@@ -186,7 +186,7 @@ namespace RC
                 if (hid.deviceOpened)
                 {
                     report rpt = (report)e;
-                    report variable;
+                    report setCommand;
 
                     // HID replies can arrive off the UI thread. The call is re-posted with Invoke
                     // so that every control access below runs on the form's thread.
@@ -333,8 +333,8 @@ namespace RC
                                         // The progress window runs on its own thread and polls
                                         // Comm.upstop, so upstop must be cleared before the thread
                                         // starts or the window would close at once.
-                                        Thread p = new Thread(new ThreadStart(showProccess));
-                                        p.Start();
+                                        Thread progressThread = new Thread(new ThreadStart(showProccess));
+                                        progressThread.Start();
 
                                         // Packet 0 is logged in receivedNumber before its request
                                         // is sent. Each later packet number is logged as its reply
@@ -371,8 +371,8 @@ namespace RC
                                             //判断时区和时间是否需要设置
                                             if ((int.Parse(Communal.CurrDicInformation[0].TimeZone.Substring(4, 3)) != timeZoneTmp) || !SpanTime(Communal.CurrDicInformation[0].LoggerTime))
                                             {
-                                                variable = new report(0, TimeZoneCommandByte(timeZoneTmp));
-                                                Comm.usbHid.Write(variable, Language.LNG_SetParameter);
+                                                setCommand = new report(0, TimeZoneCommandByte(timeZoneTmp));
+                                                Comm.usbHid.Write(setCommand, Language.LNG_SetParameter);
                                             }
                                         }
 
@@ -455,8 +455,8 @@ namespace RC
                                 if (_setParamCount < 2)
                                 {
                                     int timeTmp = GetTimeZone();
-                                    variable = new report(0, TimeCommandByte(timeTmp));
-                                    Comm.usbHid.Write(variable, Language.LNG_SetParameter);
+                                    setCommand = new report(0, TimeCommandByte(timeTmp));
+                                    Comm.usbHid.Write(setCommand, Language.LNG_SetParameter);
                                 }
                                 else
                                 {
