@@ -57,8 +57,7 @@ namespace RC
 						}
 						// Only the first ten marks have a label, so any entry from index 10 on
 						// matches no case and is not shown.
-						int markIndex = j;
-						switch (markIndex)
+						switch (j)
 						{
 						case 0:
 							lb_Mark1.Text = Communal.CurrDicInformation[key].MarkRecord[j];
@@ -271,7 +270,6 @@ namespace RC
 					{
 						Lb_LimtUpT3.Text = Language.LNG_Up3 + Language.LNG_HOver;
 						Lb_LimtUpTV3.Text = Communal.CurrDicInformation[key].UpLimitT[2].ToString("0.0") + " " + Communal.CurrDicInformation[key].TemType;
-						Label delayLabel = Lb_AlarmDelayUp3;
 						// The delay is stored in seconds and split into hours, minutes and
 						// seconds, followed by the alarm type in brackets. For example, 3725 s
 						// becomes "1H 2M 5S(...)".
@@ -287,7 +285,7 @@ namespace RC
 						delayParts[5] = "S(";
 						delayParts[6] = alarmDelayString(Communal.CurrDicInformation[key].AlarmTypeUpTText[2]);
 						delayParts[7] = ")";
-						delayLabel.Text = string.Concat(delayParts);
+						Lb_AlarmDelayUp3.Text = string.Concat(delayParts);
 						lb_TotalTUP3.Text = Communal.CurrDicInformation[key].TotalTimeUp[2];
 						lb_AlarmEventUp3.Text = Communal.CurrDicInformation[key].AlarmEventUp[2].ToString();
 						lb_TiggeredUp3.Text = Communal.CurrDicInformation[key].FirstTiggeredUp[2];
@@ -307,7 +305,6 @@ namespace RC
 					{
 						Lb_LimtUpT2.Text = Language.LNG_Up2 + Language.LNG_HOver;
 						Lb_LimtUpTV2.Text = Communal.CurrDicInformation[key].UpLimitT[1].ToString("0.0") + " " + Communal.CurrDicInformation[key].TemType;
-						Label delayLabel = Lb_AlarmDelayUp2;
 						string[] delayParts = new string[8];
 						int delayValue = Communal.CurrDicInformation[key].UpDelayAlarmT[1] / 3600;
 						delayParts[0] = delayValue.ToString();
@@ -320,7 +317,7 @@ namespace RC
 						delayParts[5] = "S(";
 						delayParts[6] = alarmDelayString(Communal.CurrDicInformation[key].AlarmTypeUpTText[1]);
 						delayParts[7] = ")";
-						delayLabel.Text = string.Concat(delayParts);
+						Lb_AlarmDelayUp2.Text = string.Concat(delayParts);
 						lb_TotalTUP2.Text = Communal.CurrDicInformation[key].TotalTimeUp[1];
 						lb_AlarmEventUp2.Text = Communal.CurrDicInformation[key].AlarmEventUp[1].ToString();
 						lb_TiggeredUp2.Text = Communal.CurrDicInformation[key].FirstTiggeredUp[1];
@@ -340,7 +337,6 @@ namespace RC
 					{
 						Lb_LimtUpT1.Text = Language.LNG_Up1 + Language.LNG_HOver;
 						Lb_LimtUpTV1.Text = Communal.CurrDicInformation[key].UpLimitT[0].ToString("0.0") + " " + Communal.CurrDicInformation[key].TemType;
-						Label delayLabel = Lb_AlarmDelayUp1;
 						string[] delayParts = new string[8];
 						int delayValue = Communal.CurrDicInformation[key].UpDelayAlarmT[0] / 3600;
 						delayParts[0] = delayValue.ToString();
@@ -353,7 +349,7 @@ namespace RC
 						delayParts[5] = "S(";
 						delayParts[6] = alarmDelayString(Communal.CurrDicInformation[key].AlarmTypeUpTText[0]);
 						delayParts[7] = ")";
-						delayLabel.Text = string.Concat(delayParts);
+						Lb_AlarmDelayUp1.Text = string.Concat(delayParts);
 						lb_TotalTUP1.Text = Communal.CurrDicInformation[key].TotalTimeUp[0];
 						lb_AlarmEventUp1.Text = Communal.CurrDicInformation[key].AlarmEventUp[0].ToString();
 						lb_TiggeredUp1.Text = Communal.CurrDicInformation[key].FirstTiggeredUp[0];
@@ -375,7 +371,6 @@ namespace RC
 					{
 						Lb_LimtDownT2.Text = Language.LNG_Below2 + Language.LNG_LBelow;
 						Lb_LimtDownTV2.Text = Communal.CurrDicInformation[key].DownLimitT[1].ToString("0.0") + " " + Communal.CurrDicInformation[key].TemType;
-						Label delayLabel = Lb_AlarmDelayDown2;
 						string[] delayParts = new string[8];
 						int delayValue = Communal.CurrDicInformation[key].DownDelayAlarmT[1] / 3600;
 						delayParts[0] = delayValue.ToString();
@@ -388,7 +383,7 @@ namespace RC
 						delayParts[5] = "S(";
 						delayParts[6] = alarmDelayString(Communal.CurrDicInformation[key].AlarmTypeDownTText[1]);
 						delayParts[7] = ")";
-						delayLabel.Text = string.Concat(delayParts);
+						Lb_AlarmDelayDown2.Text = string.Concat(delayParts);
 						lb_TotalDown2.Text = Communal.CurrDicInformation[key].TotalTimeDown[1];
 						lb_AlarmEventDown2.Text = Communal.CurrDicInformation[key].AlarmEventDown[1].ToString();
 						lb_TiggeredDown2.Text = Communal.CurrDicInformation[key].FirstTiggeredDown[1];
@@ -408,7 +403,6 @@ namespace RC
 					{
 						Lb_LimtDownT1.Text = Language.LNG_Below1 + Language.LNG_LBelow;
 						Lb_LimtDownTV1.Text = Communal.CurrDicInformation[key].DownLimitT[0].ToString("0.0") + " " + Communal.CurrDicInformation[key].TemType;
-						Label delayLabel = Lb_AlarmDelayDown1;
 						string[] delayParts = new string[8];
 						int delayValue = Communal.CurrDicInformation[key].DownDelayAlarmT[0] / 3600;
 						delayParts[0] = delayValue.ToString();
@@ -421,7 +415,7 @@ namespace RC
 						delayParts[5] = "S(";
 						delayParts[6] = alarmDelayString(Communal.CurrDicInformation[key].AlarmTypeDownTText[0]);
 						delayParts[7] = ")";
-						delayLabel.Text = string.Concat(delayParts);
+						Lb_AlarmDelayDown1.Text = string.Concat(delayParts);
 						lb_TotalDown1.Text = Communal.CurrDicInformation[key].TotalTimeDown[0];
 						lb_AlarmEventDown1.Text = Communal.CurrDicInformation[key].AlarmEventDown[0].ToString();
 						lb_TiggeredDown1.Text = Communal.CurrDicInformation[key].FirstTiggeredDown[0];
@@ -487,10 +481,9 @@ namespace RC
 					// With several records loaded, the alarm-coloured logo is not used, and the
 					// plain logo is always shown.
 					pic_Belsavia.Image = Resources.LOGO02;
-					int channelIndex = key;
 					// Each key from 0 to 9 is passed straight to DgvColumAssign. Any other key
 					// updates nothing except the logo.
-					switch (channelIndex)
+					switch (key)
 					{
 					case 0:
 						DgvColumAssign(0);
