@@ -397,7 +397,7 @@ namespace RC
                             {
                                 #region 温湿度上传
                                 //接收数据
-                                receivedNumber.Add((int)(rpt.reportBuff[6]));
+                                receivedNumber.Add(rpt.reportBuff[6]);
                                 RC12UpData.Add(rpt);
 
                                 // upPacketNow counts packets received. It doubles as the index of
@@ -454,8 +454,7 @@ namespace RC
                                 // follows; the second reply ends the sync.
                                 if (_setParamCount < 2)
                                 {
-                                    int timeTmp = GetTimeZone();
-                                    setCommand = new report(0, TimeCommandByte(timeTmp));
+                                    setCommand = new report(0, TimeCommandByte(GetTimeZone()));
                                     Comm.usbHid.Write(setCommand, Language.LNG_SetParameter);
                                 }
                                 else
