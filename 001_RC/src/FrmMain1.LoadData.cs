@@ -87,7 +87,7 @@ namespace RC
                     if (frmquery != null)
                     {
                         frmquery.Close();
-                        base.Show();
+                        Show();
                     }
                     //上传数据只有一组数据 
                     pnlSingle.Visible = true;
@@ -167,7 +167,7 @@ namespace RC
 
                     // The form is shown before the empty check below. A query that selects nothing
                     // still brings the main form back, with an empty parameter page.
-                    base.Show();
+                    Show();
 
                     if (Communal.DataTableSelect.Count == 0)
                         return;
@@ -505,7 +505,7 @@ namespace RC
                     }
 
                     tim_UsbComm.Enabled = true;
-                    base.Show();
+                    Show();
             }
             catch (Exception)
             {}
