@@ -18,16 +18,14 @@ namespace RC
         /// </summary>
         private string alarmDelayString(string Str)
         {
-            string result;
             if (Str.Length > 3)
             {
-                result = Str.Substring(0, 3);
+                return Str.Substring(0, 3);
             }
             else
             {
-                result = Str;
+                return Str;
             }
-            return result;
         }
 
     }
