@@ -49,11 +49,11 @@ namespace RC
 						// are grey and 4 to 6 are green.
 						if (j < Communal.CurrDicInformation[key].MarkRecord.Count - Communal.CurrDicInformation[key].MarkCount)
 						{
-							foreColor = Color.FromArgb(byte.MaxValue, 155, 155, 155);
+							foreColor = Color.FromArgb(255, 155, 155, 155);
 						}
 						else
 						{
-							foreColor = Color.FromArgb(byte.MaxValue, 50, 205, 50);
+							foreColor = Color.FromArgb(255, 50, 205, 50);
 						}
 						// Only the first ten marks have a label, so any entry from index 10 on
 						// matches no case and is not shown.
