@@ -316,15 +316,15 @@ namespace RC
                                         // 6), so dataPacketSum is 4 and packetLenLast is 2. 18
                                         // records give exactly 3 packets, and the last one is
                                         // full, so packetLenLast is 6.
-                                        if (Communal.RCParUpLoad.ActualNumber % 6 == 0)
+                                        if (Communal.RCParUpLoad.ActualNumber % packetLen == 0)
                                         {
-                                            Comm.dataPacketSum = Communal.RCParUpLoad.ActualNumber / 6;
-                                            packetLenLast = 6;
+                                            Comm.dataPacketSum = Communal.RCParUpLoad.ActualNumber / packetLen;
+                                            packetLenLast = packetLen;
                                         }
                                         else
                                         {
-                                            Comm.dataPacketSum = Communal.RCParUpLoad.ActualNumber / 6 + 1;
-                                            packetLenLast = Communal.RCParUpLoad.ActualNumber % 6;
+                                            Comm.dataPacketSum = Communal.RCParUpLoad.ActualNumber / packetLen + 1;
+                                            packetLenLast = Communal.RCParUpLoad.ActualNumber % packetLen;
                                         }
                                         RC12UpData.Clear();
                                         receivedNumber.Clear();
@@ -531,13 +531,13 @@ namespace RC
                 // Each packet holds six records except possibly the last, which holds recordTotal
                 // % 6. For example, with recordTotal 20 and i = 3, (3 + 1) * 6 = 24 exceeds 20, so
                 // len = 2. This must match the packet split used when the upload was started.
-                if ((i + 1) * 6 <= recordTotal)
+                if ((i + 1) * packetLen <= recordTotal)
                 {
-                    len = 6;
+                    len = packetLen;
                 }
                 else
                 {
-                    len = recordTotal % 6;
+                    len = recordTotal % packetLen;
                 }
                 dicList = Communal.analysisRecord(list[i].reportBuff, len);
                 for (int j = 0; j < dicList.Count; ++j)
