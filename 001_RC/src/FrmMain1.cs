@@ -89,8 +89,8 @@ namespace RC
         private int markCount = 0;//记录标记次数
         private Point markControlStart=new Point();//用于记录开始移动的鼠标位置，这是相对于 markControl的位置
         /// <summary>
-        /// Only 0, 1 and -1 are meaningful, so any code that reads it should compare against these
-        /// three values.
+        /// Set by pnl_MarkFrom_MouseUp to the drag direction handed to markControl: 0 right-down,
+        /// 1 left-down, 2 right-up, 3 left-up from the drag start.
         /// </summary>
         private int direction=0;//0表示没有横向移动，1表示向右横向移动，-1表示向左横向移动。
         Boolean isMark;//记录是否点击了标记按钮
