@@ -57,48 +57,48 @@ namespace RC
                 }
                 // First() throws when no point has exactly the cursor X. The empty catch then
                 // leaves every point in the reset state, with no highlight.
-                DataPoint filtp = chart1.Series[0].Points.Where(item => item.XValue == chart1.ChartAreas[0].CursorX.Position).First();
-                DataPoint hump = chart1.Series[1].Points.Where(item => item.XValue == chart1.ChartAreas[0].CursorX.Position).First();
+                DataPoint maxPoint = chart1.Series[0].Points.Where(item => item.XValue == chart1.ChartAreas[0].CursorX.Position).First();
+                DataPoint minPoint = chart1.Series[1].Points.Where(item => item.XValue == chart1.ChartAreas[0].CursorX.Position).First();
 
                 //温湿度线
-                filtp.MarkerStyle = MarkerStyle.Circle;
-                filtp.MarkerSize = 6;
-                filtp.MarkerColor = Color.LightYellow;
-                filtp.MarkerBorderWidth = 3;
-                filtp.MarkerBorderColor = Color.YellowGreen;
-                if (filtp.IsEmpty)
+                maxPoint.MarkerStyle = MarkerStyle.Circle;
+                maxPoint.MarkerSize = 6;
+                maxPoint.MarkerColor = Color.LightYellow;
+                maxPoint.MarkerBorderWidth = 3;
+                maxPoint.MarkerBorderColor = Color.YellowGreen;
+                if (maxPoint.IsEmpty)
                 {
-                    filtp.Label = Language.LNG_Pause;
+                    maxPoint.Label = Language.LNG_Pause;
                 }
                 else
                 {
                     // The decimal point is replaced by Communal.temptype.
-                    filtp.Label = filtp.YValues[0].ToString().Replace(".", Communal.temptype) + Communal.TemUnit;
+                    maxPoint.Label = maxPoint.YValues[0].ToString().Replace(".", Communal.temptype) + Communal.TemUnit;
                 }
-                filtp.IsValueShownAsLabel = true;
-                filtp.LabelBackColor = Color.Azure;
-                filtp.LabelForeColor = Color.DarkSlateBlue;
-                filtp.LabelBorderColor = Color.LimeGreen;
-                filtp.LabelBorderWidth = 1;
+                maxPoint.IsValueShownAsLabel = true;
+                maxPoint.LabelBackColor = Color.Azure;
+                maxPoint.LabelForeColor = Color.DarkSlateBlue;
+                maxPoint.LabelBorderColor = Color.LimeGreen;
+                maxPoint.LabelBorderWidth = 1;
 
-                hump.MarkerStyle = MarkerStyle.Circle;
-                hump.MarkerSize = 6;
-                hump.MarkerColor = Color.LightYellow;
-                hump.MarkerBorderWidth = 3;
-                hump.MarkerBorderColor = Color.YellowGreen;
-                if (hump.IsEmpty)
+                minPoint.MarkerStyle = MarkerStyle.Circle;
+                minPoint.MarkerSize = 6;
+                minPoint.MarkerColor = Color.LightYellow;
+                minPoint.MarkerBorderWidth = 3;
+                minPoint.MarkerBorderColor = Color.YellowGreen;
+                if (minPoint.IsEmpty)
                 {
-                    hump.Label = Language.LNG_Pause;
+                    minPoint.Label = Language.LNG_Pause;
                 }
                 else
                 {
-                    hump.Label = hump.YValues[0].ToString().Replace(".", Communal.temptype) + Communal.TemUnit;
+                    minPoint.Label = minPoint.YValues[0].ToString().Replace(".", Communal.temptype) + Communal.TemUnit;
                 }
-                hump.IsValueShownAsLabel = true;
-                hump.LabelBackColor = Color.Azure;
-                hump.LabelForeColor = Color.DarkSlateBlue;
-                hump.LabelBorderColor = Color.LimeGreen;
-                hump.LabelBorderWidth = 1;
+                minPoint.IsValueShownAsLabel = true;
+                minPoint.LabelBackColor = Color.Azure;
+                minPoint.LabelForeColor = Color.DarkSlateBlue;
+                minPoint.LabelBorderColor = Color.LimeGreen;
+                minPoint.LabelBorderWidth = 1;
             }
             catch { }
         }
@@ -130,9 +130,9 @@ namespace RC
             //找到节点为"configuration/appSettings"
             XmlNode xNode = xDoc.SelectSingleNode("configuration/appSettings");
             //找到节点下的最后一个子节点
-            XmlElement xElem1 = (XmlElement)xNode.LastChild;
+            XmlElement lastSetting = (XmlElement)xNode.LastChild;
             //设置第二个参数的Value
-            xElem1.Attributes["value"].Value = value;
+            lastSetting.Attributes["value"].Value = value;
             xDoc.Save("TORBENIA.exe.config");
         }
 
@@ -161,15 +161,15 @@ namespace RC
                 // The device clock gets UTC shifted by whole hours. The year is sent as two
                 // digits, and the weekday as 0 for Sunday through 6.
                 DateTime dt = DateTime.Now.ToUniversalTime();
-                DateTime dt1 = dt.AddHours(timezone);
-                buffer[11] = (byte)(dt1.Year % 100);
-                buffer[12] = (byte)dt1.Month;
-                buffer[13] = (byte)(int)dt1.DayOfWeek;
-                buffer[14] = (byte)dt1.Day;
+                DateTime deviceTime = dt.AddHours(timezone);
+                buffer[11] = (byte)(deviceTime.Year % 100);
+                buffer[12] = (byte)deviceTime.Month;
+                buffer[13] = (byte)(int)deviceTime.DayOfWeek;
+                buffer[14] = (byte)deviceTime.Day;
 
-                buffer[15] = (byte)dt1.Hour;
-                buffer[16] = (byte)dt1.Minute;
-                buffer[17] = (byte)dt1.Second;
+                buffer[15] = (byte)deviceTime.Hour;
+                buffer[16] = (byte)deviceTime.Minute;
+                buffer[17] = (byte)deviceTime.Second;
 
                 // The checksum is the low byte of the sum of bytes 0..17. The short cannot
                 // overflow, since at most 18 * 255 = 4590.

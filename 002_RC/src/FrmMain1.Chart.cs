@@ -428,26 +428,26 @@ namespace RC
                 // the catch below ignores the click without a tooltip.
                 DataPoint dataPointMax = chart1.Series[0].Points.Where(item => item.XValue == chart1.ChartAreas[0].CursorX.Position).First();
                 DataPoint dataPointMin = chart1.Series[1].Points.Where(item => item.XValue == chart1.ChartAreas[0].CursorX.Position).First();
-                string a, b;
+                string maxText, minText;
                 if (dataPointMax.IsEmpty)
                 {
-                    a = Language.LNG_Pause;
+                    maxText = Language.LNG_Pause;
                 }
                 else
                 {
                     // The decimal point is swapped for the separator set in Communal.temptype,
                     // then the unit is added.
-                    a = dataPointMax.YValues[0].ToString().Replace(".", Communal.temptype) + Communal.TemUnit;
+                    maxText = dataPointMax.YValues[0].ToString().Replace(".", Communal.temptype) + Communal.TemUnit;
                 }
                 if (dataPointMin.IsEmpty)
                 {
-                    b = Language.LNG_Pause;
+                    minText = Language.LNG_Pause;
                 }
                 else
                 {
-                    b = dataPointMin.YValues[0].ToString().Replace(".", Communal.temptype) + Communal.TemUnit;
+                    minText = dataPointMin.YValues[0].ToString().Replace(".", Communal.temptype) + Communal.TemUnit;
                 }
-                string temstr = Language.LNG_RecordDate + "：" + ptime.ToString(Communal.datetype) + "\n" + Language.LNG_Max + "：" + a + "\n" + Language.LNG_Min + "：" + b + "";
+                string temstr = Language.LNG_RecordDate + "：" + ptime.ToString(Communal.datetype) + "\n" + Language.LNG_Max + "：" + maxText + "\n" + Language.LNG_Min + "：" + minText + "";
 
                 // The tooltip appears at the click point for 2000 ms.
                 tip.Show(temstr, chart1, e.X, e.Y, 2000);

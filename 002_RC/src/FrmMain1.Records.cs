@@ -329,23 +329,23 @@ namespace RC
 					// "a%b&3" gives MarkRecord {"a","b"} and MarkCount 3. A string with no "&"
 					// never adds the text after the last "%".
 					for (int j = 0; j <= rows[0]["MarkString"].ToString().Trim().Length - 1; j++) {
-						string str3_S = rows[0]["MarkString"].ToString().Trim().Substring(j, 1);
-						if (str3_S == "%") {
+						string piece = rows[0]["MarkString"].ToString().Trim().Substring(j, 1);
+						if (piece == "%") {
 							_Obj.MarkRecord.Add(MarkString.ToString());
 							MarkString.Clear();
-						} else if (str3_S == "&") {
+						} else if (piece == "&") {
 							_Obj.MarkRecord.Add(MarkString.ToString());
 							MarkString.Clear();
 							// The rest of the string after "&" must parse as an integer, or
 							// Convert throws and the catch below shows the exception. An empty
 							// tail leaves MarkCount unchanged.
-							str3_S = rows[0]["MarkString"].ToString().Trim().Substring(j + 1, rows[0]["MarkString"].ToString().Trim().Length - j - 1);
-							if (!(str3_S == string.Empty)) {
-								_Obj.MarkCount = Convert.ToInt32(str3_S);
+							piece = rows[0]["MarkString"].ToString().Trim().Substring(j + 1, rows[0]["MarkString"].ToString().Trim().Length - j - 1);
+							if (!(piece == string.Empty)) {
+								_Obj.MarkCount = Convert.ToInt32(piece);
 							}
 							break;
 						} else {
-              MarkString.Append(str3_S);
+              MarkString.Append(piece);
 						}
 					}
 					DataTable DT = new DataTable("DT");

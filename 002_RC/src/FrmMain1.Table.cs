@@ -229,13 +229,13 @@ namespace RC
         /// <returns>数据行</returns>
         private DataRow[] selectData(DataTable DT, int pagesize, int currentpage)
         {
-            StringBuilder stringbuilder = new StringBuilder();
-            StringBuilder stringbuilder1 = new StringBuilder();
+            StringBuilder filter = new StringBuilder();
+            StringBuilder sortOrder = new StringBuilder();
             // Paging relies on the "id" column being numbered 1..N with no gaps. With pagesize 80,
             // page 3 selects ids 161 to 240. A page past the end gives an empty array.
-            stringbuilder.Append("id>=" + ((currentpage - 1) * pagesize + 1) + " and id<=" + currentpage * pagesize);
-            stringbuilder1.Append("id asc");
-            return DT.Select(stringbuilder.ToString(), stringbuilder1.ToString());
+            filter.Append("id>=" + ((currentpage - 1) * pagesize + 1) + " and id<=" + currentpage * pagesize);
+            sortOrder.Append("id asc");
+            return DT.Select(filter.ToString(), sortOrder.ToString());
         }
         /// <summary>
         /// 分页查询后更新DataGridView

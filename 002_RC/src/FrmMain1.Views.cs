@@ -224,8 +224,8 @@ namespace RC
             markButtonClick();
             // The export dialog is given tmp.bmp in the start-up folder; drawMark writes the
             // current curve to this same file.
-            string Path = System.IO.Path.Combine(Application.StartupPath, "tmp.bmp");
-            FrmExport furexport = new FrmExport(Path, true, false);
+            string imagePath = Path.Combine(Application.StartupPath, "tmp.bmp");
+            FrmExport furexport = new FrmExport(imagePath, true, false);
             furexport.evetLoad += new dgLoad(loadData);
             furexport.evetRefresh += new dgExport(refreshData);
             furexport.StartPosition = FormStartPosition.CenterScreen;
