@@ -160,11 +160,10 @@ namespace RC
 
                 // The device clock gets UTC shifted by whole hours. The year is sent as two
                 // digits, and the weekday as 0 for Sunday through 6.
-                DateTime dt = DateTime.Now.ToUniversalTime();
-                DateTime deviceTime = dt.AddHours(timezone);
+                DateTime deviceTime = DateTime.Now.ToUniversalTime().AddHours(timezone);
                 buffer[11] = (byte)(deviceTime.Year % 100);
                 buffer[12] = (byte)deviceTime.Month;
-                buffer[13] = (byte)(int)deviceTime.DayOfWeek;
+                buffer[13] = (byte)deviceTime.DayOfWeek;
                 buffer[14] = (byte)deviceTime.Day;
 
                 buffer[15] = (byte)deviceTime.Hour;
@@ -218,8 +217,7 @@ namespace RC
                 int timezonevalue = GetTimeZoneValue(timezone);
                 // Only values 0..23 from GetTimeZoneValue reach this byte, so the cast keeps them
                 // whole.
-                byte content1 = (byte)(0 | timezonevalue);
-                buffer[11] = content1;
+                buffer[11] = (byte)timezonevalue;
 
                 sum = 0;
                 for (int i = 0; i < 12; i++)
@@ -301,11 +299,9 @@ namespace RC
         //时区
         private int GetTimeZone()
         {
-            TimeZoneInfo local = TimeZoneInfo.Local;
-            DateTime dt = DateTime.Now.ToUniversalTime();
             // The whole hours of the offset from UTC now, daylight saving time included: +08:00
             // gives 8, and minutes are dropped (the zone byte holds whole hours), so +05:30 gives 5.
-            return local.GetUtcOffset(dt).Hours;
+            return TimeZoneInfo.Local.GetUtcOffset(DateTime.Now.ToUniversalTime()).Hours;
         }
 
         //格式化命令
@@ -315,14 +311,13 @@ namespace RC
             // sign that formatting was not sent.
             try
             {
-                report r;
                 short sum = 0;
                 byte[] buffer = new byte[64];
 
                 buffer[0] = 0x33;
                 buffer[1] = 0xcc;
                 buffer[2] = 0x00;
-                buffer[3] = (byte)13;
+                buffer[3] = 13;
                 buffer[4] = 0xc0; //写命令
                 buffer[5] = 0x02;
                 buffer[6] = 0x00; //起始地址
@@ -346,7 +341,7 @@ namespace RC
                     buffer[i] = 0;
                 }
 
-                r = new report(0, buffer);
+                report r = new report(0, buffer);
                 Comm.usbHid.Write(r, "Format");
             }
             catch (Exception)
