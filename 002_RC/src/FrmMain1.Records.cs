@@ -256,7 +256,6 @@ namespace RC
 					_Obj.TravelNum = rows[0]["TravelId"].ToString().Trim();
 					_Obj.TravelDSC = rows[0]["TravelDSC"].ToString().Trim();
 					_Obj.StartModeValue = (int)rows[0]["StartMode"];
-          rows[0]["StopMode"].ToString().Trim().IndexOf("&");
 					_Obj.StopModeSetValue = (int)rows[0]["StopMode"];
 					_Obj.StopModeActualValue = (int)rows[0]["StopModeActual"];
 					_Obj.ContinuousWorkValue = (int)rows[0]["ContinuousWork"];
@@ -340,7 +339,7 @@ namespace RC
 							// Convert throws and the catch below shows the exception. An empty
 							// tail leaves MarkCount unchanged.
 							piece = rows[0]["MarkString"].ToString().Trim().Substring(j + 1, rows[0]["MarkString"].ToString().Trim().Length - j - 1);
-							if (!(piece == string.Empty)) {
+							if (piece != string.Empty) {
 								_Obj.MarkCount = Convert.ToInt32(piece);
 							}
 							break;
@@ -377,32 +376,32 @@ namespace RC
 		{
 			// The sender must be a TextBox; otherwise tb is null and the checks below throw.
 			TextBox tb = sender as TextBox;
-			if ((((e.KeyChar >= '0') & (e.KeyChar <= '9')) | (e.KeyChar == '\b'))) {
+			if ((e.KeyChar >= '0' & e.KeyChar <= '9') | e.KeyChar == '\b') {
 			} else {
 				// The key is rejected first, and each case below re-allows it only when its own
 				// condition holds.
 				e.Handled = true;
 				switch (e.KeyChar) {
 					case '-': {
-							if (((tb.SelectionStart == 0) & !tb.Text.StartsWith("-"))) {
+							if (tb.SelectionStart == 0 & !tb.Text.StartsWith("-")) {
 								e.Handled = false;
 							}
               return;
 						}
 					case '.': {
-							if (((tb.Text != "") & (tb.Text != "-") & !tb.Text.Contains("."))) {
+							if (tb.Text != "" & tb.Text != "-" & !tb.Text.Contains(".")) {
 								e.Handled = false;
 							}
               return;
 						}
 					case '0': {
-							if ((tb.Text == "0" & tb.Text == "-0")) {
+							if (tb.Text == "0" & tb.Text == "-0") {
 								e.Handled = true;
 							}
               return;
 						}
           case ',': {
-							if ((tb.Text != "" & tb.Text != "-" & !tb.Text.Contains(".") & !tb.Text.Contains(","))) {
+							if (tb.Text != "" & tb.Text != "-" & !tb.Text.Contains(".") & !tb.Text.Contains(",")) {
 								e.Handled = false;
 							}
               return;
