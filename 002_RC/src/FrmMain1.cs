@@ -180,9 +180,9 @@ namespace RC
             dgvPaging.Rows.Add(pageSize / totalColumn);
             foreach (DataGridViewRow dgvr in dgvPaging.Rows)
             {
-                // Uses the literal 25 instead of totalRow. For a 535 px grid, (535 - 35) / 25 = 20
+                // totalRow is 25. For a 535 px grid, (535 - 35) / 25 = 20
                 // px per row. Integer division leaves a few pixels unused at the bottom.
-                dgvr.Height = ((dgvPaging.Height - 35) / 25);
+                dgvr.Height = ((dgvPaging.Height - 35) / totalRow);
             }
             for (int i = 0; i < dgvPaging.Columns.Count; i++)
             {
