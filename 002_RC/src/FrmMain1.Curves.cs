@@ -24,9 +24,8 @@ namespace RC
             Bitmap bmp = new Bitmap(bmp_Frame.Width, bmp_Frame.Height);
             Graphics g = Graphics.FromImage(bmp);
             Pen p_RefTemp = new Pen(Color.Black, 5);
-            Point point = new Point(0, 0);
 
-            g.DrawImage(bmp_Frame, point);
+            g.DrawImage(bmp_Frame, new Point(0, 0));
 
             // Only the first six loggers get a serial-number label; each label sits 140 pixels
             // right of the one before.
