@@ -17,100 +17,100 @@ namespace RC
 
         private string TableToTxt(RC12Parameter parClass)
         {
-            StringBuilder stringBuilder = new StringBuilder();
-            string str;
+            StringBuilder content = new StringBuilder();
+            string recordName;
             if (parClass.TravelNum.Trim() == "")
             {
-                str = parClass.SerialNum;
+                recordName = parClass.SerialNum;
             }
             else
             {
-                str = parClass.SerialNum + "_" + parClass.TravelNum;
+                recordName = parClass.SerialNum + "_" + parClass.TravelNum;
             }
-            stringBuilder.Append(str + "#");
-            stringBuilder.Append(parClass.Model.Trim() + "#");
-            stringBuilder.Append("null#");
-            stringBuilder.Append(parClass.SerialNum + "#");
-            stringBuilder.Append(parClass.TravelNum + "#");
-            stringBuilder.Append(Uri.EscapeDataString(parClass.TravelDSC.Trim()) + "#");
-            stringBuilder.Append(parClass.StartModeValue + "#");
-            stringBuilder.Append(parClass.StopModeSetValue + "#");
-            stringBuilder.Append(parClass.StopModeActualValue + "#");
-            stringBuilder.Append(parClass.ContinuousWorkValue + "#");
-            stringBuilder.Append(parClass.PauseAllowValue + "#");
-            stringBuilder.Append(parClass.PasswordAllowValue + "#");
-            stringBuilder.Append(parClass.ProbeModeTValue + "#");
-            stringBuilder.Append(parClass.TemType + "#");
-            stringBuilder.Append(parClass.AlarmModeTValue + "#");
-            stringBuilder.Append(parClass.AlarmTypeUpTValue[0] + "#");
-            stringBuilder.Append(parClass.AlarmTypeUpTValue[1] + "#");
-            stringBuilder.Append(parClass.AlarmTypeUpTValue[2] + "#");
-            stringBuilder.Append(parClass.AlarmTypeDownTValue[0] + "#");
-            stringBuilder.Append(parClass.AlarmTypeDownTValue[1] + "#");
-            stringBuilder.Append(parClass.UpLimitT[0] + "#");
-            stringBuilder.Append(parClass.UpLimitT[1] + "#");
-            stringBuilder.Append(parClass.UpLimitT[2] + "#");
-            stringBuilder.Append(parClass.DownLimitT[0] + "#");
-            stringBuilder.Append(parClass.DownLimitT[1] + "#");
-            stringBuilder.Append(parClass.UpDelayAlarmT[0] + "#");
-            stringBuilder.Append(parClass.UpDelayAlarmT[1] + "#");
-            stringBuilder.Append(parClass.UpDelayAlarmT[2] + "#");
-            stringBuilder.Append(parClass.DownDelayAlarmT[0] + "#");
-            stringBuilder.Append(parClass.DownDelayAlarmT[1] + "#");
-            stringBuilder.Append(parClass.TimeZone + "#");
-            stringBuilder.Append(parClass.StateValue + "#");
-            stringBuilder.Append(parClass.DelayTime + "#");
-            stringBuilder.Append(parClass.TimingStart + "#");
-            stringBuilder.Append(parClass.TimingStop + "#");
-            stringBuilder.Append(parClass.Interval + "#");
-            stringBuilder.Append(parClass.Cycle + "#");
-            stringBuilder.Append(parClass.TotalRecord + "#");
-            stringBuilder.Append(parClass.ActualNumber + "#");
-            stringBuilder.Append(parClass.RecordBeginTime + "#");
-            stringBuilder.Append(parClass.RecordEndTime + "#");
-            stringBuilder.Append(parClass.AlarmEventUp[0] + "#");
-            stringBuilder.Append(parClass.AlarmEventUp[1] + "#");
-            stringBuilder.Append(parClass.AlarmEventUp[2] + "#");
-            stringBuilder.Append(parClass.AlarmEventDown[0] + "#");
-            stringBuilder.Append(parClass.AlarmEventDown[1] + "#");
-            stringBuilder.Append(parClass.TotalTimeUp[0] + "#");
-            stringBuilder.Append(parClass.TotalTimeUp[1] + "#");
-            stringBuilder.Append(parClass.TotalTimeUp[2] + "#");
-            stringBuilder.Append(parClass.TotalTimeDown[0] + "#");
-            stringBuilder.Append(parClass.TotalTimeDown[1] + "#");
-            stringBuilder.Append(parClass.ReasonableTime + "#");
-            stringBuilder.Append(parClass.FirstTiggeredUp[0] + "#");
-            stringBuilder.Append(parClass.FirstTiggeredUp[1] + "#");
-            stringBuilder.Append(parClass.FirstTiggeredUp[2] + "#");
-            stringBuilder.Append(parClass.FirstTiggeredDown[0] + "#");
-            stringBuilder.Append(parClass.FirstTiggeredDown[1] + "#");
-            stringBuilder.Append(parClass.AlarmStatusUp[0] + "#");
-            stringBuilder.Append(parClass.AlarmStatusUp[1] + "#");
-            stringBuilder.Append(parClass.AlarmStatusUp[2] + "#");
-            stringBuilder.Append(parClass.AlarmStatusDown[0] + "#");
-            stringBuilder.Append(parClass.AlarmStatusDown[1] + "#");
-            stringBuilder.Append(parClass.Record_MaxT + "#");
-            stringBuilder.Append(parClass.Record_MinT + "#");
-            stringBuilder.Append(parClass.Record_averageT + "#");
-            stringBuilder.Append(parClass.DT_MaxVTime + "#");
-            stringBuilder.Append(parClass.DT_MinVTime + "#");
-            stringBuilder.Append(parClass.MKT + "#");
-            stringBuilder.Append(parClass.TemporaryPdfValue + "#");
-            stringBuilder.Append(parClass.ElapsedTime + "#");
-            StringBuilder stringBuilder2 = new StringBuilder();
+            content.Append(recordName + "#");
+            content.Append(parClass.Model.Trim() + "#");
+            content.Append("null#");
+            content.Append(parClass.SerialNum + "#");
+            content.Append(parClass.TravelNum + "#");
+            content.Append(Uri.EscapeDataString(parClass.TravelDSC.Trim()) + "#");
+            content.Append(parClass.StartModeValue + "#");
+            content.Append(parClass.StopModeSetValue + "#");
+            content.Append(parClass.StopModeActualValue + "#");
+            content.Append(parClass.ContinuousWorkValue + "#");
+            content.Append(parClass.PauseAllowValue + "#");
+            content.Append(parClass.PasswordAllowValue + "#");
+            content.Append(parClass.ProbeModeTValue + "#");
+            content.Append(parClass.TemType + "#");
+            content.Append(parClass.AlarmModeTValue + "#");
+            content.Append(parClass.AlarmTypeUpTValue[0] + "#");
+            content.Append(parClass.AlarmTypeUpTValue[1] + "#");
+            content.Append(parClass.AlarmTypeUpTValue[2] + "#");
+            content.Append(parClass.AlarmTypeDownTValue[0] + "#");
+            content.Append(parClass.AlarmTypeDownTValue[1] + "#");
+            content.Append(parClass.UpLimitT[0] + "#");
+            content.Append(parClass.UpLimitT[1] + "#");
+            content.Append(parClass.UpLimitT[2] + "#");
+            content.Append(parClass.DownLimitT[0] + "#");
+            content.Append(parClass.DownLimitT[1] + "#");
+            content.Append(parClass.UpDelayAlarmT[0] + "#");
+            content.Append(parClass.UpDelayAlarmT[1] + "#");
+            content.Append(parClass.UpDelayAlarmT[2] + "#");
+            content.Append(parClass.DownDelayAlarmT[0] + "#");
+            content.Append(parClass.DownDelayAlarmT[1] + "#");
+            content.Append(parClass.TimeZone + "#");
+            content.Append(parClass.StateValue + "#");
+            content.Append(parClass.DelayTime + "#");
+            content.Append(parClass.TimingStart + "#");
+            content.Append(parClass.TimingStop + "#");
+            content.Append(parClass.Interval + "#");
+            content.Append(parClass.Cycle + "#");
+            content.Append(parClass.TotalRecord + "#");
+            content.Append(parClass.ActualNumber + "#");
+            content.Append(parClass.RecordBeginTime + "#");
+            content.Append(parClass.RecordEndTime + "#");
+            content.Append(parClass.AlarmEventUp[0] + "#");
+            content.Append(parClass.AlarmEventUp[1] + "#");
+            content.Append(parClass.AlarmEventUp[2] + "#");
+            content.Append(parClass.AlarmEventDown[0] + "#");
+            content.Append(parClass.AlarmEventDown[1] + "#");
+            content.Append(parClass.TotalTimeUp[0] + "#");
+            content.Append(parClass.TotalTimeUp[1] + "#");
+            content.Append(parClass.TotalTimeUp[2] + "#");
+            content.Append(parClass.TotalTimeDown[0] + "#");
+            content.Append(parClass.TotalTimeDown[1] + "#");
+            content.Append(parClass.ReasonableTime + "#");
+            content.Append(parClass.FirstTiggeredUp[0] + "#");
+            content.Append(parClass.FirstTiggeredUp[1] + "#");
+            content.Append(parClass.FirstTiggeredUp[2] + "#");
+            content.Append(parClass.FirstTiggeredDown[0] + "#");
+            content.Append(parClass.FirstTiggeredDown[1] + "#");
+            content.Append(parClass.AlarmStatusUp[0] + "#");
+            content.Append(parClass.AlarmStatusUp[1] + "#");
+            content.Append(parClass.AlarmStatusUp[2] + "#");
+            content.Append(parClass.AlarmStatusDown[0] + "#");
+            content.Append(parClass.AlarmStatusDown[1] + "#");
+            content.Append(parClass.Record_MaxT + "#");
+            content.Append(parClass.Record_MinT + "#");
+            content.Append(parClass.Record_averageT + "#");
+            content.Append(parClass.DT_MaxVTime + "#");
+            content.Append(parClass.DT_MinVTime + "#");
+            content.Append(parClass.MKT + "#");
+            content.Append(parClass.TemporaryPdfValue + "#");
+            content.Append(parClass.ElapsedTime + "#");
+            StringBuilder marks = new StringBuilder();
             for (int i = 0; i < parClass.MarkRecord.Count; i++)
             {
                 if (i < parClass.MarkRecord.Count - 1)
                 {
-                    stringBuilder2.Append(parClass.MarkRecord[i] + "%");
+                    marks.Append(parClass.MarkRecord[i] + "%");
                 }
                 else
                 {
-                    stringBuilder2.Append(parClass.MarkRecord[i] + "&" + parClass.MarkCount);
+                    marks.Append(parClass.MarkRecord[i] + "&" + parClass.MarkCount);
                 }
             }
-            stringBuilder.Append(stringBuilder2.ToString() + "#");
-            stringBuilder.Append("\r\n");
+            content.Append(marks.ToString() + "#");
+            content.Append("\r\n");
             for (int j = 0; j < parClass.RecordDT.Rows.Count; j++)
             {
                 if (parClass.RecordDT.Columns.Count == 7)
@@ -119,39 +119,39 @@ namespace RC
                     {
                         if (k == parClass.RecordDT.Columns.Count - 1)
                         {
-                            stringBuilder.Append(parClass.RecordDT.Rows[j][k]);
+                            content.Append(parClass.RecordDT.Rows[j][k]);
                         }
                         else if (k == 0)
                         {
-                            stringBuilder.Append(parClass.RecordDT.Rows[j][k] + "#");
-                            stringBuilder.Append(parClass.RecordDT.Rows[j][k] + "#");
+                            content.Append(parClass.RecordDT.Rows[j][k] + "#");
+                            content.Append(parClass.RecordDT.Rows[j][k] + "#");
                         }
                         else
                         {
-                            stringBuilder.Append(parClass.RecordDT.Rows[j][k] + "#");
+                            content.Append(parClass.RecordDT.Rows[j][k] + "#");
                         }
                     }
                 }
                 else if (parClass.RecordDT.Columns.Count == 8)
                 {
-                    for (int l = 0; l < parClass.RecordDT.Columns.Count; l++)
+                    for (int k = 0; k < parClass.RecordDT.Columns.Count; k++)
                     {
-                        if (l == parClass.RecordDT.Columns.Count - 1)
+                        if (k == parClass.RecordDT.Columns.Count - 1)
                         {
-                            stringBuilder.Append(parClass.RecordDT.Rows[j][l]);
+                            content.Append(parClass.RecordDT.Rows[j][k]);
                         }
                         else
                         {
-                            stringBuilder.Append(parClass.RecordDT.Rows[j][l] + "#");
+                            content.Append(parClass.RecordDT.Rows[j][k] + "#");
                         }
                     }
                 }
                 if (j < parClass.RecordDT.Rows.Count - 1)
                 {
-                    stringBuilder.Append("\r\n");
+                    content.Append("\r\n");
                 }
             }
-            return stringBuilder.ToString();
+            return content.ToString();
         }
 
         public bool createElt(string Path, RC12Parameter parClass)
@@ -159,20 +159,20 @@ namespace RC
             bool result;
             try
             {
-                string s = this.TableToTxt(parClass);
-                if (s.IndexOf("°C") >= 0)
+                string txt = this.TableToTxt(parClass);
+                if (txt.IndexOf("°C") >= 0)
                 {
-                    s = s.Replace("°C", "sheshi");
+                    txt = txt.Replace("°C", "sheshi");
                 }
                 else
                 {
-                    s = s.Replace("°F", "huashi");
+                    txt = txt.Replace("°F", "huashi");
                 }
-                string text = this.TextEncrypt(s, "elt");
-                StreamWriter streamWriter = File.CreateText(Path);
-                streamWriter.Write(text);
-                streamWriter.Flush();
-                streamWriter.Close();
+                string encrypted = this.TextEncrypt(txt, "elt");
+                StreamWriter writer = File.CreateText(Path);
+                writer.Write(encrypted);
+                writer.Flush();
+                writer.Close();
                 result = true;
             }
             catch (Exception)
@@ -187,19 +187,19 @@ namespace RC
             bool result;
             try
             {
-                StreamReader streamReader = new StreamReader(filePath, Encoding.UTF8);
-                char[] data = streamReader.ReadToEnd().ToCharArray();
-                string text = this.TextDecrypt(data, "elt");
-                if (text.IndexOf("sheshi") >= 0)
+                StreamReader reader = new StreamReader(filePath, Encoding.UTF8);
+                char[] data = reader.ReadToEnd().ToCharArray();
+                string txt = this.TextDecrypt(data, "elt");
+                if (txt.IndexOf("sheshi") >= 0)
                 {
-                    text = text.Replace("sheshi", "°C");
+                    txt = txt.Replace("sheshi", "°C");
                 }
                 else
                 {
-                    text = text.Replace("huashi", "°F");
+                    txt = txt.Replace("huashi", "°F");
                 }
-                streamReader.Close();
-                this.txtToClass(text);
+                reader.Close();
+                this.txtToClass(txt);
                 result = true;
             }
             catch (Exception)
@@ -211,187 +211,187 @@ namespace RC
 
         public RC12Parameter txtToClass(string file)
         {
-            string[] array = file.Trim().Split(new string[]
+            string[] lines = file.Trim().Split(new string[]
             {
                 "\r\n"
             }, StringSplitOptions.None);
             DataTable dataTable = this.CreateTable();
-            for (int i = 1; i < array.Length; i++)
+            for (int i = 1; i < lines.Length; i++)
             {
-                string[] array2 = array[i].Split(new char[]
+                string[] fields = lines[i].Split(new char[]
                 {
                     '#'
                 });
                 DataRow dataRow = dataTable.NewRow();
-                for (int j = 0; j < array2.Length; j++)
+                for (int j = 0; j < fields.Length; j++)
                 {
-                    dataRow[j] = array2[j];
+                    dataRow[j] = fields[j];
                 }
                 dataTable.Rows.Add(dataRow);
             }
-            return this.RCParamete(dataTable, array[0]);
+            return this.RCParamete(dataTable, lines[0]);
         }
 
         public DataTable CreateTable()
         {
             DataTable dataTable = new DataTable();
-            DataColumn dataColumn = new DataColumn();
-            dataColumn.DataType = Type.GetType("System.Int32");
-            dataColumn.ColumnName = "num";
-            dataTable.Columns.Add(dataColumn);
-            DataColumn dataColumn2 = new DataColumn();
-            dataColumn2.DataType = Type.GetType("System.Int32");
-            dataColumn2.ColumnName = "Id";
-            dataTable.Columns.Add(dataColumn2);
-            DataColumn dataColumn3 = new DataColumn();
-            dataColumn3.DataType = Type.GetType("System.DateTime");
-            dataColumn3.ColumnName = "Time";
-            dataTable.Columns.Add(dataColumn3);
-            DataColumn dataColumn4 = new DataColumn();
-            dataColumn4.DataType = Type.GetType("System.Single");
-            dataColumn4.ColumnName = "Temp";
-            dataColumn4.AllowDBNull = true;
-            dataTable.Columns.Add(dataColumn4);
-            DataColumn dataColumn5 = new DataColumn();
-            dataColumn5.DataType = Type.GetType("System.Single");
-            dataColumn5.ColumnName = "Hum";
-            dataColumn5.AllowDBNull = true;
-            dataTable.Columns.Add(dataColumn5);
-            DataColumn dataColumn6 = new DataColumn();
-            dataColumn6.DataType = Type.GetType("System.Boolean");
-            dataColumn6.ColumnName = "Mark";
-            dataTable.Columns.Add(dataColumn6);
-            DataColumn dataColumn7 = new DataColumn();
-            dataColumn7.DataType = Type.GetType("System.Boolean");
-            dataColumn7.ColumnName = "Pause";
-            dataTable.Columns.Add(dataColumn7);
-            DataColumn dataColumn8 = new DataColumn();
-            dataColumn8.DataType = Type.GetType("System.Boolean");
-            dataColumn8.ColumnName = "Stop";
-            dataTable.Columns.Add(dataColumn8);
+            DataColumn numColumn = new DataColumn();
+            numColumn.DataType = Type.GetType("System.Int32");
+            numColumn.ColumnName = "num";
+            dataTable.Columns.Add(numColumn);
+            DataColumn idColumn = new DataColumn();
+            idColumn.DataType = Type.GetType("System.Int32");
+            idColumn.ColumnName = "Id";
+            dataTable.Columns.Add(idColumn);
+            DataColumn timeColumn = new DataColumn();
+            timeColumn.DataType = Type.GetType("System.DateTime");
+            timeColumn.ColumnName = "Time";
+            dataTable.Columns.Add(timeColumn);
+            DataColumn tempColumn = new DataColumn();
+            tempColumn.DataType = Type.GetType("System.Single");
+            tempColumn.ColumnName = "Temp";
+            tempColumn.AllowDBNull = true;
+            dataTable.Columns.Add(tempColumn);
+            DataColumn humColumn = new DataColumn();
+            humColumn.DataType = Type.GetType("System.Single");
+            humColumn.ColumnName = "Hum";
+            humColumn.AllowDBNull = true;
+            dataTable.Columns.Add(humColumn);
+            DataColumn markColumn = new DataColumn();
+            markColumn.DataType = Type.GetType("System.Boolean");
+            markColumn.ColumnName = "Mark";
+            dataTable.Columns.Add(markColumn);
+            DataColumn pauseColumn = new DataColumn();
+            pauseColumn.DataType = Type.GetType("System.Boolean");
+            pauseColumn.ColumnName = "Pause";
+            dataTable.Columns.Add(pauseColumn);
+            DataColumn stopColumn = new DataColumn();
+            stopColumn.DataType = Type.GetType("System.Boolean");
+            stopColumn.ColumnName = "Stop";
+            dataTable.Columns.Add(stopColumn);
             DataColumn[] columns = new DataColumn[]
             {
-                dataColumn2
+                idColumn
             };
             dataTable.PrimaryKey = columns;
             return dataTable;
         }
 
-        private RC12Parameter RCParamete(DataTable DT, string strArr)
+        private RC12Parameter RCParamete(DataTable DT, string header)
         {
-            RC12Parameter rC12Parameter = new RC12Parameter();
+            RC12Parameter par = new RC12Parameter();
             RC12Parameter result;
             try
             {
-                string[] array = strArr.Split(new char[]
+                string[] fields = header.Split(new char[]
                 {
                     '#'
                 });
                 Communal.CurrDicInformation.Clear();
-                rC12Parameter.Model = array[1].Trim();
-                rC12Parameter.ProduceCode = array[2].Trim();
-                rC12Parameter.SerialNum = array[3].Trim();
-                rC12Parameter.TravelNum = array[4].Trim();
-                rC12Parameter.TravelDSC = array[5].Trim();
-                rC12Parameter.TravelDSC = Uri.UnescapeDataString(rC12Parameter.TravelDSC);
-                rC12Parameter.StartModeValue = Convert.ToInt32(array[6].Trim());
-                rC12Parameter.StopModeSetValue = Convert.ToInt32(array[7]);
-                rC12Parameter.StopModeActualValue = Convert.ToInt32(array[8]);
-                rC12Parameter.ContinuousWorkValue = Convert.ToInt32(array[9]);
-                rC12Parameter.PauseAllowValue = Convert.ToInt32(array[10]);
-                rC12Parameter.PasswordAllowValue = Convert.ToInt32(array[11]);
-                rC12Parameter.ProbeModeTValue = Convert.ToInt32(array[12]);
-                rC12Parameter.TemType = array[13].Trim();
-                Communal.TemUnit = array[13].Trim();
-                rC12Parameter.AlarmModeTValue = Convert.ToInt32(array[14].Trim());
-                rC12Parameter.AlarmTypeUpTValue[0] = Convert.ToInt32(array[15].Trim());
-                rC12Parameter.AlarmTypeUpTValue[1] = Convert.ToInt32(array[16].Trim());
-                rC12Parameter.AlarmTypeUpTValue[2] = Convert.ToInt32(array[17].Trim());
-                rC12Parameter.AlarmTypeDownTValue[0] = Convert.ToInt32(array[18].Trim());
-                rC12Parameter.AlarmTypeDownTValue[1] = Convert.ToInt32(array[19].Trim());
-                rC12Parameter.UpLimitT[0] = Convert.ToSingle(array[20].Trim());
-                rC12Parameter.UpLimitT[1] = Convert.ToSingle(array[21].Trim());
-                rC12Parameter.UpLimitT[2] = Convert.ToSingle(array[22].Trim());
-                rC12Parameter.DownLimitT[0] = Convert.ToSingle(array[23].Trim());
-                rC12Parameter.DownLimitT[1] = Convert.ToSingle(array[24].Trim());
-                rC12Parameter.UpDelayAlarmT[0] = Convert.ToInt32(array[25].Trim());
-                rC12Parameter.UpDelayAlarmT[1] = Convert.ToInt32(array[26].Trim());
-                rC12Parameter.UpDelayAlarmT[2] = Convert.ToInt32(array[27].Trim());
-                rC12Parameter.DownDelayAlarmT[0] = Convert.ToInt32(array[28].Trim());
-                rC12Parameter.DownDelayAlarmT[1] = Convert.ToInt32(array[29].Trim());
-                rC12Parameter.TimeZone = array[30].Trim();
-                rC12Parameter.StateValue = Convert.ToInt32(array[31].Trim());
-                rC12Parameter.DelayTime = Convert.ToInt32(array[32].Trim());
-                rC12Parameter.TimingStart = Convert.ToDateTime(array[33].Trim());
-                rC12Parameter.TimingStop = Convert.ToDateTime(array[34].Trim());
-                rC12Parameter.Interval = Convert.ToInt32(array[35].Trim());
-                rC12Parameter.Cycle = Convert.ToInt32(array[36].Trim());
-                rC12Parameter.TotalRecord = Convert.ToInt32(array[37].Trim());
-                rC12Parameter.ActualNumber = Convert.ToInt32(array[38].Trim());
-                rC12Parameter.RecordBeginTime = Convert.ToDateTime(array[39].Trim());
-                rC12Parameter.RecordEndTime = Convert.ToDateTime(array[40].Trim());
-                rC12Parameter.AlarmEventUp[0] = Convert.ToInt32(array[41].Trim());
-                rC12Parameter.AlarmEventUp[1] = Convert.ToInt32(array[42].Trim());
-                rC12Parameter.AlarmEventUp[2] = Convert.ToInt32(array[43].Trim());
-                rC12Parameter.AlarmEventDown[0] = Convert.ToInt32(array[44].Trim());
-                rC12Parameter.AlarmEventDown[1] = Convert.ToInt32(array[45].Trim());
-                rC12Parameter.TotalTimeUp[0] = array[46].Trim();
-                rC12Parameter.TotalTimeUp[1] = array[47].Trim();
-                rC12Parameter.TotalTimeUp[2] = array[48].Trim();
-                rC12Parameter.TotalTimeDown[0] = array[49].Trim();
-                rC12Parameter.TotalTimeDown[1] = array[50].Trim();
-                rC12Parameter.ReasonableTime = array[51].Trim();
-                rC12Parameter.FirstTiggeredUp[0] = array[52].Trim();
-                rC12Parameter.FirstTiggeredUp[1] = array[53].Trim();
-                rC12Parameter.FirstTiggeredUp[2] = array[54].Trim();
-                rC12Parameter.FirstTiggeredDown[0] = array[55].Trim();
-                rC12Parameter.FirstTiggeredDown[1] = array[56].Trim();
-                rC12Parameter.AlarmStatusUp[0] = array[57].Trim();
-                rC12Parameter.AlarmStatusUp[1] = array[58].Trim();
-                rC12Parameter.AlarmStatusUp[2] = array[59].Trim();
-                rC12Parameter.AlarmStatusDown[0] = array[60].Trim();
-                rC12Parameter.AlarmStatusDown[1] = array[61].Trim();
-                rC12Parameter.Record_MaxT = Convert.ToSingle(array[62].Trim());
-                rC12Parameter.Record_MinT = Convert.ToSingle(array[63].Trim());
-                rC12Parameter.Record_averageT = Convert.ToSingle(array[64].Trim());
-                rC12Parameter.DT_MaxVTime = Convert.ToDateTime(array[65].Trim());
-                rC12Parameter.DT_MinVTime = Convert.ToDateTime(array[66].Trim());
-                rC12Parameter.MKT = Convert.ToSingle(array[67].Trim());
-                rC12Parameter.TemporaryPdfValue = Convert.ToInt32(array[68].Trim());
-                rC12Parameter.ElapsedTime = array[69].Trim();
-                string markText = array.Length > 70 ? array[70].Trim() : string.Empty;
-                StringBuilder stringBuilder = new StringBuilder();
+                par.Model = fields[1].Trim();
+                par.ProduceCode = fields[2].Trim();
+                par.SerialNum = fields[3].Trim();
+                par.TravelNum = fields[4].Trim();
+                par.TravelDSC = fields[5].Trim();
+                par.TravelDSC = Uri.UnescapeDataString(par.TravelDSC);
+                par.StartModeValue = Convert.ToInt32(fields[6].Trim());
+                par.StopModeSetValue = Convert.ToInt32(fields[7]);
+                par.StopModeActualValue = Convert.ToInt32(fields[8]);
+                par.ContinuousWorkValue = Convert.ToInt32(fields[9]);
+                par.PauseAllowValue = Convert.ToInt32(fields[10]);
+                par.PasswordAllowValue = Convert.ToInt32(fields[11]);
+                par.ProbeModeTValue = Convert.ToInt32(fields[12]);
+                par.TemType = fields[13].Trim();
+                Communal.TemUnit = fields[13].Trim();
+                par.AlarmModeTValue = Convert.ToInt32(fields[14].Trim());
+                par.AlarmTypeUpTValue[0] = Convert.ToInt32(fields[15].Trim());
+                par.AlarmTypeUpTValue[1] = Convert.ToInt32(fields[16].Trim());
+                par.AlarmTypeUpTValue[2] = Convert.ToInt32(fields[17].Trim());
+                par.AlarmTypeDownTValue[0] = Convert.ToInt32(fields[18].Trim());
+                par.AlarmTypeDownTValue[1] = Convert.ToInt32(fields[19].Trim());
+                par.UpLimitT[0] = Convert.ToSingle(fields[20].Trim());
+                par.UpLimitT[1] = Convert.ToSingle(fields[21].Trim());
+                par.UpLimitT[2] = Convert.ToSingle(fields[22].Trim());
+                par.DownLimitT[0] = Convert.ToSingle(fields[23].Trim());
+                par.DownLimitT[1] = Convert.ToSingle(fields[24].Trim());
+                par.UpDelayAlarmT[0] = Convert.ToInt32(fields[25].Trim());
+                par.UpDelayAlarmT[1] = Convert.ToInt32(fields[26].Trim());
+                par.UpDelayAlarmT[2] = Convert.ToInt32(fields[27].Trim());
+                par.DownDelayAlarmT[0] = Convert.ToInt32(fields[28].Trim());
+                par.DownDelayAlarmT[1] = Convert.ToInt32(fields[29].Trim());
+                par.TimeZone = fields[30].Trim();
+                par.StateValue = Convert.ToInt32(fields[31].Trim());
+                par.DelayTime = Convert.ToInt32(fields[32].Trim());
+                par.TimingStart = Convert.ToDateTime(fields[33].Trim());
+                par.TimingStop = Convert.ToDateTime(fields[34].Trim());
+                par.Interval = Convert.ToInt32(fields[35].Trim());
+                par.Cycle = Convert.ToInt32(fields[36].Trim());
+                par.TotalRecord = Convert.ToInt32(fields[37].Trim());
+                par.ActualNumber = Convert.ToInt32(fields[38].Trim());
+                par.RecordBeginTime = Convert.ToDateTime(fields[39].Trim());
+                par.RecordEndTime = Convert.ToDateTime(fields[40].Trim());
+                par.AlarmEventUp[0] = Convert.ToInt32(fields[41].Trim());
+                par.AlarmEventUp[1] = Convert.ToInt32(fields[42].Trim());
+                par.AlarmEventUp[2] = Convert.ToInt32(fields[43].Trim());
+                par.AlarmEventDown[0] = Convert.ToInt32(fields[44].Trim());
+                par.AlarmEventDown[1] = Convert.ToInt32(fields[45].Trim());
+                par.TotalTimeUp[0] = fields[46].Trim();
+                par.TotalTimeUp[1] = fields[47].Trim();
+                par.TotalTimeUp[2] = fields[48].Trim();
+                par.TotalTimeDown[0] = fields[49].Trim();
+                par.TotalTimeDown[1] = fields[50].Trim();
+                par.ReasonableTime = fields[51].Trim();
+                par.FirstTiggeredUp[0] = fields[52].Trim();
+                par.FirstTiggeredUp[1] = fields[53].Trim();
+                par.FirstTiggeredUp[2] = fields[54].Trim();
+                par.FirstTiggeredDown[0] = fields[55].Trim();
+                par.FirstTiggeredDown[1] = fields[56].Trim();
+                par.AlarmStatusUp[0] = fields[57].Trim();
+                par.AlarmStatusUp[1] = fields[58].Trim();
+                par.AlarmStatusUp[2] = fields[59].Trim();
+                par.AlarmStatusDown[0] = fields[60].Trim();
+                par.AlarmStatusDown[1] = fields[61].Trim();
+                par.Record_MaxT = Convert.ToSingle(fields[62].Trim());
+                par.Record_MinT = Convert.ToSingle(fields[63].Trim());
+                par.Record_averageT = Convert.ToSingle(fields[64].Trim());
+                par.DT_MaxVTime = Convert.ToDateTime(fields[65].Trim());
+                par.DT_MinVTime = Convert.ToDateTime(fields[66].Trim());
+                par.MKT = Convert.ToSingle(fields[67].Trim());
+                par.TemporaryPdfValue = Convert.ToInt32(fields[68].Trim());
+                par.ElapsedTime = fields[69].Trim();
+                string markText = fields.Length > 70 ? fields[70].Trim() : string.Empty;
+                StringBuilder mark = new StringBuilder();
                 for (int i = 0; i < markText.Length; i++)
                 {
-                    string text = markText.Substring(i, 1);
-                    if (text == "%")
+                    string part = markText.Substring(i, 1);
+                    if (part == "%")
                     {
-                        rC12Parameter.MarkRecord.Add(stringBuilder.ToString());
-                        stringBuilder.Clear();
+                        par.MarkRecord.Add(mark.ToString());
+                        mark.Clear();
                     }
                     else
                     {
-                        if (text == "&")
+                        if (part == "&")
                         {
-                            rC12Parameter.MarkRecord.Add(stringBuilder.ToString());
-                            stringBuilder.Clear();
-                            text = markText.Substring(i + 1, markText.Length - i - 1);
-                            if (text != string.Empty)
+                            par.MarkRecord.Add(mark.ToString());
+                            mark.Clear();
+                            part = markText.Substring(i + 1, markText.Length - i - 1);
+                            if (part != string.Empty)
                             {
-                                rC12Parameter.MarkCount = Convert.ToInt32(text);
+                                par.MarkCount = Convert.ToInt32(part);
                             }
                             break;
                         }
                         else
                         {
-                            stringBuilder.Append(text);
+                            mark.Append(part);
                         }
                     }
                 }
-                rC12Parameter.RecordDT = DT;
-                rC12Parameter.ComputePar(DT);
-                Communal.CurrDicInformation[0] = rC12Parameter;
-                result = rC12Parameter;
+                par.RecordDT = DT;
+                par.ComputePar(DT);
+                Communal.CurrDicInformation[0] = par;
+                result = par;
             }
             catch (Exception)
             {
@@ -402,203 +402,203 @@ namespace RC
 
         private string TextEncrypt(string content, string secretKey)
         {
-            char[] array = content.ToCharArray();
-            char[] array2 = secretKey.ToCharArray();
-            for (int i = 0; i < array.Length; i++)
+            char[] chars = content.ToCharArray();
+            char[] key = secretKey.ToCharArray();
+            for (int i = 0; i < chars.Length; i++)
             {
-                array[i] ^= array2[i % array2.Length];
+                chars[i] ^= key[i % key.Length];
             }
-            string result = new string(array);
+            string result = new string(chars);
             return result;
         }
 
         private string TextDecrypt(char[] data, string secretKey)
         {
-            char[] array = secretKey.ToCharArray();
+            char[] key = secretKey.ToCharArray();
             for (int i = 0; i < data.Length; i++)
             {
-                data[i] ^= array[i % array.Length];
+                data[i] ^= key[i % key.Length];
             }
             return new string(data);
         }
 
         public bool codeingEcfg(string path, RcCfg rcCfg)
         {
-            string s = this.CreateXML(rcCfg);
-            string text = this.TextEncrypt(s, "ecfg");
-            StreamWriter streamWriter = File.CreateText(path);
-            streamWriter.Write(text);
-            streamWriter.Flush();
-            streamWriter.Close();
+            string xml = this.CreateXML(rcCfg);
+            string encrypted = this.TextEncrypt(xml, "ecfg");
+            StreamWriter writer = File.CreateText(path);
+            writer.Write(encrypted);
+            writer.Flush();
+            writer.Close();
             return true;
         }
 
         public string CreateXML(RcCfg rcCfg)
         {
             System.Xml.XmlDocument xmlDocument = new System.Xml.XmlDocument();
-            System.Xml.XmlText newChild;
-            System.Xml.XmlNode newChild2 = xmlDocument.CreateXmlDeclaration("1.0", "gb2312", null);
-            xmlDocument.AppendChild(newChild2);
-            System.Xml.XmlElement xmlElement = xmlDocument.CreateElement("Parameter");
-            newChild = xmlDocument.CreateTextNode("");
-            xmlElement.AppendChild(newChild);
-            xmlDocument.AppendChild(xmlElement);
-            System.Xml.XmlElement xmlElement2 = xmlDocument.CreateElement("", "travelID", "");
-            newChild = xmlDocument.CreateTextNode(rcCfg.TravelID);
-            xmlElement2.AppendChild(newChild);
-            xmlDocument.ChildNodes[1].AppendChild(xmlElement2);
-            System.Xml.XmlElement xmlElement3 = xmlDocument.CreateElement("", "travelDSC", "");
-            newChild = xmlDocument.CreateTextNode(rcCfg.TravelDSC);
-            xmlElement3.AppendChild(newChild);
-            xmlDocument.ChildNodes[1].AppendChild(xmlElement3);
-            System.Xml.XmlElement xmlElement4 = xmlDocument.CreateElement("", "interval", "");
-            newChild = xmlDocument.CreateTextNode(rcCfg.Interval.ToString());
-            xmlElement4.AppendChild(newChild);
-            xmlDocument.ChildNodes[1].AppendChild(xmlElement4);
-            System.Xml.XmlElement xmlElement5 = xmlDocument.CreateElement("", "probeType", "");
-            newChild = xmlDocument.CreateTextNode(rcCfg.ProbeType.ToString());
-            xmlElement5.AppendChild(newChild);
-            xmlDocument.ChildNodes[1].AppendChild(xmlElement5);
-            System.Xml.XmlElement xmlElement6 = xmlDocument.CreateElement("", "passwordAllow", "");
-            newChild = xmlDocument.CreateTextNode(rcCfg.PasswordAllow.ToString());
-            xmlElement6.AppendChild(newChild);
-            xmlDocument.ChildNodes[1].AppendChild(xmlElement6);
-            System.Xml.XmlElement xmlElement7 = xmlDocument.CreateElement("", "password", "");
-            newChild = xmlDocument.CreateTextNode(rcCfg.Password);
-            xmlElement7.AppendChild(newChild);
-            xmlDocument.ChildNodes[1].AppendChild(xmlElement7);
-            System.Xml.XmlElement xmlElement8 = xmlDocument.CreateElement("", "startMode", "");
-            newChild = xmlDocument.CreateTextNode(rcCfg.StartMode.ToString());
-            xmlElement8.AppendChild(newChild);
-            xmlDocument.ChildNodes[1].AppendChild(xmlElement8);
-            System.Xml.XmlElement newChild3 = xmlDocument.CreateElement("startDelay");
-            newChild = xmlDocument.CreateTextNode(rcCfg.StartDelay.ToString());
-            newChild3.AppendChild(newChild);
-            xmlDocument.ChildNodes[1].AppendChild(newChild3);
-            System.Xml.XmlElement xmlElement9 = xmlDocument.CreateElement("", "startTime", "");
-            newChild = xmlDocument.CreateTextNode(rcCfg.StartTime.ToString("yyyy-MM-dd HH:mm:ss"));
-            xmlElement9.AppendChild(newChild);
-            xmlDocument.ChildNodes[1].AppendChild(xmlElement9);
-            System.Xml.XmlElement xmlElement10 = xmlDocument.CreateElement("", "multipleStartAllow", "");
-            newChild = xmlDocument.CreateTextNode(rcCfg.MultipleStartAllow.ToString());
-            xmlElement10.AppendChild(newChild);
-            xmlDocument.ChildNodes[1].AppendChild(xmlElement10);
-            System.Xml.XmlElement xmlElement11 = xmlDocument.CreateElement("", "pauseAllow", "");
-            newChild = xmlDocument.CreateTextNode(rcCfg.PauseAllow.ToString());
-            xmlElement11.AppendChild(newChild);
-            xmlDocument.ChildNodes[1].AppendChild(xmlElement11);
-            System.Xml.XmlElement xmlElement12 = xmlDocument.CreateElement("", "temporaryPDF", "");
-            newChild = xmlDocument.CreateTextNode(rcCfg.TemporaryPDF.ToString());
-            xmlElement12.AppendChild(newChild);
-            xmlDocument.ChildNodes[1].AppendChild(xmlElement12);
-            System.Xml.XmlElement xmlElement13 = xmlDocument.CreateElement("", "timeZone", "");
-            newChild = xmlDocument.CreateTextNode(rcCfg.TimeZone);
-            xmlElement13.AppendChild(newChild);
-            xmlDocument.ChildNodes[1].AppendChild(xmlElement13);
-            System.Xml.XmlElement xmlElement14 = xmlDocument.CreateElement("", "displayTime", "");
-            newChild = xmlDocument.CreateTextNode(rcCfg.DisplayTime.ToString());
-            xmlElement14.AppendChild(newChild);
-            xmlDocument.ChildNodes[1].AppendChild(xmlElement14);
-            System.Xml.XmlElement xmlElement15 = xmlDocument.CreateElement("", "stopSet", "");
-            newChild = xmlDocument.CreateTextNode(rcCfg.StopSet.ToString());
-            xmlElement15.AppendChild(newChild);
-            xmlDocument.ChildNodes[1].AppendChild(xmlElement15);
-            System.Xml.XmlElement xmlElement16 = xmlDocument.CreateElement("", "temeratureUnit", "");
-            newChild = xmlDocument.CreateTextNode(rcCfg.TemeratureUnit);
-            xmlElement16.AppendChild(newChild);
-            xmlDocument.ChildNodes[1].AppendChild(xmlElement16);
-            System.Xml.XmlElement xmlElement17 = xmlDocument.CreateElement("", "regulate", "");
-            newChild = xmlDocument.CreateTextNode(rcCfg.Regulate);
-            xmlElement17.AppendChild(newChild);
-            xmlDocument.ChildNodes[1].AppendChild(xmlElement17);
-            System.Xml.XmlElement xmlElement18 = xmlDocument.CreateElement("", "alarmMode", "");
-            newChild = xmlDocument.CreateTextNode(rcCfg.AlarmMode.ToString());
-            xmlElement18.AppendChild(newChild);
-            xmlDocument.ChildNodes[1].AppendChild(xmlElement18);
-            System.Xml.XmlElement xmlElement19 = xmlDocument.CreateElement("", "alarmValueUp1", "");
-            newChild = xmlDocument.CreateTextNode(rcCfg.AlarmValueUp1);
-            xmlElement19.AppendChild(newChild);
-            xmlDocument.ChildNodes[1].AppendChild(xmlElement19);
-            System.Xml.XmlElement xmlElement20 = xmlDocument.CreateElement("", "alarmValueUp2", "");
-            newChild = xmlDocument.CreateTextNode(rcCfg.AlarmValueUp2);
-            xmlElement20.AppendChild(newChild);
-            xmlDocument.ChildNodes[1].AppendChild(xmlElement20);
-            System.Xml.XmlElement xmlElement21 = xmlDocument.CreateElement("", "alarmValueUp3", "");
-            newChild = xmlDocument.CreateTextNode(rcCfg.AlarmValueUp3);
-            xmlElement21.AppendChild(newChild);
-            xmlDocument.ChildNodes[1].AppendChild(xmlElement21);
-            System.Xml.XmlElement xmlElement22 = xmlDocument.CreateElement("", "alarmValueDown1", "");
-            newChild = xmlDocument.CreateTextNode(rcCfg.AlarmValueDown1);
-            xmlElement22.AppendChild(newChild);
-            xmlDocument.ChildNodes[1].AppendChild(xmlElement22);
-            System.Xml.XmlElement xmlElement23 = xmlDocument.CreateElement("", "alarmValueDown2", "");
-            newChild = xmlDocument.CreateTextNode(rcCfg.AlarmValueDown2);
-            xmlElement23.AppendChild(newChild);
-            xmlDocument.ChildNodes[1].AppendChild(xmlElement23);
-            System.Xml.XmlElement xmlElement24 = xmlDocument.CreateElement("", "alarmTypeUp1", "");
-            newChild = xmlDocument.CreateTextNode(rcCfg.AlarmTypeUp1.ToString());
-            xmlElement24.AppendChild(newChild);
-            xmlDocument.ChildNodes[1].AppendChild(xmlElement24);
-            System.Xml.XmlElement xmlElement25 = xmlDocument.CreateElement("", "alarmTypeUp2", "");
-            newChild = xmlDocument.CreateTextNode(rcCfg.AlarmTypeUp2.ToString());
-            xmlElement25.AppendChild(newChild);
-            xmlDocument.ChildNodes[1].AppendChild(xmlElement25);
-            System.Xml.XmlElement xmlElement26 = xmlDocument.CreateElement("", "alarmTypeUp3", "");
-            newChild = xmlDocument.CreateTextNode(rcCfg.AlarmTypeUp3.ToString());
-            xmlElement26.AppendChild(newChild);
-            xmlDocument.ChildNodes[1].AppendChild(xmlElement26);
-            System.Xml.XmlElement xmlElement27 = xmlDocument.CreateElement("", "alarmTypeDown1", "");
-            newChild = xmlDocument.CreateTextNode(rcCfg.AlarmTypeDown1.ToString());
-            xmlElement27.AppendChild(newChild);
-            xmlDocument.ChildNodes[1].AppendChild(xmlElement27);
-            System.Xml.XmlElement xmlElement28 = xmlDocument.CreateElement("", "alarmTypeDown2", "");
-            newChild = xmlDocument.CreateTextNode(rcCfg.AlarmTypeDown2.ToString());
-            xmlElement28.AppendChild(newChild);
-            xmlDocument.ChildNodes[1].AppendChild(xmlElement28);
-            System.Xml.XmlElement xmlElement29 = xmlDocument.CreateElement("", "alarmDelayUp1", "");
-            newChild = xmlDocument.CreateTextNode(rcCfg.AlarmDelayUp1);
-            xmlElement29.AppendChild(newChild);
-            xmlDocument.ChildNodes[1].AppendChild(xmlElement29);
-            System.Xml.XmlElement xmlElement30 = xmlDocument.CreateElement("", "alarmDelayUp2", "");
-            newChild = xmlDocument.CreateTextNode(rcCfg.AlarmDelayUp2);
-            xmlElement30.AppendChild(newChild);
-            xmlDocument.ChildNodes[1].AppendChild(xmlElement30);
-            System.Xml.XmlElement xmlElement31 = xmlDocument.CreateElement("", "alarmDelayUp3", "");
-            newChild = xmlDocument.CreateTextNode(rcCfg.AlarmDelayUp3);
-            xmlElement31.AppendChild(newChild);
-            xmlDocument.ChildNodes[1].AppendChild(xmlElement31);
-            System.Xml.XmlElement xmlElement32 = xmlDocument.CreateElement("", "alarmDelayDown1", "");
-            newChild = xmlDocument.CreateTextNode(rcCfg.AlarmDelayDown1);
-            xmlElement32.AppendChild(newChild);
-            xmlDocument.ChildNodes[1].AppendChild(xmlElement32);
-            System.Xml.XmlElement xmlElement33 = xmlDocument.CreateElement("", "alarmDelayDown2", "");
-            newChild = xmlDocument.CreateTextNode(rcCfg.AlarmDelayDown2);
-            xmlElement33.AppendChild(newChild);
-            xmlDocument.ChildNodes[1].AppendChild(xmlElement33);
-            System.Xml.XmlElement xmlElement34 = xmlDocument.CreateElement("", "alarmCheckH1", "");
-            newChild = xmlDocument.CreateTextNode(rcCfg.AlarmCheckH1);
-            xmlElement34.AppendChild(newChild);
-            xmlDocument.ChildNodes[1].AppendChild(xmlElement34);
-            System.Xml.XmlElement xmlElement35 = xmlDocument.CreateElement("", "alarmCheckH2", "");
-            newChild = xmlDocument.CreateTextNode(rcCfg.AlarmCheckH2);
-            xmlElement35.AppendChild(newChild);
-            xmlDocument.ChildNodes[1].AppendChild(xmlElement35);
-            System.Xml.XmlElement xmlElement36 = xmlDocument.CreateElement("", "alarmCheckH3", "");
-            newChild = xmlDocument.CreateTextNode(rcCfg.AlarmCheckH3);
-            xmlElement36.AppendChild(newChild);
-            xmlDocument.ChildNodes[1].AppendChild(xmlElement36);
-            System.Xml.XmlElement xmlElement37 = xmlDocument.CreateElement("", "alarmCheckL1", "");
-            newChild = xmlDocument.CreateTextNode(rcCfg.AlarmCheckL1);
-            xmlElement37.AppendChild(newChild);
-            xmlDocument.ChildNodes[1].AppendChild(xmlElement37);
-            System.Xml.XmlElement xmlElement38 = xmlDocument.CreateElement("", "alarmCheckL2", "");
-            newChild = xmlDocument.CreateTextNode(rcCfg.AlarmCheckL2);
-            xmlElement38.AppendChild(newChild);
-            xmlDocument.ChildNodes[1].AppendChild(xmlElement38);
-            System.Xml.XmlElement xmlElement39 = xmlDocument.CreateElement("", "pdfLanguage", "");
-            newChild = xmlDocument.CreateTextNode(rcCfg.PdfLanguage.ToString());
-            xmlElement39.AppendChild(newChild);
-            xmlDocument.ChildNodes[1].AppendChild(xmlElement39);
+            System.Xml.XmlText text;
+            System.Xml.XmlNode declaration = xmlDocument.CreateXmlDeclaration("1.0", "gb2312", null);
+            xmlDocument.AppendChild(declaration);
+            System.Xml.XmlElement parameterElement = xmlDocument.CreateElement("Parameter");
+            text = xmlDocument.CreateTextNode("");
+            parameterElement.AppendChild(text);
+            xmlDocument.AppendChild(parameterElement);
+            System.Xml.XmlElement travelIDElement = xmlDocument.CreateElement("", "travelID", "");
+            text = xmlDocument.CreateTextNode(rcCfg.TravelID);
+            travelIDElement.AppendChild(text);
+            xmlDocument.ChildNodes[1].AppendChild(travelIDElement);
+            System.Xml.XmlElement travelDSCElement = xmlDocument.CreateElement("", "travelDSC", "");
+            text = xmlDocument.CreateTextNode(rcCfg.TravelDSC);
+            travelDSCElement.AppendChild(text);
+            xmlDocument.ChildNodes[1].AppendChild(travelDSCElement);
+            System.Xml.XmlElement intervalElement = xmlDocument.CreateElement("", "interval", "");
+            text = xmlDocument.CreateTextNode(rcCfg.Interval.ToString());
+            intervalElement.AppendChild(text);
+            xmlDocument.ChildNodes[1].AppendChild(intervalElement);
+            System.Xml.XmlElement probeTypeElement = xmlDocument.CreateElement("", "probeType", "");
+            text = xmlDocument.CreateTextNode(rcCfg.ProbeType.ToString());
+            probeTypeElement.AppendChild(text);
+            xmlDocument.ChildNodes[1].AppendChild(probeTypeElement);
+            System.Xml.XmlElement passwordAllowElement = xmlDocument.CreateElement("", "passwordAllow", "");
+            text = xmlDocument.CreateTextNode(rcCfg.PasswordAllow.ToString());
+            passwordAllowElement.AppendChild(text);
+            xmlDocument.ChildNodes[1].AppendChild(passwordAllowElement);
+            System.Xml.XmlElement passwordElement = xmlDocument.CreateElement("", "password", "");
+            text = xmlDocument.CreateTextNode(rcCfg.Password);
+            passwordElement.AppendChild(text);
+            xmlDocument.ChildNodes[1].AppendChild(passwordElement);
+            System.Xml.XmlElement startModeElement = xmlDocument.CreateElement("", "startMode", "");
+            text = xmlDocument.CreateTextNode(rcCfg.StartMode.ToString());
+            startModeElement.AppendChild(text);
+            xmlDocument.ChildNodes[1].AppendChild(startModeElement);
+            System.Xml.XmlElement startDelayElement = xmlDocument.CreateElement("startDelay");
+            text = xmlDocument.CreateTextNode(rcCfg.StartDelay.ToString());
+            startDelayElement.AppendChild(text);
+            xmlDocument.ChildNodes[1].AppendChild(startDelayElement);
+            System.Xml.XmlElement startTimeElement = xmlDocument.CreateElement("", "startTime", "");
+            text = xmlDocument.CreateTextNode(rcCfg.StartTime.ToString("yyyy-MM-dd HH:mm:ss"));
+            startTimeElement.AppendChild(text);
+            xmlDocument.ChildNodes[1].AppendChild(startTimeElement);
+            System.Xml.XmlElement multipleStartAllowElement = xmlDocument.CreateElement("", "multipleStartAllow", "");
+            text = xmlDocument.CreateTextNode(rcCfg.MultipleStartAllow.ToString());
+            multipleStartAllowElement.AppendChild(text);
+            xmlDocument.ChildNodes[1].AppendChild(multipleStartAllowElement);
+            System.Xml.XmlElement pauseAllowElement = xmlDocument.CreateElement("", "pauseAllow", "");
+            text = xmlDocument.CreateTextNode(rcCfg.PauseAllow.ToString());
+            pauseAllowElement.AppendChild(text);
+            xmlDocument.ChildNodes[1].AppendChild(pauseAllowElement);
+            System.Xml.XmlElement temporaryPDFElement = xmlDocument.CreateElement("", "temporaryPDF", "");
+            text = xmlDocument.CreateTextNode(rcCfg.TemporaryPDF.ToString());
+            temporaryPDFElement.AppendChild(text);
+            xmlDocument.ChildNodes[1].AppendChild(temporaryPDFElement);
+            System.Xml.XmlElement timeZoneElement = xmlDocument.CreateElement("", "timeZone", "");
+            text = xmlDocument.CreateTextNode(rcCfg.TimeZone);
+            timeZoneElement.AppendChild(text);
+            xmlDocument.ChildNodes[1].AppendChild(timeZoneElement);
+            System.Xml.XmlElement displayTimeElement = xmlDocument.CreateElement("", "displayTime", "");
+            text = xmlDocument.CreateTextNode(rcCfg.DisplayTime.ToString());
+            displayTimeElement.AppendChild(text);
+            xmlDocument.ChildNodes[1].AppendChild(displayTimeElement);
+            System.Xml.XmlElement stopSetElement = xmlDocument.CreateElement("", "stopSet", "");
+            text = xmlDocument.CreateTextNode(rcCfg.StopSet.ToString());
+            stopSetElement.AppendChild(text);
+            xmlDocument.ChildNodes[1].AppendChild(stopSetElement);
+            System.Xml.XmlElement temeratureUnitElement = xmlDocument.CreateElement("", "temeratureUnit", "");
+            text = xmlDocument.CreateTextNode(rcCfg.TemeratureUnit);
+            temeratureUnitElement.AppendChild(text);
+            xmlDocument.ChildNodes[1].AppendChild(temeratureUnitElement);
+            System.Xml.XmlElement regulateElement = xmlDocument.CreateElement("", "regulate", "");
+            text = xmlDocument.CreateTextNode(rcCfg.Regulate);
+            regulateElement.AppendChild(text);
+            xmlDocument.ChildNodes[1].AppendChild(regulateElement);
+            System.Xml.XmlElement alarmModeElement = xmlDocument.CreateElement("", "alarmMode", "");
+            text = xmlDocument.CreateTextNode(rcCfg.AlarmMode.ToString());
+            alarmModeElement.AppendChild(text);
+            xmlDocument.ChildNodes[1].AppendChild(alarmModeElement);
+            System.Xml.XmlElement alarmValueUp1Element = xmlDocument.CreateElement("", "alarmValueUp1", "");
+            text = xmlDocument.CreateTextNode(rcCfg.AlarmValueUp1);
+            alarmValueUp1Element.AppendChild(text);
+            xmlDocument.ChildNodes[1].AppendChild(alarmValueUp1Element);
+            System.Xml.XmlElement alarmValueUp2Element = xmlDocument.CreateElement("", "alarmValueUp2", "");
+            text = xmlDocument.CreateTextNode(rcCfg.AlarmValueUp2);
+            alarmValueUp2Element.AppendChild(text);
+            xmlDocument.ChildNodes[1].AppendChild(alarmValueUp2Element);
+            System.Xml.XmlElement alarmValueUp3Element = xmlDocument.CreateElement("", "alarmValueUp3", "");
+            text = xmlDocument.CreateTextNode(rcCfg.AlarmValueUp3);
+            alarmValueUp3Element.AppendChild(text);
+            xmlDocument.ChildNodes[1].AppendChild(alarmValueUp3Element);
+            System.Xml.XmlElement alarmValueDown1Element = xmlDocument.CreateElement("", "alarmValueDown1", "");
+            text = xmlDocument.CreateTextNode(rcCfg.AlarmValueDown1);
+            alarmValueDown1Element.AppendChild(text);
+            xmlDocument.ChildNodes[1].AppendChild(alarmValueDown1Element);
+            System.Xml.XmlElement alarmValueDown2Element = xmlDocument.CreateElement("", "alarmValueDown2", "");
+            text = xmlDocument.CreateTextNode(rcCfg.AlarmValueDown2);
+            alarmValueDown2Element.AppendChild(text);
+            xmlDocument.ChildNodes[1].AppendChild(alarmValueDown2Element);
+            System.Xml.XmlElement alarmTypeUp1Element = xmlDocument.CreateElement("", "alarmTypeUp1", "");
+            text = xmlDocument.CreateTextNode(rcCfg.AlarmTypeUp1.ToString());
+            alarmTypeUp1Element.AppendChild(text);
+            xmlDocument.ChildNodes[1].AppendChild(alarmTypeUp1Element);
+            System.Xml.XmlElement alarmTypeUp2Element = xmlDocument.CreateElement("", "alarmTypeUp2", "");
+            text = xmlDocument.CreateTextNode(rcCfg.AlarmTypeUp2.ToString());
+            alarmTypeUp2Element.AppendChild(text);
+            xmlDocument.ChildNodes[1].AppendChild(alarmTypeUp2Element);
+            System.Xml.XmlElement alarmTypeUp3Element = xmlDocument.CreateElement("", "alarmTypeUp3", "");
+            text = xmlDocument.CreateTextNode(rcCfg.AlarmTypeUp3.ToString());
+            alarmTypeUp3Element.AppendChild(text);
+            xmlDocument.ChildNodes[1].AppendChild(alarmTypeUp3Element);
+            System.Xml.XmlElement alarmTypeDown1Element = xmlDocument.CreateElement("", "alarmTypeDown1", "");
+            text = xmlDocument.CreateTextNode(rcCfg.AlarmTypeDown1.ToString());
+            alarmTypeDown1Element.AppendChild(text);
+            xmlDocument.ChildNodes[1].AppendChild(alarmTypeDown1Element);
+            System.Xml.XmlElement alarmTypeDown2Element = xmlDocument.CreateElement("", "alarmTypeDown2", "");
+            text = xmlDocument.CreateTextNode(rcCfg.AlarmTypeDown2.ToString());
+            alarmTypeDown2Element.AppendChild(text);
+            xmlDocument.ChildNodes[1].AppendChild(alarmTypeDown2Element);
+            System.Xml.XmlElement alarmDelayUp1Element = xmlDocument.CreateElement("", "alarmDelayUp1", "");
+            text = xmlDocument.CreateTextNode(rcCfg.AlarmDelayUp1);
+            alarmDelayUp1Element.AppendChild(text);
+            xmlDocument.ChildNodes[1].AppendChild(alarmDelayUp1Element);
+            System.Xml.XmlElement alarmDelayUp2Element = xmlDocument.CreateElement("", "alarmDelayUp2", "");
+            text = xmlDocument.CreateTextNode(rcCfg.AlarmDelayUp2);
+            alarmDelayUp2Element.AppendChild(text);
+            xmlDocument.ChildNodes[1].AppendChild(alarmDelayUp2Element);
+            System.Xml.XmlElement alarmDelayUp3Element = xmlDocument.CreateElement("", "alarmDelayUp3", "");
+            text = xmlDocument.CreateTextNode(rcCfg.AlarmDelayUp3);
+            alarmDelayUp3Element.AppendChild(text);
+            xmlDocument.ChildNodes[1].AppendChild(alarmDelayUp3Element);
+            System.Xml.XmlElement alarmDelayDown1Element = xmlDocument.CreateElement("", "alarmDelayDown1", "");
+            text = xmlDocument.CreateTextNode(rcCfg.AlarmDelayDown1);
+            alarmDelayDown1Element.AppendChild(text);
+            xmlDocument.ChildNodes[1].AppendChild(alarmDelayDown1Element);
+            System.Xml.XmlElement alarmDelayDown2Element = xmlDocument.CreateElement("", "alarmDelayDown2", "");
+            text = xmlDocument.CreateTextNode(rcCfg.AlarmDelayDown2);
+            alarmDelayDown2Element.AppendChild(text);
+            xmlDocument.ChildNodes[1].AppendChild(alarmDelayDown2Element);
+            System.Xml.XmlElement alarmCheckH1Element = xmlDocument.CreateElement("", "alarmCheckH1", "");
+            text = xmlDocument.CreateTextNode(rcCfg.AlarmCheckH1);
+            alarmCheckH1Element.AppendChild(text);
+            xmlDocument.ChildNodes[1].AppendChild(alarmCheckH1Element);
+            System.Xml.XmlElement alarmCheckH2Element = xmlDocument.CreateElement("", "alarmCheckH2", "");
+            text = xmlDocument.CreateTextNode(rcCfg.AlarmCheckH2);
+            alarmCheckH2Element.AppendChild(text);
+            xmlDocument.ChildNodes[1].AppendChild(alarmCheckH2Element);
+            System.Xml.XmlElement alarmCheckH3Element = xmlDocument.CreateElement("", "alarmCheckH3", "");
+            text = xmlDocument.CreateTextNode(rcCfg.AlarmCheckH3);
+            alarmCheckH3Element.AppendChild(text);
+            xmlDocument.ChildNodes[1].AppendChild(alarmCheckH3Element);
+            System.Xml.XmlElement alarmCheckL1Element = xmlDocument.CreateElement("", "alarmCheckL1", "");
+            text = xmlDocument.CreateTextNode(rcCfg.AlarmCheckL1);
+            alarmCheckL1Element.AppendChild(text);
+            xmlDocument.ChildNodes[1].AppendChild(alarmCheckL1Element);
+            System.Xml.XmlElement alarmCheckL2Element = xmlDocument.CreateElement("", "alarmCheckL2", "");
+            text = xmlDocument.CreateTextNode(rcCfg.AlarmCheckL2);
+            alarmCheckL2Element.AppendChild(text);
+            xmlDocument.ChildNodes[1].AppendChild(alarmCheckL2Element);
+            System.Xml.XmlElement pdfLanguageElement = xmlDocument.CreateElement("", "pdfLanguage", "");
+            text = xmlDocument.CreateTextNode(rcCfg.PdfLanguage.ToString());
+            pdfLanguageElement.AppendChild(text);
+            xmlDocument.ChildNodes[1].AppendChild(pdfLanguageElement);
             return xmlDocument.InnerXml;
         }
 
@@ -608,10 +608,10 @@ namespace RC
             RcCfg result2;
             try
             {
-                StreamReader streamReader = new StreamReader(path, Encoding.GetEncoding("gb2312"));
-                char[] data = streamReader.ReadToEnd().ToCharArray();
+                StreamReader reader = new StreamReader(path, Encoding.GetEncoding("gb2312"));
+                char[] data = reader.ReadToEnd().ToCharArray();
                 string xmlStr = this.TextDecrypt(data, "ecfg");
-                streamReader.Close();
+                reader.Close();
                 result = this.newRcCfg(xmlStr);
                 result2 = result;
             }
@@ -631,201 +631,201 @@ namespace RC
                 System.Xml.XmlDocument xmlDocument = new System.Xml.XmlDocument();
                 xmlDocument.XmlResolver = null;
                 xmlDocument.LoadXml(xmlStr);
-                System.Xml.XmlNode xmlNode = xmlDocument.SelectSingleNode("Parameter");
-                System.Xml.XmlNode xmlNode2 = xmlDocument.SelectSingleNode("//travelID ");
-                if (xmlNode2 != null)
+                System.Xml.XmlNode parameterNode = xmlDocument.SelectSingleNode("Parameter");
+                System.Xml.XmlNode travelIDNode = xmlDocument.SelectSingleNode("//travelID ");
+                if (travelIDNode != null)
                 {
-                    result.TravelID = xmlNode2.InnerText;
+                    result.TravelID = travelIDNode.InnerText;
                 }
-                System.Xml.XmlNode xmlNode3 = xmlDocument.SelectSingleNode("//travelDSC ");
-                if (xmlNode3 != null)
+                System.Xml.XmlNode travelDSCNode = xmlDocument.SelectSingleNode("//travelDSC ");
+                if (travelDSCNode != null)
                 {
-                    result.TravelDSC = xmlNode3.InnerText;
+                    result.TravelDSC = travelDSCNode.InnerText;
                 }
-                System.Xml.XmlNode xmlNode4 = xmlDocument.SelectSingleNode("//interval");
-                if (xmlNode4 != null)
+                System.Xml.XmlNode intervalNode = xmlDocument.SelectSingleNode("//interval");
+                if (intervalNode != null)
                 {
-                    result.Interval = xmlNode4.InnerText;
+                    result.Interval = intervalNode.InnerText;
                 }
-                System.Xml.XmlNode xmlNode5 = xmlDocument.SelectSingleNode("//probeType");
-                if (xmlNode5 != null)
+                System.Xml.XmlNode probeTypeNode = xmlDocument.SelectSingleNode("//probeType");
+                if (probeTypeNode != null)
                 {
-                    result.ProbeType = Convert.ToInt32(xmlNode5.InnerText);
+                    result.ProbeType = Convert.ToInt32(probeTypeNode.InnerText);
                 }
-                System.Xml.XmlNode xmlNode6 = xmlDocument.SelectSingleNode("//passwordAllow");
-                if (xmlNode6 != null)
+                System.Xml.XmlNode passwordAllowNode = xmlDocument.SelectSingleNode("//passwordAllow");
+                if (passwordAllowNode != null)
                 {
-                    result.PasswordAllow = Convert.ToInt32(xmlNode6.InnerText);
+                    result.PasswordAllow = Convert.ToInt32(passwordAllowNode.InnerText);
                 }
-                System.Xml.XmlNode xmlNode7 = xmlDocument.SelectSingleNode("//password");
-                if (xmlNode7 != null)
+                System.Xml.XmlNode passwordNode = xmlDocument.SelectSingleNode("//password");
+                if (passwordNode != null)
                 {
-                    result.Password = xmlNode7.InnerText;
+                    result.Password = passwordNode.InnerText;
                 }
-                System.Xml.XmlNode xmlNode8 = xmlDocument.SelectSingleNode("//startMode");
-                if (xmlNode8 != null)
+                System.Xml.XmlNode startModeNode = xmlDocument.SelectSingleNode("//startMode");
+                if (startModeNode != null)
                 {
-                    result.StartMode = Convert.ToInt32(xmlNode8.InnerText);
+                    result.StartMode = Convert.ToInt32(startModeNode.InnerText);
                 }
-                System.Xml.XmlNode xmlNode9 = xmlDocument.SelectSingleNode("//startDelay");
-                if (xmlNode9 != null)
+                System.Xml.XmlNode startDelayNode = xmlDocument.SelectSingleNode("//startDelay");
+                if (startDelayNode != null)
                 {
-                    result.StartDelay = xmlNode9.InnerText;
+                    result.StartDelay = startDelayNode.InnerText;
                 }
-                System.Xml.XmlNode xmlNode10 = xmlDocument.SelectSingleNode("//startTime");
-                if (xmlNode10 != null)
+                System.Xml.XmlNode startTimeNode = xmlDocument.SelectSingleNode("//startTime");
+                if (startTimeNode != null)
                 {
-                    result.StartTime = Convert.ToDateTime(xmlNode10.InnerText);
+                    result.StartTime = Convert.ToDateTime(startTimeNode.InnerText);
                 }
-                System.Xml.XmlNode xmlNode11 = xmlDocument.SelectSingleNode("//multipleStartAllow");
-                if (xmlNode11 != null)
+                System.Xml.XmlNode multipleStartAllowNode = xmlDocument.SelectSingleNode("//multipleStartAllow");
+                if (multipleStartAllowNode != null)
                 {
-                    result.MultipleStartAllow = Convert.ToInt32(xmlNode11.InnerText);
+                    result.MultipleStartAllow = Convert.ToInt32(multipleStartAllowNode.InnerText);
                 }
-                System.Xml.XmlNode xmlNode12 = xmlDocument.SelectSingleNode("//pauseAllow");
-                if (xmlNode12 != null)
+                System.Xml.XmlNode pauseAllowNode = xmlDocument.SelectSingleNode("//pauseAllow");
+                if (pauseAllowNode != null)
                 {
-                    result.PauseAllow = Convert.ToInt32(xmlNode12.InnerText);
+                    result.PauseAllow = Convert.ToInt32(pauseAllowNode.InnerText);
                 }
-                System.Xml.XmlNode xmlNode13 = xmlDocument.SelectSingleNode("//temporaryPDF");
-                if (xmlNode13 != null)
+                System.Xml.XmlNode temporaryPDFNode = xmlDocument.SelectSingleNode("//temporaryPDF");
+                if (temporaryPDFNode != null)
                 {
-                    result.TemporaryPDF = Convert.ToInt32(xmlNode13.InnerText);
+                    result.TemporaryPDF = Convert.ToInt32(temporaryPDFNode.InnerText);
                 }
-                System.Xml.XmlNode xmlNode14 = xmlDocument.SelectSingleNode("//timeZone");
-                if (xmlNode14 != null)
+                System.Xml.XmlNode timeZoneNode = xmlDocument.SelectSingleNode("//timeZone");
+                if (timeZoneNode != null)
                 {
-                    result.TimeZone = xmlNode14.InnerText;
+                    result.TimeZone = timeZoneNode.InnerText;
                 }
-                System.Xml.XmlNode xmlNode15 = xmlDocument.SelectSingleNode("//displayTime");
-                if (xmlNode15 != null)
+                System.Xml.XmlNode displayTimeNode = xmlDocument.SelectSingleNode("//displayTime");
+                if (displayTimeNode != null)
                 {
-                    result.DisplayTime = Convert.ToInt32(xmlNode15.InnerText);
+                    result.DisplayTime = Convert.ToInt32(displayTimeNode.InnerText);
                 }
-                System.Xml.XmlNode xmlNode16 = xmlDocument.SelectSingleNode("//stopSet");
-                if (xmlNode16 != null)
+                System.Xml.XmlNode stopSetNode = xmlDocument.SelectSingleNode("//stopSet");
+                if (stopSetNode != null)
                 {
-                    result.StopSet = Convert.ToInt32(xmlNode16.InnerText);
+                    result.StopSet = Convert.ToInt32(stopSetNode.InnerText);
                 }
-                System.Xml.XmlNode xmlNode17 = xmlDocument.SelectSingleNode("//temeratureUnit");
-                if (xmlNode17 != null)
+                System.Xml.XmlNode temeratureUnitNode = xmlDocument.SelectSingleNode("//temeratureUnit");
+                if (temeratureUnitNode != null)
                 {
-                    result.TemeratureUnit = xmlNode17.InnerText;
+                    result.TemeratureUnit = temeratureUnitNode.InnerText;
                 }
-                System.Xml.XmlNode xmlNode18 = xmlDocument.SelectSingleNode("//regulate");
-                if (xmlNode18 != null)
+                System.Xml.XmlNode regulateNode = xmlDocument.SelectSingleNode("//regulate");
+                if (regulateNode != null)
                 {
-                    result.Regulate = xmlNode18.InnerText;
+                    result.Regulate = regulateNode.InnerText;
                 }
-                System.Xml.XmlNode xmlNode19 = xmlDocument.SelectSingleNode("//alarmMode");
-                if (xmlNode19 != null)
+                System.Xml.XmlNode alarmModeNode = xmlDocument.SelectSingleNode("//alarmMode");
+                if (alarmModeNode != null)
                 {
-                    result.AlarmMode = Convert.ToInt32(xmlNode19.InnerText);
+                    result.AlarmMode = Convert.ToInt32(alarmModeNode.InnerText);
                 }
-                System.Xml.XmlNode xmlNode20 = xmlDocument.SelectSingleNode("//alarmValueUp1");
-                if (xmlNode20 != null)
+                System.Xml.XmlNode alarmValueUp1Node = xmlDocument.SelectSingleNode("//alarmValueUp1");
+                if (alarmValueUp1Node != null)
                 {
-                    result.AlarmValueUp1 = xmlNode20.InnerText;
+                    result.AlarmValueUp1 = alarmValueUp1Node.InnerText;
                 }
-                System.Xml.XmlNode xmlNode21 = xmlDocument.SelectSingleNode("//alarmValueUp2 ");
-                if (xmlNode21 != null)
+                System.Xml.XmlNode alarmValueUp2Node = xmlDocument.SelectSingleNode("//alarmValueUp2 ");
+                if (alarmValueUp2Node != null)
                 {
-                    result.AlarmValueUp2 = xmlNode21.InnerText;
+                    result.AlarmValueUp2 = alarmValueUp2Node.InnerText;
                 }
-                System.Xml.XmlNode xmlNode22 = xmlDocument.SelectSingleNode("//alarmValueUp3");
-                if (xmlNode22 != null)
+                System.Xml.XmlNode alarmValueUp3Node = xmlDocument.SelectSingleNode("//alarmValueUp3");
+                if (alarmValueUp3Node != null)
                 {
-                    result.AlarmValueUp3 = xmlNode22.InnerText;
+                    result.AlarmValueUp3 = alarmValueUp3Node.InnerText;
                 }
-                System.Xml.XmlNode xmlNode23 = xmlDocument.SelectSingleNode("//alarmValueDown1");
-                if (xmlNode23 != null)
+                System.Xml.XmlNode alarmValueDown1Node = xmlDocument.SelectSingleNode("//alarmValueDown1");
+                if (alarmValueDown1Node != null)
                 {
-                    result.AlarmValueDown1 = xmlNode23.InnerText;
+                    result.AlarmValueDown1 = alarmValueDown1Node.InnerText;
                 }
-                System.Xml.XmlNode xmlNode24 = xmlDocument.SelectSingleNode("//alarmValueDown2");
-                if (xmlNode24 != null)
+                System.Xml.XmlNode alarmValueDown2Node = xmlDocument.SelectSingleNode("//alarmValueDown2");
+                if (alarmValueDown2Node != null)
                 {
-                    result.AlarmValueDown2 = xmlNode24.InnerText;
+                    result.AlarmValueDown2 = alarmValueDown2Node.InnerText;
                 }
-                System.Xml.XmlNode xmlNode25 = xmlDocument.SelectSingleNode("//alarmTypeUp1");
-                if (xmlNode25 != null)
+                System.Xml.XmlNode alarmTypeUp1Node = xmlDocument.SelectSingleNode("//alarmTypeUp1");
+                if (alarmTypeUp1Node != null)
                 {
-                    result.AlarmTypeUp1 = Convert.ToInt32(xmlNode25.InnerText);
+                    result.AlarmTypeUp1 = Convert.ToInt32(alarmTypeUp1Node.InnerText);
                 }
-                System.Xml.XmlNode xmlNode26 = xmlDocument.SelectSingleNode("//alarmTypeUp2");
-                if (xmlNode26 != null)
+                System.Xml.XmlNode alarmTypeUp2Node = xmlDocument.SelectSingleNode("//alarmTypeUp2");
+                if (alarmTypeUp2Node != null)
                 {
-                    result.AlarmTypeUp2 = Convert.ToInt32(xmlNode26.InnerText);
+                    result.AlarmTypeUp2 = Convert.ToInt32(alarmTypeUp2Node.InnerText);
                 }
-                System.Xml.XmlNode xmlNode27 = xmlDocument.SelectSingleNode("//alarmTypeUp3");
-                if (xmlNode27 != null)
+                System.Xml.XmlNode alarmTypeUp3Node = xmlDocument.SelectSingleNode("//alarmTypeUp3");
+                if (alarmTypeUp3Node != null)
                 {
-                    result.AlarmTypeUp3 = Convert.ToInt32(xmlNode27.InnerText);
+                    result.AlarmTypeUp3 = Convert.ToInt32(alarmTypeUp3Node.InnerText);
                 }
-                System.Xml.XmlNode xmlNode28 = xmlDocument.SelectSingleNode("//alarmTypeDown1");
-                if (xmlNode28 != null)
+                System.Xml.XmlNode alarmTypeDown1Node = xmlDocument.SelectSingleNode("//alarmTypeDown1");
+                if (alarmTypeDown1Node != null)
                 {
-                    result.AlarmTypeDown1 = Convert.ToInt32(xmlNode28.InnerText);
+                    result.AlarmTypeDown1 = Convert.ToInt32(alarmTypeDown1Node.InnerText);
                 }
-                System.Xml.XmlNode xmlNode29 = xmlDocument.SelectSingleNode("//alarmTypeDown2");
-                if (xmlNode29 != null)
+                System.Xml.XmlNode alarmTypeDown2Node = xmlDocument.SelectSingleNode("//alarmTypeDown2");
+                if (alarmTypeDown2Node != null)
                 {
-                    result.AlarmTypeDown2 = Convert.ToInt32(xmlNode29.InnerText);
+                    result.AlarmTypeDown2 = Convert.ToInt32(alarmTypeDown2Node.InnerText);
                 }
-                System.Xml.XmlNode xmlNode30 = xmlDocument.SelectSingleNode("//alarmDelayUp1");
-                if (xmlNode30 != null)
+                System.Xml.XmlNode alarmDelayUp1Node = xmlDocument.SelectSingleNode("//alarmDelayUp1");
+                if (alarmDelayUp1Node != null)
                 {
-                    result.AlarmDelayUp1 = xmlNode30.InnerText;
+                    result.AlarmDelayUp1 = alarmDelayUp1Node.InnerText;
                 }
-                System.Xml.XmlNode xmlNode31 = xmlDocument.SelectSingleNode("//alarmDelayUp2");
-                if (xmlNode31 != null)
+                System.Xml.XmlNode alarmDelayUp2Node = xmlDocument.SelectSingleNode("//alarmDelayUp2");
+                if (alarmDelayUp2Node != null)
                 {
-                    result.AlarmDelayUp2 = xmlNode31.InnerText;
+                    result.AlarmDelayUp2 = alarmDelayUp2Node.InnerText;
                 }
-                System.Xml.XmlNode xmlNode32 = xmlDocument.SelectSingleNode("//alarmDelayUp3");
-                if (xmlNode32 != null)
+                System.Xml.XmlNode alarmDelayUp3Node = xmlDocument.SelectSingleNode("//alarmDelayUp3");
+                if (alarmDelayUp3Node != null)
                 {
-                    result.AlarmDelayUp3 = xmlNode32.InnerText;
+                    result.AlarmDelayUp3 = alarmDelayUp3Node.InnerText;
                 }
-                System.Xml.XmlNode xmlNode33 = xmlDocument.SelectSingleNode("//alarmDelayDown1");
-                if (xmlNode33 != null)
+                System.Xml.XmlNode alarmDelayDown1Node = xmlDocument.SelectSingleNode("//alarmDelayDown1");
+                if (alarmDelayDown1Node != null)
                 {
-                    result.AlarmDelayDown1 = xmlNode33.InnerText;
+                    result.AlarmDelayDown1 = alarmDelayDown1Node.InnerText;
                 }
-                System.Xml.XmlNode xmlNode34 = xmlDocument.SelectSingleNode("//alarmDelayDown2");
-                if (xmlNode34 != null)
+                System.Xml.XmlNode alarmDelayDown2Node = xmlDocument.SelectSingleNode("//alarmDelayDown2");
+                if (alarmDelayDown2Node != null)
                 {
-                    result.AlarmDelayDown2 = xmlNode34.InnerText;
+                    result.AlarmDelayDown2 = alarmDelayDown2Node.InnerText;
                 }
-                System.Xml.XmlNode xmlNode35 = xmlDocument.SelectSingleNode("//alarmCheckH1");
-                if (xmlNode35 != null)
+                System.Xml.XmlNode alarmCheckH1Node = xmlDocument.SelectSingleNode("//alarmCheckH1");
+                if (alarmCheckH1Node != null)
                 {
-                    result.AlarmCheckH1 = xmlNode35.InnerText;
+                    result.AlarmCheckH1 = alarmCheckH1Node.InnerText;
                 }
-                System.Xml.XmlNode xmlNode36 = xmlDocument.SelectSingleNode("//alarmCheckH2");
-                if (xmlNode36 != null)
+                System.Xml.XmlNode alarmCheckH2Node = xmlDocument.SelectSingleNode("//alarmCheckH2");
+                if (alarmCheckH2Node != null)
                 {
-                    result.AlarmCheckH2 = xmlNode36.InnerText;
+                    result.AlarmCheckH2 = alarmCheckH2Node.InnerText;
                 }
-                System.Xml.XmlNode xmlNode37 = xmlDocument.SelectSingleNode("//alarmCheckH3");
-                if (xmlNode37 != null)
+                System.Xml.XmlNode alarmCheckH3Node = xmlDocument.SelectSingleNode("//alarmCheckH3");
+                if (alarmCheckH3Node != null)
                 {
-                    result.AlarmCheckH3 = xmlNode37.InnerText;
+                    result.AlarmCheckH3 = alarmCheckH3Node.InnerText;
                 }
-                System.Xml.XmlNode xmlNode38 = xmlDocument.SelectSingleNode("//alarmCheckL1");
-                if (xmlNode38 != null)
+                System.Xml.XmlNode alarmCheckL1Node = xmlDocument.SelectSingleNode("//alarmCheckL1");
+                if (alarmCheckL1Node != null)
                 {
-                    result.AlarmCheckL1 = xmlNode38.InnerText;
+                    result.AlarmCheckL1 = alarmCheckL1Node.InnerText;
                 }
-                System.Xml.XmlNode xmlNode39 = xmlDocument.SelectSingleNode("//alarmCheckL2");
-                if (xmlNode39 != null)
+                System.Xml.XmlNode alarmCheckL2Node = xmlDocument.SelectSingleNode("//alarmCheckL2");
+                if (alarmCheckL2Node != null)
                 {
-                    result.AlarmCheckL2 = xmlNode39.InnerText;
+                    result.AlarmCheckL2 = alarmCheckL2Node.InnerText;
                 }
-                System.Xml.XmlNode xmlNode40 = xmlDocument.SelectSingleNode("//pdfLanguage");
-                if (xmlNode40 != null)
+                System.Xml.XmlNode pdfLanguageNode = xmlDocument.SelectSingleNode("//pdfLanguage");
+                if (pdfLanguageNode != null)
                 {
-                    result.PdfLanguage = Convert.ToInt32(xmlNode40.InnerText);
+                    result.PdfLanguage = Convert.ToInt32(pdfLanguageNode.InnerText);
                 }
                 result2 = result;
             }
