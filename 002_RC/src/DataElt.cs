@@ -604,8 +604,7 @@ namespace RC
 
         public RcCfg decodeEcfg(string path)
         {
-            RcCfg result = new RcCfg();
-            RcCfg result2;
+            RcCfg result;
             try
             {
                 StreamReader reader = new StreamReader(path, Encoding.GetEncoding("gb2312"));
@@ -613,25 +612,22 @@ namespace RC
                 string xmlStr = this.TextDecrypt(data, "ecfg");
                 reader.Close();
                 result = this.newRcCfg(xmlStr);
-                result2 = result;
             }
             catch (Exception)
             {
-                result2 = null;
+                result = null;
             }
-            return result2;
+            return result;
         }
 
         private RcCfg newRcCfg(string xmlStr)
         {
             RcCfg result = new RcCfg();
-            RcCfg result2;
             try
             {
                 System.Xml.XmlDocument xmlDocument = new System.Xml.XmlDocument();
                 xmlDocument.XmlResolver = null;
                 xmlDocument.LoadXml(xmlStr);
-                System.Xml.XmlNode parameterNode = xmlDocument.SelectSingleNode("Parameter");
                 System.Xml.XmlNode travelIDNode = xmlDocument.SelectSingleNode("//travelID ");
                 if (travelIDNode != null)
                 {
@@ -827,13 +823,12 @@ namespace RC
                 {
                     result.PdfLanguage = Convert.ToInt32(pdfLanguageNode.InnerText);
                 }
-                result2 = result;
             }
             catch (Exception)
             {
-                result2 = null;
+                result = null;
             }
-            return result2;
+            return result;
         }
     }
 }
