@@ -269,11 +269,10 @@ namespace RC
             stopColumn.DataType = Type.GetType("System.Boolean");
             stopColumn.ColumnName = "Stop";
             dataTable.Columns.Add(stopColumn);
-            DataColumn[] columns = new DataColumn[]
+            dataTable.PrimaryKey = new DataColumn[]
             {
                 idColumn
             };
-            dataTable.PrimaryKey = columns;
             return dataTable;
         }
 
@@ -408,8 +407,7 @@ namespace RC
             {
                 chars[i] ^= key[i % key.Length];
             }
-            string result = new string(chars);
-            return result;
+            return new string(chars);
         }
 
         private string TextDecrypt(char[] data, string secretKey)
