@@ -683,8 +683,8 @@ namespace RC
                         float EachVTem = ((middle_Y_T + 40 * y_Interval_T) - (middle_Y_T - 40 * y_Interval_T)) / 7;
                         float EachVHum = ((middle_Y_H + 40 * y_Interval_H) - (middle_Y_H - 40 * y_Interval_H)) / 7;
 
-                        showT = (double)(middle_Y_T + 40 * y_Interval_T - EachVTem * i);
-                        showR = (double)(middle_Y_H + 40 * y_Interval_H - EachVHum * i);
+                        showT = middle_Y_T + 40 * y_Interval_T - EachVTem * i;
+                        showR = middle_Y_H + 40 * y_Interval_H - EachVHum * i;
                         if (showT >= 0)
                         {
                             graph_Frame.DrawString(showT.ToString("0.0"),
@@ -829,9 +829,9 @@ namespace RC
                                 //1. Draw time strip
                                 graph_Frame.DrawLine(Pens.Black, drawMark,
                                   (int)(pictureForm.Height * 0.9) + 5, drawMark, (int)(pictureForm.Height * 0.905) + 5);
-                                graph_Frame.DrawString(Convert.ToDateTime(xAxis_Time_Min.AddSeconds(i * xAxis_Interval_Min)).ToString(dateFormat), f, bulckp.Brush, drawMark - 30,
+                                graph_Frame.DrawString(xAxis_Time_Min.AddSeconds(i * xAxis_Interval_Min).ToString(dateFormat), f, bulckp.Brush, drawMark - 30,
                                     (int)(pictureForm.Height * 0.91) + 2, new StringFormat(StringFormatFlags.DisplayFormatControl));
-                                graph_Frame.DrawString(Convert.ToDateTime(xAxis_Time_Min.AddSeconds(i * xAxis_Interval_Min)).ToString(timeFormat), f, bulckp.Brush, drawMark - 30,
+                                graph_Frame.DrawString(xAxis_Time_Min.AddSeconds(i * xAxis_Interval_Min).ToString(timeFormat), f, bulckp.Brush, drawMark - 30,
                                        (int)(pictureForm.Height * 0.94) + 2, new StringFormat(StringFormatFlags.DisplayFormatControl));
                             }
                         }
@@ -873,8 +873,8 @@ namespace RC
                                 graph_Frame.DrawLine(Pens.Black, drawMark, (int)(pictureForm.Height * 0.9) + 5, drawMark, (int)(pictureForm.Height * 0.905) + 5);
                                 // Shifts the label left by an amount that grows with the digit
                                 // count, roughly centring the number on its tick.
-                                int showMarkX = xAxisValue(Convert.ToInt32(xAxis_ID_Min + i * xAxis_Interval_Min), drawMark);
-                                graph_Frame.DrawString(Convert.ToInt32(xAxis_ID_Min + i * xAxis_Interval_Min).ToString(), f, bulckp.Brush, showMarkX,
+                                int showMarkX = xAxisValue(xAxis_ID_Min + i * xAxis_Interval_Min, drawMark);
+                                graph_Frame.DrawString((xAxis_ID_Min + i * xAxis_Interval_Min).ToString(), f, bulckp.Brush, showMarkX,
                                     (int)(pictureForm.Height * 0.91) + 2, new StringFormat(StringFormatFlags.DisplayFormatControl));
                             }
                         }
@@ -1471,32 +1471,32 @@ namespace RC
                 // The combined view scales from trip 0 only. Other trips are not considered here.
                 if (curveShowType == 0)
                 {
-                    y_MaxV_T = (float)logPar[0].DT_MaxT;
-                    y_MinV_T = (float)logPar[0].DT_MinT;
-                    middle_Y_T = (float)((y_MaxV_T + y_MinV_T) / 2);
+                    y_MaxV_T = logPar[0].DT_MaxT;
+                    y_MinV_T = logPar[0].DT_MinT;
+                    middle_Y_T = (y_MaxV_T + y_MinV_T) / 2;
                     // The whole min-to-max range fills 80 percent of the height. Example: 10 to 30
                     // gives 0.25 per percent.
-                    y_Interval_T = (float)((y_MaxV_T - y_MinV_T) / 80);
+                    y_Interval_T = (y_MaxV_T - y_MinV_T) / 80;
 
                     y_MaxV_H = logPar[0].MaxH;
                     y_MinV_H = logPar[0].MinH;
-                    middle_Y_H = (float)((y_MaxV_H + y_MinV_H) / 2);
-                    y_Interval_H = (float)((y_MaxV_H - y_MinV_H) / 80);
+                    middle_Y_H = (y_MaxV_H + y_MinV_H) / 2;
+                    y_Interval_H = (y_MaxV_H - y_MinV_H) / 80;
 
                 }
                 else if (curveShowType == 1)
                 {
                     for (int i = 0; i < logPar.Count; i++)
                     {
-                        if (maxT < (float)logPar[i].DT_MaxT)
+                        if (maxT < logPar[i].DT_MaxT)
                         {
-                            maxT = (float)logPar[i].DT_MaxT;
+                            maxT = logPar[i].DT_MaxT;
                             statisticalMaxTimeT = logPar[i].DT_MaxVTime;
                             this.statisticalMaxSerialT = logPar[i].SerialNum + "_" + logPar[i].TravelNum;
                         }
-                        if (minT > (float)logPar[i].DT_MinT)
+                        if (minT > logPar[i].DT_MinT)
                         {
-                            minT = (float)logPar[i].DT_MinT;
+                            minT = logPar[i].DT_MinT;
                             statisticalMinTimeT = logPar[i].DT_MinVTime;
                             this.statisticalMinSerialT = logPar[i].SerialNum + "_" + logPar[i].TravelNum;
                         }
@@ -1508,8 +1508,8 @@ namespace RC
                     }
                     // Average of all valid samples over all trips, from their sums and counts.
                     statisticalAverageT = statisticTotalT / statisticCountSampleT;
-                    middle_Y_T = (float)((y_MaxV_T + y_MinV_T) / 2);
-                    y_Interval_T = (float)((y_MaxV_T - y_MinV_T) / 80);//1% to 3% can better reflect smoothness of the circuit
+                    middle_Y_T = (y_MaxV_T + y_MinV_T) / 2;
+                    y_Interval_T = (y_MaxV_T - y_MinV_T) / 80;//1% to 3% can better reflect smoothness of the circuit
                 }
                 else if (curveShowType == 2)
                 {
@@ -1531,8 +1531,8 @@ namespace RC
                     }
                     y_MaxV_H = maxT;
                     y_MinV_H = minT;
-                    middle_Y_H = (float)((y_MaxV_H + y_MinV_H) / 2);
-                    y_Interval_H = (float)((y_MaxV_H - y_MinV_H) / 80);//1% to 3% can better reflect smoothness of the circuit
+                    middle_Y_H = (y_MaxV_H + y_MinV_H) / 2;
+                    y_Interval_H = (y_MaxV_H - y_MinV_H) / 80;//1% to 3% can better reflect smoothness of the circuit
 
                 }
                 #region conpare
