@@ -1172,7 +1172,7 @@ namespace RC
                 (bool)(DT.Rows[0]["Pause"]))
             {
                 int firstIndex = 0;
-                float temX = 0;
+                float firstValue = 0;
                 for (int n = 0; n < DT.Rows.Count; n++)
                 {
                     // The strict comparisons here treat a value exactly at a limit as not valid.
@@ -1190,13 +1190,13 @@ namespace RC
                 if (Convert.ToSingle(DT.Rows[firstIndex][columnsName]) > limitUp |
                     Convert.ToSingle(DT.Rows[firstIndex][columnsName]) < limitDown | (bool)(DT.Rows[firstIndex]["Pause"]))
                 {
-                    temX = middle_Y;
+                    firstValue = middle_Y;
                 }
                 else
                 {
-                    temX = (float)DT.Rows[firstIndex][columnsName];                    
+                    firstValue = (float)DT.Rows[firstIndex][columnsName];                    
                 }
-                point_T.Y = (int)((50 + (middle_Y - temX) / y_Interval) * bmp_Curve.Height / 100);
+                point_T.Y = (int)((50 + (middle_Y - firstValue) / y_Interval) * bmp_Curve.Height / 100);
             }
             else
             {

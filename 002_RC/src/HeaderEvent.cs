@@ -42,19 +42,19 @@ namespace RC
                 over.LineTo(540, document.PageSize.Height - 20);
 
 
-                Phrase myText1 = new Phrase(Language.LNG_FileCreate + ": " + DateTime.Now.ToString(Communal.datetype + " " + Communal.timetype), font);
-                Phrase myText3 = new Phrase(headStr(writer.PageNumber), font);
+                Phrase createdText = new Phrase(Language.LNG_FileCreate + ": " + DateTime.Now.ToString(Communal.datetype + " " + Communal.timetype), font);
+                Phrase rangeText = new Phrase(headStr(writer.PageNumber), font);
 
                 //直行(document.Right - 63左邊文字,"textLeft" 內容,右邊起始位置,下邊起始高度,旋轉角度)
 
                 ColumnText.ShowTextAligned(over,
                     Element.ALIGN_RIGHT,
-                    myText1, document.Right - 63 + document.LeftMargin,
+                    createdText, document.Right - 63 + document.LeftMargin,
                     document.PageSize.Height - 19, 0);
 
                 ColumnText.ShowTextAligned(over,
                     Element.ALIGN_LEFT,
-                    myText3, document.Left + 50 + document.LeftMargin,
+                    rangeText, document.Left + 50 + document.LeftMargin,
                     document.PageSize.Height - 19, 0);
             }
             // Stroke runs even on page 1, where no path was drawn.
@@ -75,16 +75,16 @@ namespace RC
             under.Stroke();
             under.RestoreState();
 
-            Phrase myText = new Phrase("", font);
-            Phrase myText11 = new Phrase(writer.PageNumber + "/", font);
-            Phrase myText2 = new Phrase(subTitle1, font);
+            Phrase blankText = new Phrase("", font);
+            Phrase pageText = new Phrase(writer.PageNumber + "/", font);
+            Phrase fileNameText = new Phrase(subTitle1, font);
 
             // The template is placed right of the "n/" text so the footer reads "n/total"; tpl
             // must be created before the first page ends.
             under.AddTemplate(tpl, document.PageSize.Width / 2, document.Bottom - 15);
-            ColumnText.ShowTextAligned(under, Element.ALIGN_LEFT, myText, document.Left + 50 + document.LeftMargin, document.Bottom - 15, 0);
-            ColumnText.ShowTextAligned(under, Element.ALIGN_RIGHT, myText11, document.PageSize.Width / 2 - 3, document.Bottom - 15, 0);
-            ColumnText.ShowTextAligned(under, Element.ALIGN_RIGHT, myText2, document.Right - 63 + document.LeftMargin, document.Bottom - 15, 0);
+            ColumnText.ShowTextAligned(under, Element.ALIGN_LEFT, blankText, document.Left + 50 + document.LeftMargin, document.Bottom - 15, 0);
+            ColumnText.ShowTextAligned(under, Element.ALIGN_RIGHT, pageText, document.PageSize.Width / 2 - 3, document.Bottom - 15, 0);
+            ColumnText.ShowTextAligned(under, Element.ALIGN_RIGHT, fileNameText, document.Right - 63 + document.LeftMargin, document.Bottom - 15, 0);
         }
 
         /// <summary>
@@ -110,26 +110,26 @@ namespace RC
             try
             {
                 int pageLineCount = 600;
-                StringBuilder sbest = new StringBuilder();
+                StringBuilder range = new StringBuilder();
                 // With fewer than 600 rows the whole table fits one data page, so the range is
                 // first row to last row.
                 if ((RC12DT.Rows.Count) < pageLineCount)
                 {
-                    sbest.Append(Language.Lng_From + " " + Convert.ToDateTime(RC12DT.Rows[0]["Time"]).ToString(Communal.datetype + " " + Communal.timetype)
+                    range.Append(Language.Lng_From + " " + Convert.ToDateTime(RC12DT.Rows[0]["Time"]).ToString(Communal.datetype + " " + Communal.timetype)
                         + Language.LNG_To + " " + Convert.ToDateTime(RC12DT.Rows[RC12DT.Rows.Count - 1]["Time"]).ToString(Communal.datetype + " " + Communal.timetype));
                 }
                 else if (((pageNumber - 2) * pageLineCount + pageLineCount - 1) >= RC12DT.Rows.Count)
                 {
-                    sbest.Append(Language.Lng_From + " " + Convert.ToDateTime(RC12DT.Rows[(pageNumber - 2) * pageLineCount]["Time"]).ToString(Communal.datetype + " " + Communal.timetype)
+                    range.Append(Language.Lng_From + " " + Convert.ToDateTime(RC12DT.Rows[(pageNumber - 2) * pageLineCount]["Time"]).ToString(Communal.datetype + " " + Communal.timetype)
                         + Language.LNG_To + " " + Convert.ToDateTime(RC12DT.Rows[RC12DT.Rows.Count - 1]["Time"]).ToString(Communal.datetype + " " + Communal.timetype));
                 }
                 else
                 {
-                    sbest.Append(Language.Lng_From + " " + Convert.ToDateTime(RC12DT.Rows[(pageNumber - 2) * pageLineCount]["Time"]).ToString(Communal.datetype + " " + Communal.timetype)
+                    range.Append(Language.Lng_From + " " + Convert.ToDateTime(RC12DT.Rows[(pageNumber - 2) * pageLineCount]["Time"]).ToString(Communal.datetype + " " + Communal.timetype)
                         + Language.LNG_To + " " + Convert.ToDateTime(RC12DT.Rows[(pageNumber - 2) * pageLineCount + pageLineCount - 1]["Time"]).ToString(Communal.datetype + " " + Communal.timetype));
 
                 }
-                return sbest.ToString();
+                return range.ToString();
             }
             catch (Exception)
             {

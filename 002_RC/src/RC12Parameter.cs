@@ -1583,22 +1583,22 @@ namespace RC
                                                   (byteRecord[3] >> 3) & 0x1f, byteRecord[4] & 0x1f, byteRecord[6] & 0x3f, (byteRecord[1] >> 2) & 0x3f);
                     firstRecord.Add("Time", recordTime.ToString(Communal.datetype + " " + Communal.timetype));
                     //计算温度
-                    int r2 = (byteRecord[5] << 3) + (byteRecord[4] >> 5);
+                    int rawT = (byteRecord[5] << 3) + (byteRecord[4] >> 5);
                     float recordT;
                     if (((byteRecord[0] >> 3) & 0x01) == 0)
-                        recordT = (float)((double)r2 / 10);
+                        recordT = (float)((double)rawT / 10);
                     else
-                        recordT = (float)((double)-r2 / 10);
+                        recordT = (float)((double)-rawT / 10);
                     firstRecord.Add("Temp", recordT);
                     //计算湿度
-                    int r3 = (byteRecord[7] << 3) + byteRecord[6] >> 5;
+                    int rawH = (byteRecord[7] << 3) + byteRecord[6] >> 5;
                     float recordH;
                     // Values of 2048 and above are treated as negative, with their magnitude above
                     // 2048 in tenths.
-                    if (r3 < 2048)
-                        recordH = (float)((double)r3 / 10);
+                    if (rawH < 2048)
+                        recordH = (float)((double)rawH / 10);
                     else
-                        recordH = (float)-(((double)r3 - 2048) / 10);
+                        recordH = (float)-(((double)rawH - 2048) / 10);
 
                     firstRecord.Add("Hum", recordH);
                 }
