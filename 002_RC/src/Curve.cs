@@ -1229,7 +1229,7 @@ namespace RC
                 // Limit entries equal to 300 are skipped entirely, for both the line and the band.
                 if (alarmUp[i] != 300)
                 {
-                    if (alarmUp[i] > (float)(middle_Y - 40 * y_Interval) & alarmUp[i] < middle_Y + 40 * y_Interval)
+                    if (alarmUp[i] > (middle_Y - 40 * y_Interval) & alarmUp[i] < middle_Y + 40 * y_Interval)
                     {
                         int alarmLineUp = (int)((50 + (middle_Y - alarmUp[i]) / y_Interval) * bmp_Frame.Height / 100);
                         graph_Frame.DrawLine(pen_Up, (int)(pictureForm.Width * 0.05), alarmLineUp, (int)(pictureForm.Width * 0.95), alarmLineUp);
@@ -1249,12 +1249,12 @@ namespace RC
                     // 0 is 300.
                     if (i == 0)
                     {
-                        if (alarmUp[i] >= (float)(middle_Y - 40 * y_Interval) &
+                        if (alarmUp[i] >= (middle_Y - 40 * y_Interval) &
                             alarmUp[i] <= middle_Y + 40 * y_Interval)
                         {
                             colorY = (int)((50 + (middle_Y - alarmUp[i]) / y_Interval) * bmp_Frame.Height / 100);
                         }
-                        else if (alarmUp[i] < (float)(middle_Y - 40 * y_Interval))
+                        else if (alarmUp[i] < (middle_Y - 40 * y_Interval))
                         {
                             colorY = (int)(pictureForm.Height * 0.90) + 5;
                         }
@@ -1270,7 +1270,7 @@ namespace RC
             {
                 if (alarmDown[i] != 300)
                 {
-                    if (alarmDown[i] > (float)(middle_Y - 40 * y_Interval) &
+                    if (alarmDown[i] > (middle_Y - 40 * y_Interval) &
                         alarmDown[i] < middle_Y + 40 * y_Interval)
                     {
                         // display line
@@ -1292,7 +1292,7 @@ namespace RC
                     //Draw alarm area
                     if (i == 0)
                     {
-                        if (alarmDown[i] > (float)(middle_Y - 40 * y_Interval) &
+                        if (alarmDown[i] > (middle_Y - 40 * y_Interval) &
                             alarmDown[i] < middle_Y + 40 * y_Interval)
                         {
                             // The band height is measured from colorY, so the up-limit loop must
@@ -1300,7 +1300,7 @@ namespace RC
                             // and nothing is filled.
                             colorH = ((int)((50 + (middle_Y - alarmDown[i]) / y_Interval) * bmp_Frame.Height / 100)) - colorY;
                         }
-                        else if (alarmDown[i] < (float)(middle_Y - 40 * y_Interval))
+                        else if (alarmDown[i] < (middle_Y - 40 * y_Interval))
                         {
                             colorH = ((int)(pictureForm.Height * 0.90) + 5) - colorY;
                         }
