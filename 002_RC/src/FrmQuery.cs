@@ -568,16 +568,16 @@ namespace RC
             {
                 // Uses the same ten-way alarm test as addListView; the two must agree or the
                 // filter and the red rows would disagree.
-                if ((string)Communal.parameterDT.Rows[i]["AlarmStatusUp1"].ToString().Trim() == "报警"
-                    || (string)Communal.parameterDT.Rows[i]["AlarmStatusUp2"].ToString().Trim() == "报警"
-                    || (string)Communal.parameterDT.Rows[i]["AlarmStatusUp3"].ToString().Trim() == "报警"
-                    || (string)Communal.parameterDT.Rows[i]["AlarmStatusDown1"].ToString().Trim() == "报警"
-                    || (string)Communal.parameterDT.Rows[i]["AlarmStatusDown2"].ToString().Trim() == "报警"
-                    || (string)Communal.parameterDT.Rows[i]["AlarmStatusUp1"].ToString().Trim() == "Alarm"
-                    || (string)Communal.parameterDT.Rows[i]["AlarmStatusUp2"].ToString().Trim() == "Alarm"
-                    || (string)Communal.parameterDT.Rows[i]["AlarmStatusUp3"].ToString().Trim() == "Alarm"
-                    || (string)Communal.parameterDT.Rows[i]["AlarmStatusDown1"].ToString().Trim() == "Alarm"
-                    || (string)Communal.parameterDT.Rows[i]["AlarmStatusDown2"].ToString().Trim() == "Alarm")
+                if (Communal.parameterDT.Rows[i]["AlarmStatusUp1"].ToString().Trim() == "报警"
+                    || Communal.parameterDT.Rows[i]["AlarmStatusUp2"].ToString().Trim() == "报警"
+                    || Communal.parameterDT.Rows[i]["AlarmStatusUp3"].ToString().Trim() == "报警"
+                    || Communal.parameterDT.Rows[i]["AlarmStatusDown1"].ToString().Trim() == "报警"
+                    || Communal.parameterDT.Rows[i]["AlarmStatusDown2"].ToString().Trim() == "报警"
+                    || Communal.parameterDT.Rows[i]["AlarmStatusUp1"].ToString().Trim() == "Alarm"
+                    || Communal.parameterDT.Rows[i]["AlarmStatusUp2"].ToString().Trim() == "Alarm"
+                    || Communal.parameterDT.Rows[i]["AlarmStatusUp3"].ToString().Trim() == "Alarm"
+                    || Communal.parameterDT.Rows[i]["AlarmStatusDown1"].ToString().Trim() == "Alarm"
+                    || Communal.parameterDT.Rows[i]["AlarmStatusDown2"].ToString().Trim() == "Alarm")
                 {
                     listViewDT.ImportRow(Communal.parameterDT.Rows[i]);
                 }
