@@ -123,7 +123,7 @@ namespace RC
 				
 				// A reading that rounds to 110 is counted as done and never sent, so the final i
 				// == row count check still passes; the progress bar is not updated for it.
-				if (theT.ToString("f0") == "110")
+				if (theT.ToString("f0") == TORBENIA.Properties.Settings.Default.ErrorTemp.ToString("f0"))
 				{
 					i++;
 					continue;
@@ -256,7 +256,7 @@ namespace RC
 					continue;
 				}
 				
-				if (theT.ToString("f0") == "110")
+				if (theT.ToString("f0") == TORBENIA.Properties.Settings.Default.ErrorTemp.ToString("f0"))
 				{
 					continue;
 				}
