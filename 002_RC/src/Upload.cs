@@ -785,7 +785,7 @@ namespace RC
 			}
 			catch (System.Exception ex)
 			{
-				MessageBox.Show(Language.LNG_CannotConnectToServer + "\n" + ex.Message.ToString(),
+				MessageBox.Show(Language.LNG_CannotConnectToServer + "\n" + ex.Message,
 					Language.LNG_Prompts,
 					MessageBoxButtons.OK,
 					MessageBoxIcon.Error);
