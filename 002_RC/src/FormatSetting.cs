@@ -130,8 +130,7 @@ namespace RC
             {
                 // Every dash becomes the separator. For example, with "." the template "dd-MM-yy"
                 // becomes "dd.MM.yy".
-                string arr = item.Replace("-", datesplit);
-                DateFormatList.Add(arr);
+                DateFormatList.Add(item.Replace("-", datesplit));
             }
 
         }
