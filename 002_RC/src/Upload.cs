@@ -41,8 +41,8 @@ namespace RC
 		private System.Windows.Forms.Label label4;
 		private System.Windows.Forms.NumericUpDown nudWsPort;
 		private System.Windows.Forms.TextBox txtWsIp;
-		private Client c;
-		private Ixridex p;
+		private Client client;
+		private Ixridex protocol;
 		private RC12Parameter rp;
 		private bool cancelUpload;
 		private const int UPLOAD_INTERVAL_SLEEP = 100;
@@ -84,12 +84,12 @@ namespace RC
 			decimal port = nudPort.Value;
 			
 			// 创建协议对象
-			p = new Ixridex(collecterId);
+			protocol = new Ixridex(collecterId);
 
 			// 创建客户端对象
-			c = new Client(ip, (int)port);
+			client = new Client(ip, (int)port);
 			// 先测连接,保证能连到服务器
-			Boolean rt = c.Connect();
+			Boolean rt = client.Connect();
 			if (!rt)
 			{
 				Cursor = Cursors.Default;
@@ -119,7 +119,7 @@ namespace RC
 				// 时间温度
 				DateTime theTime = Convert.ToDateTime(dr["Time"]);
 				Single theT = Convert.ToSingle(dr["Temp"]);
-				buff = p.PackT(theT, theTime);
+				buff = protocol.PackT(theT, theTime);
 				
 				// A reading that rounds to 110 is counted as done and never sent, so the final i
 				// == row count check still passes; the progress bar is not updated for it.
@@ -133,7 +133,7 @@ namespace RC
 				for (int l = 0; l < 3; l ++)
 				{
 					// 发包
-					rt = c.Send(buff);
+					rt = client.Send(buff);
 					if (!rt)
 					{
 						continue;
@@ -145,8 +145,8 @@ namespace RC
 					// 收应答
 					int rcvBuffSize = Client.DEFAULT_RECV_BUFF_SIZE;
 					byte[] rvcBuff = new byte[rcvBuffSize];
-					c.Receive(out rvcBuff, rcvBuffSize);
-					if (p.VerifyRespOf0xB3(rvcBuff))
+					client.Receive(out rvcBuff, rcvBuffSize);
+					if (protocol.VerifyRespOf0xB3(rvcBuff))
 					{
 						rt = true;
 						break;
@@ -214,12 +214,12 @@ namespace RC
 			decimal port = nudPort.Value;
 			
 			// 创建协议对象
-			Ixridex p = new Ixridex(id);
+			Ixridex protocol = new Ixridex(id);
 
 			// 创建客户端对象
-			Client c = new Client(ip, (int)port);
+			Client client = new Client(ip, (int)port);
 			// 先测连接,保证能连到服务器
-			Boolean rt = c.Connect();
+			Boolean rt = client.Connect();
 			if (!rt)
 			{
 				Cursor = Cursors.Default;
@@ -261,11 +261,11 @@ namespace RC
 					continue;
 				}
 				
-				buff = p.PackT(theT, theTime);
+				buff = protocol.PackT(theT, theTime);
 				for (int l = 0; l < 3; l ++)
 				{
 					// 发包
-					rt = c.Send(buff);
+					rt = client.Send(buff);
 					if (!rt)
 					{
 						continue;
@@ -275,8 +275,8 @@ namespace RC
 					// 收应答
 					int rcvBuffSize = Client.DEFAULT_RECV_BUFF_SIZE;
 					byte[] rvcBuff = new byte[rcvBuffSize];
-					c.Receive(out rvcBuff, rcvBuffSize);
-					if (p.VerifyRespOf0xB3(rvcBuff))
+					client.Receive(out rvcBuff, rcvBuffSize);
+					if (protocol.VerifyRespOf0xB3(rvcBuff))
 					{
 						rt = true;
 						break;
