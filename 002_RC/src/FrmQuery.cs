@@ -234,13 +234,13 @@ namespace RC
             listview.Columns.Add(Language.LNG_Interval, 0, HorizontalAlignment.Left);
             listview.BeginUpdate();
             string strBegin, strEnd;
-            int num = 0;
+            int passCount = 0;
 
             // end may run past the last row; those indexes are skipped, so the last page is short.
             // With 45 rows and pageSize 20, page 3 asks for 40..59 and shows 40..44.
             for (int i = begin; i < end; i++)
             {
-                num = num + 1;
+                passCount = passCount + 1;
                 if (i <= listViewDT.Rows.Count - 1)
                 {
                     ListViewItem listItem = new ListViewItem();
@@ -290,10 +290,10 @@ namespace RC
                           || listViewDT.Rows[i]["AlarmStatusDown2"].ToString().Trim() == "Alarm")
                     {
                         listItem.SubItems.Add(Language.LNG_Alarm);
-                        // num counts loop passes, not added items, but rows past the end of the
-                        // table only come after all real rows, so num - 1 is still the index of
+                        // passCount counts loop passes, not added items, but rows past the end of the
+                        // table only come after all real rows, so passCount - 1 is still the index of
                         // the item just added.
-                        listview.Items[num-1].ForeColor = Color.FromArgb(255, 0, 0);
+                        listview.Items[passCount-1].ForeColor = Color.FromArgb(255, 0, 0);
                     }
                     else
                     {
@@ -473,13 +473,13 @@ namespace RC
                 MessageBox.Show(Language.LNG_Select);
                 return;
             }
-            string str1 = checkedItem[0][1];
-            string str2 = checkedItem[0][2];
+            string firstUnit = checkedItem[0][1];
+            string firstInterval = checkedItem[0][2];
             foreach (string[] st in checkedItem)
             {
                 string strUnit = st[1];
                 string strInter = st[2];
-                if (str1 != strUnit)
+                if (firstUnit != strUnit)
                 {
                     MessageBox.Show(Language.LNG_DiffentTemUnit);
                     return;
