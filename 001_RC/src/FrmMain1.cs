@@ -41,7 +41,7 @@ namespace RC
         Bitmap bmp_Frame;                        //绘制背景图
         private int immediateY;                  //实时值Y
         public FrmProgress frmPro;               //进度条
-        delProcess q;                            //进度操作
+        delProcess progressCallback;             //进度操作
         /// <summary>
         /// Starts null until a query form is assigned.
         /// </summary>
