@@ -262,7 +262,7 @@ namespace RC
                 picSet.Image = picSetSource1;
                 picAbout.Image = picAboutSource;
                 picHelp.Image = picHelpSource;
-                pboxSendToCloud.Image = pboxSendToCloud1;
+                pboxSendToCloud.Image = picSendToCloudSource1;
 
                 pic_XStretch.Image = TORBENIA.Properties.Resources.Stretch1;
                 pic_XCompress.Image = TORBENIA.Properties.Resources.Compress1;

@@ -394,12 +394,12 @@ namespace RC
         /// </summary>
         private void pboxSendToCloud_MouseDown(object sender, MouseEventArgs e)
         {
-            pboxSendToCloud.Image = pboxSendToCloud2;
+            pboxSendToCloud.Image = picSendToCloudSource2;
         }
 
         private void pboxSendToCloud_MouseUp(object sender, MouseEventArgs e)
         {
-            pboxSendToCloud.Image = pboxSendToCloud1;
+            pboxSendToCloud.Image = picSendToCloudSource1;
         }
 
         /// <summary>

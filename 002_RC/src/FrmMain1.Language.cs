@@ -175,8 +175,8 @@ namespace RC
                     picGoSource2 = Properties.Resources.EN_Go2;
                     picAboutSource = Properties.Resources.EN_About;
                     picHelpSource = Properties.Resources.EN_Help;
-                    pboxSendToCloud1 = Properties.Resources.btnPicUploadEn;
-                    pboxSendToCloud2 = Properties.Resources.btnPicUploadEnGrey;
+                    picSendToCloudSource1 = Properties.Resources.btnPicUploadEn;
+                    picSendToCloudSource2 = Properties.Resources.btnPicUploadEnGrey;
                 }
                 else if (Language.LNG_Language == "CN")   //cn
                 {
@@ -214,8 +214,8 @@ namespace RC
                     picGoSource2 = Properties.Resources.CN_Go2;
                     picAboutSource = Properties.Resources.CN_About;
                     picHelpSource = Properties.Resources.CN_Help;
-                    pboxSendToCloud1 = Properties.Resources.btnPicUploadCn;
-                    pboxSendToCloud2 = Properties.Resources.btnPicUploadCnGrey;
+                    picSendToCloudSource1 = Properties.Resources.btnPicUploadCn;
+                    picSendToCloudSource2 = Properties.Resources.btnPicUploadCnGrey;
                 }
                 pic_Min.Image = Properties.Resources.Min1;
                 pic_Close.Image = Properties.Resources.close1;

@@ -91,8 +91,8 @@ namespace RC
         /// enter and leave.
         /// </summary>
         private Bitmap picSummarySource1;
-        private Bitmap pboxSendToCloud1;
-        private Bitmap pboxSendToCloud2;
+        private Bitmap picSendToCloudSource1;
+        private Bitmap picSendToCloudSource2;
         private int _setParamCount;
 
         internal Label lb_batteryT1;
