@@ -248,24 +248,24 @@ namespace RC
 				int interval = (Convert.ToInt16(cbo_IntervalH.Text) * 3600 + Convert.ToInt16(cbo_IntervalMin.Text) * 60 + Convert.ToInt16(cbo_IntervalS.Text)) / 10;
 				packet1[39] = (byte)(interval >> 8);
 				packet1[40] = (byte)(interval & 0xFF);
-				packet1[41] = (byte)((uint)((short)TemValue(Num_RegulateT.Text)) >> 8);
-				packet1[42] = (byte)((uint)((short)TemValue(Num_RegulateT.Text)) & 0xFFu);
+				packet1[41] = (byte)((short)TemValue(Num_RegulateT.Text) >> 8);
+				packet1[42] = (byte)((short)TemValue(Num_RegulateT.Text) & 0xFF);
 				if (rb_NoAlarm.Checked)
 				{
 					// With alarms off, every upper and lower slot gets the encoding of 300 (3000 =
 					// 0x0BB8).
-					packet1[43] = (byte)((uint)((short)TemValue("300")) >> 8);
-					packet1[44] = (byte)((uint)((short)TemValue("300")) & 0xFFu);
-					packet1[45] = (byte)((uint)((short)TemValue("300")) >> 8);
-					packet1[46] = (byte)((uint)((short)TemValue("300")) & 0xFFu);
-					packet1[47] = (byte)((uint)((short)TemValue("300")) >> 8);
-					packet1[48] = (byte)((uint)((short)TemValue("300")) & 0xFFu);
-					packet1[49] = (byte)((uint)((short)TemValue("300")) >> 8);
-					packet1[50] = (byte)((uint)((short)TemValue("300")) & 0xFFu);
-					packet1[51] = (byte)((uint)((short)TemValue("300")) >> 8);
-					packet1[52] = (byte)((uint)((short)TemValue("300")) & 0xFFu);
-					packet1[53] = (byte)((uint)((short)TemValue("300")) >> 8);
-					packet1[54] = (byte)((uint)((short)TemValue("300")) & 0xFFu);
+					packet1[43] = (byte)((short)TemValue("300") >> 8);
+					packet1[44] = (byte)((short)TemValue("300") & 0xFF);
+					packet1[45] = (byte)((short)TemValue("300") >> 8);
+					packet1[46] = (byte)((short)TemValue("300") & 0xFF);
+					packet1[47] = (byte)((short)TemValue("300") >> 8);
+					packet1[48] = (byte)((short)TemValue("300") & 0xFF);
+					packet1[49] = (byte)((short)TemValue("300") >> 8);
+					packet1[50] = (byte)((short)TemValue("300") & 0xFF);
+					packet1[51] = (byte)((short)TemValue("300") >> 8);
+					packet1[52] = (byte)((short)TemValue("300") & 0xFF);
+					packet1[53] = (byte)((short)TemValue("300") >> 8);
+					packet1[54] = (byte)((short)TemValue("300") & 0xFF);
 				}
 				else if (rb_MultipleAlarm.Checked)
 				{
@@ -275,42 +275,42 @@ namespace RC
 					}
 					if (chk_H4.Checked)
 					{
-						packet1[43] = (byte)((uint)((short)TemValue(txt_AlarmUp4.Text)) >> 8);
-						packet1[44] = (byte)((uint)((short)TemValue(txt_AlarmUp4.Text)) & 0xFFu);
+						packet1[43] = (byte)((short)TemValue(txt_AlarmUp4.Text) >> 8);
+						packet1[44] = (byte)((short)TemValue(txt_AlarmUp4.Text) & 0xFF);
 					}
 					else
 					{
-						packet1[43] = (byte)((uint)((short)TemValue("300")) >> 8);
-						packet1[44] = (byte)((uint)((short)TemValue("300")) & 0xFFu);
+						packet1[43] = (byte)((short)TemValue("300") >> 8);
+						packet1[44] = (byte)((short)TemValue("300") & 0xFF);
 					}
 					if (chk_H3.Checked)
 					{
-						packet1[45] = (byte)((uint)((short)TemValue(txt_AlarmUp3.Text)) >> 8);
-						packet1[46] = (byte)((uint)((short)TemValue(txt_AlarmUp3.Text)) & 0xFFu);
+						packet1[45] = (byte)((short)TemValue(txt_AlarmUp3.Text) >> 8);
+						packet1[46] = (byte)((short)TemValue(txt_AlarmUp3.Text) & 0xFF);
 					}
 					else
 					{
-						packet1[45] = (byte)((uint)((short)TemValue("300")) >> 8);
-						packet1[46] = (byte)((uint)((short)TemValue("300")) & 0xFFu);
+						packet1[45] = (byte)((short)TemValue("300") >> 8);
+						packet1[46] = (byte)((short)TemValue("300") & 0xFF);
 					}
-					packet1[47] = (byte)((uint)((short)TemValue(txt_AlarmUp2.Text)) >> 8);
-					packet1[48] = (byte)((uint)((short)TemValue(txt_AlarmUp2.Text)) & 0xFFu);
-					packet1[49] = (byte)((uint)((short)TemValue(txt_AlarmDown2.Text)) >> 8);
-					packet1[50] = (byte)((uint)((short)TemValue(txt_AlarmDown2.Text)) & 0xFFu);
+					packet1[47] = (byte)((short)TemValue(txt_AlarmUp2.Text) >> 8);
+					packet1[48] = (byte)((short)TemValue(txt_AlarmUp2.Text) & 0xFF);
+					packet1[49] = (byte)((short)TemValue(txt_AlarmDown2.Text) >> 8);
+					packet1[50] = (byte)((short)TemValue(txt_AlarmDown2.Text) & 0xFF);
 					if (chk_L3.Checked)
 					{
-						packet1[51] = (byte)((uint)((short)TemValue(txt_AlarmDown3.Text)) >> 8);
-						packet1[52] = (byte)((uint)((short)TemValue(txt_AlarmDown3.Text)) & 0xFFu);
+						packet1[51] = (byte)((short)TemValue(txt_AlarmDown3.Text) >> 8);
+						packet1[52] = (byte)((short)TemValue(txt_AlarmDown3.Text) & 0xFF);
 					}
 					else
 					{
 						// A disabled second lower limit is sent as -300 (3000 + 32768 = 0x8BB8).
 						// The sixth slot is always -300 in the multiple-alarm mode.
-						packet1[51] = (byte)((uint)((short)TemValue("-300")) >> 8);
-						packet1[52] = (byte)((uint)((short)TemValue("-300")) & 0xFFu);
+						packet1[51] = (byte)((short)TemValue("-300") >> 8);
+						packet1[52] = (byte)((short)TemValue("-300") & 0xFF);
 					}
-					packet1[53] = (byte)((uint)((short)TemValue("-300")) >> 8);
-					packet1[54] = (byte)((uint)((short)TemValue("-300")) & 0xFFu);
+					packet1[53] = (byte)((short)TemValue("-300") >> 8);
+					packet1[54] = (byte)((short)TemValue("-300") & 0xFF);
 				}
 				packet1[55] = 0;
 				packet1[56] = 0;
