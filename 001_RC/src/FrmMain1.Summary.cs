@@ -273,19 +273,7 @@ namespace RC
 						// The delay is stored in seconds and split into hours, minutes and
 						// seconds, followed by the alarm type in brackets. For example, 3725 s
 						// becomes "1H 2M 5S(...)".
-						string[] delayParts = new string[8];
-						int delayValue = Communal.CurrDicInformation[key].UpDelayAlarmT[2] / 3600;
-						delayParts[0] = delayValue.ToString();
-						delayParts[1] = "H ";
-						delayValue = Communal.CurrDicInformation[key].UpDelayAlarmT[2] % 3600 / 60;
-						delayParts[2] = delayValue.ToString();
-						delayParts[3] = "M ";
-						delayValue = Communal.CurrDicInformation[key].UpDelayAlarmT[2] % 3600 % 60;
-						delayParts[4] = delayValue.ToString();
-						delayParts[5] = "S(";
-						delayParts[6] = alarmDelayString(Communal.CurrDicInformation[key].AlarmTypeUpTText[2]);
-						delayParts[7] = ")";
-						Lb_AlarmDelayUp3.Text = string.Concat(delayParts);
+						Lb_AlarmDelayUp3.Text = Communal.CurrDicInformation[key].UpDelayAlarmT[2] / 3600 + "H " + Communal.CurrDicInformation[key].UpDelayAlarmT[2] % 3600 / 60 + "M " + Communal.CurrDicInformation[key].UpDelayAlarmT[2] % 3600 % 60 + "S(" + alarmDelayString(Communal.CurrDicInformation[key].AlarmTypeUpTText[2]) + ")";
 						lb_TotalTUP3.Text = Communal.CurrDicInformation[key].TotalTimeUp[2];
 						lb_AlarmEventUp3.Text = Communal.CurrDicInformation[key].AlarmEventUp[2].ToString();
 						lb_TiggeredUp3.Text = Communal.CurrDicInformation[key].FirstTiggeredUp[2];
@@ -305,19 +293,7 @@ namespace RC
 					{
 						Lb_LimtUpT2.Text = Language.LNG_Up2 + Language.LNG_HOver;
 						Lb_LimtUpTV2.Text = Communal.CurrDicInformation[key].UpLimitT[1].ToString("0.0") + " " + Communal.CurrDicInformation[key].TemType;
-						string[] delayParts = new string[8];
-						int delayValue = Communal.CurrDicInformation[key].UpDelayAlarmT[1] / 3600;
-						delayParts[0] = delayValue.ToString();
-						delayParts[1] = "H ";
-						delayValue = Communal.CurrDicInformation[key].UpDelayAlarmT[1] % 3600 / 60;
-						delayParts[2] = delayValue.ToString();
-						delayParts[3] = "M ";
-						delayValue = Communal.CurrDicInformation[key].UpDelayAlarmT[1] % 3600 % 60;
-						delayParts[4] = delayValue.ToString();
-						delayParts[5] = "S(";
-						delayParts[6] = alarmDelayString(Communal.CurrDicInformation[key].AlarmTypeUpTText[1]);
-						delayParts[7] = ")";
-						Lb_AlarmDelayUp2.Text = string.Concat(delayParts);
+						Lb_AlarmDelayUp2.Text = Communal.CurrDicInformation[key].UpDelayAlarmT[1] / 3600 + "H " + Communal.CurrDicInformation[key].UpDelayAlarmT[1] % 3600 / 60 + "M " + Communal.CurrDicInformation[key].UpDelayAlarmT[1] % 3600 % 60 + "S(" + alarmDelayString(Communal.CurrDicInformation[key].AlarmTypeUpTText[1]) + ")";
 						lb_TotalTUP2.Text = Communal.CurrDicInformation[key].TotalTimeUp[1];
 						lb_AlarmEventUp2.Text = Communal.CurrDicInformation[key].AlarmEventUp[1].ToString();
 						lb_TiggeredUp2.Text = Communal.CurrDicInformation[key].FirstTiggeredUp[1];
@@ -337,19 +313,7 @@ namespace RC
 					{
 						Lb_LimtUpT1.Text = Language.LNG_Up1 + Language.LNG_HOver;
 						Lb_LimtUpTV1.Text = Communal.CurrDicInformation[key].UpLimitT[0].ToString("0.0") + " " + Communal.CurrDicInformation[key].TemType;
-						string[] delayParts = new string[8];
-						int delayValue = Communal.CurrDicInformation[key].UpDelayAlarmT[0] / 3600;
-						delayParts[0] = delayValue.ToString();
-						delayParts[1] = "H ";
-						delayValue = Communal.CurrDicInformation[key].UpDelayAlarmT[0] % 3600 / 60;
-						delayParts[2] = delayValue.ToString();
-						delayParts[3] = "M ";
-						delayValue = Communal.CurrDicInformation[key].UpDelayAlarmT[0] % 3600 % 60;
-						delayParts[4] = delayValue.ToString();
-						delayParts[5] = "S(";
-						delayParts[6] = alarmDelayString(Communal.CurrDicInformation[key].AlarmTypeUpTText[0]);
-						delayParts[7] = ")";
-						Lb_AlarmDelayUp1.Text = string.Concat(delayParts);
+						Lb_AlarmDelayUp1.Text = Communal.CurrDicInformation[key].UpDelayAlarmT[0] / 3600 + "H " + Communal.CurrDicInformation[key].UpDelayAlarmT[0] % 3600 / 60 + "M " + Communal.CurrDicInformation[key].UpDelayAlarmT[0] % 3600 % 60 + "S(" + alarmDelayString(Communal.CurrDicInformation[key].AlarmTypeUpTText[0]) + ")";
 						lb_TotalTUP1.Text = Communal.CurrDicInformation[key].TotalTimeUp[0];
 						lb_AlarmEventUp1.Text = Communal.CurrDicInformation[key].AlarmEventUp[0].ToString();
 						lb_TiggeredUp1.Text = Communal.CurrDicInformation[key].FirstTiggeredUp[0];
@@ -371,19 +335,7 @@ namespace RC
 					{
 						Lb_LimtDownT2.Text = Language.LNG_Below2 + Language.LNG_LBelow;
 						Lb_LimtDownTV2.Text = Communal.CurrDicInformation[key].DownLimitT[1].ToString("0.0") + " " + Communal.CurrDicInformation[key].TemType;
-						string[] delayParts = new string[8];
-						int delayValue = Communal.CurrDicInformation[key].DownDelayAlarmT[1] / 3600;
-						delayParts[0] = delayValue.ToString();
-						delayParts[1] = "H ";
-						delayValue = Communal.CurrDicInformation[key].DownDelayAlarmT[1] % 3600 / 60;
-						delayParts[2] = delayValue.ToString();
-						delayParts[3] = "M ";
-						delayValue = Communal.CurrDicInformation[key].DownDelayAlarmT[1] % 3600 % 60;
-						delayParts[4] = delayValue.ToString();
-						delayParts[5] = "S(";
-						delayParts[6] = alarmDelayString(Communal.CurrDicInformation[key].AlarmTypeDownTText[1]);
-						delayParts[7] = ")";
-						Lb_AlarmDelayDown2.Text = string.Concat(delayParts);
+						Lb_AlarmDelayDown2.Text = Communal.CurrDicInformation[key].DownDelayAlarmT[1] / 3600 + "H " + Communal.CurrDicInformation[key].DownDelayAlarmT[1] % 3600 / 60 + "M " + Communal.CurrDicInformation[key].DownDelayAlarmT[1] % 3600 % 60 + "S(" + alarmDelayString(Communal.CurrDicInformation[key].AlarmTypeDownTText[1]) + ")";
 						lb_TotalDown2.Text = Communal.CurrDicInformation[key].TotalTimeDown[1];
 						lb_AlarmEventDown2.Text = Communal.CurrDicInformation[key].AlarmEventDown[1].ToString();
 						lb_TiggeredDown2.Text = Communal.CurrDicInformation[key].FirstTiggeredDown[1];
@@ -403,19 +355,7 @@ namespace RC
 					{
 						Lb_LimtDownT1.Text = Language.LNG_Below1 + Language.LNG_LBelow;
 						Lb_LimtDownTV1.Text = Communal.CurrDicInformation[key].DownLimitT[0].ToString("0.0") + " " + Communal.CurrDicInformation[key].TemType;
-						string[] delayParts = new string[8];
-						int delayValue = Communal.CurrDicInformation[key].DownDelayAlarmT[0] / 3600;
-						delayParts[0] = delayValue.ToString();
-						delayParts[1] = "H ";
-						delayValue = Communal.CurrDicInformation[key].DownDelayAlarmT[0] % 3600 / 60;
-						delayParts[2] = delayValue.ToString();
-						delayParts[3] = "M ";
-						delayValue = Communal.CurrDicInformation[key].DownDelayAlarmT[0] % 3600 % 60;
-						delayParts[4] = delayValue.ToString();
-						delayParts[5] = "S(";
-						delayParts[6] = alarmDelayString(Communal.CurrDicInformation[key].AlarmTypeDownTText[0]);
-						delayParts[7] = ")";
-						Lb_AlarmDelayDown1.Text = string.Concat(delayParts);
+						Lb_AlarmDelayDown1.Text = Communal.CurrDicInformation[key].DownDelayAlarmT[0] / 3600 + "H " + Communal.CurrDicInformation[key].DownDelayAlarmT[0] % 3600 / 60 + "M " + Communal.CurrDicInformation[key].DownDelayAlarmT[0] % 3600 % 60 + "S(" + alarmDelayString(Communal.CurrDicInformation[key].AlarmTypeDownTText[0]) + ")";
 						lb_TotalDown1.Text = Communal.CurrDicInformation[key].TotalTimeDown[0];
 						lb_AlarmEventDown1.Text = Communal.CurrDicInformation[key].AlarmEventDown[0].ToString();
 						lb_TiggeredDown1.Text = Communal.CurrDicInformation[key].FirstTiggeredDown[0];
