@@ -319,17 +319,7 @@ namespace RC
                 long hours = cycle % 86400L / 3600L;
                 long minutes = cycle % 3600L / 60L;
                 long seconds = cycle % 3600L % 60L;
-                this.txt_CycelValue.Text = string.Concat(new object[]
-				{
-					days,
-					"D ",
-					hours,
-					"H ",
-					minutes,
-					"M ",
-					seconds,
-					"S"
-				});
+                this.txt_CycelValue.Text = days + "D " + hours + "H " + minutes + "M " + seconds + "S";
             }
             catch (Exception)
             {
