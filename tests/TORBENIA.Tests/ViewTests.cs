@@ -233,8 +233,10 @@ namespace TORBENIA.Tests
                 var main = App.Start();
                 Ui.Click(Ui.F<PictureBox>(main, "picHelp"));
                 Ui.WaitFor(() => File.Exists(note) && File.ReadAllText(note).Trim() == Path.Combine(Application.StartupPath, "IxridexEN.pdf"), "the manual opened");
-                // With no viewer the click says so in a message box.
+                // With no viewer the click says so in a message box; PATH keeps only the test's folder,
+                // so that the desktop's own xdg-open is not found either.
                 File.Delete(viewer);
+                Environment.SetEnvironmentVariable("PATH", Child.Dir);
                 Ui.Click(Ui.F<PictureBox>(main, "picHelp"));
                 Ui.WaitFor(() => Ui.Messages.Count == 1, "the help error");
 
